@@ -1,0 +1,20 @@
+using Quamenia.BusinessEntites;
+using System.Collections.Generic;
+using GSFunction.Models; // Add this namespace for GSCustomTable
+using System.ComponentModel.DataAnnotations;
+using ZaltaNia.Comon;
+using Quamenia.BusinessEntites.FileModel;
+
+namespace ZaltaNia.Models
+{
+    /// <summary>
+    /// Search-only model. The filter header and the result list share one type, and the custom
+    /// table renders the rows.
+    /// </summary>
+    public class CollectionSearchModel : SearchModelBase
+    {
+        public CollectionHeader Collection { get; set; }
+        public IEnumerable<CollectionHeader> CollectionList { get; set; }
+        public GSCustomTable CustomTable { get; set; }
+    }
+}

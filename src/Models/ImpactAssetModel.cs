@@ -1,0 +1,62 @@
+using Quamenia.BusinessEntites;
+using Quamenia.BusinessEntites.Reports;
+using System.Collections.Generic;
+using GSFunction.Models; // Add this namespace for GSCustomTable
+using System.ComponentModel.DataAnnotations;
+using ZaltaNia.Comon;
+using Quamenia.BusinessEntites.FileModel;
+
+namespace ZaltaNia.Models
+{
+    public class ImpactAssetSearchModel : SearchModelBase
+    {
+        /// <summary>
+        /// The filter row. The list below uses the same header type for the result rows.
+        /// </summary>
+        public ImpactAssetHeader ImpactAsset { get; set; }
+        public IEnumerable<ImpactAssetHeader> ImpactAssetList { get; set; }
+        public GSCustomTable CustomTable { get; set; }
+    }
+
+    public class ImpactAssetModel : SearchResultModelBase
+    {
+        public ImpactAssetHeader ImpactAsset { get; set; }
+        public IEnumerable<ImpactAssetHeader> ImpactAssetList { get; set; }
+        /// <summary>
+        /// Nullable, so binding leaves it null when no header is chosen.
+        /// </summary>
+        public int? HeaderID { get; set; }
+        public GSCustomTable CustomTable { get; set; }
+    }
+
+    public class ImpactAssetModelReq : GSFunction.Models.UploadFileModel
+    {
+        /// <summary>
+        /// The full entity posted on edit, as distinct from the header used for search results.
+        /// </summary>
+        public ImpactAsset ImpactAsset { get; set; }
+        public List<string> FileID { get; set; }
+        public List<UploadImage> UploadImages { get; set; }//for image upload
+    }
+
+    public class ImpactAssetEmailModel
+    {
+
+        /// <summary>
+        /// Validation fails when this is null.
+        /// </summary>
+        [Required]
+        public ImpactAssetHeader ImpactAssetRequest { get; set; }
+        /// <summary>
+        /// Required rejects null, empty or whitespace-only values. Address syntax is not validated.
+        /// </summary>
+        [Required]
+        public string EmailTo { get; set; }
+        public int? HeaderID { get; set; }
+        /// <summary>
+        /// No attribute, so a missing subject still passes validation.
+        /// </summary>
+        public string Subject { get; set; }
+
+    }
+}

@@ -1,0 +1,21 @@
+using Quamenia.BusinessEntites;
+using System.ComponentModel.DataAnnotations;
+using System.Web;
+
+namespace ZaltaNia.Models
+{
+    /// <summary>
+    /// Both TIS01Request and EmailTo are [Required], so MVC model validation fails if either is
+    /// missing.
+    /// </summary>
+    public class TIS01EmailModel
+    {
+        [Required]
+        public TIS01Header TIS01Request { get; set; }
+
+        [Required]
+        public string EmailTo { get; set; }
+        public int? HeaderID { get; set; }
+        public string Subject { get; set; }
+    }
+}

@@ -21,6 +21,7 @@ namespace ZaltaNia
     /// </summary>
     public static class EA
     {
+        public enum StatusCode { Green, Red }
         /// <summary>
         /// Created once for the whole application domain and shared by every request and thread.
         /// Anything this service holds in instance state is shared the same way.

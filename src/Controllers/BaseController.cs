@@ -3,20 +3,18 @@ using GSFunction.BussinessEntities;
 using GSFunction.Models;
 using Ivanti.BusinessEntites;
 using ZaltaNia.Helper;
-using ZaltaNia.Messages;
 using ZaltaNia.Models;
 using Ivanti.Services;
 using Newtonsoft.Json;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.SessionState;
-using static GSFunction.CommonEnums;
 
 namespace ZaltaNia.Controllers
 {
     public class BaseController : Controller
     {
-        ICommonService commonService = new CommonService();
+        protected ICommonService commonService = new CommonService();
         public ActionResult DownloadFileAttachment(string imageID, string FileName)
         {
             var imagebyte = commonService.GetAttachById(imageID).Result;

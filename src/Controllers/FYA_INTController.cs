@@ -1,6 +1,4 @@
 using Ivanti.BusinessEntites;
-using Ivanti.Error.BusinessEntites;
-using Ivanti.Models;
 using Ivanti.Service.BusinessEntites;
 using Ivanti.Services;
 using ZaltaNia.BusinessEntites;

@@ -1,13 +1,10 @@
 using Quamenia.BusinessEntites;
 using Quamenia.Services;
-using ZaltaNia.Attributes;
 using ZaltaNia.Models;
 using System;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Resources;
-using ZaltaNia.GSFunction;
 using Model;
 
 namespace ZaltaNia.Controllers

@@ -1,6 +1,5 @@
 using Quamenia.BusinessEntites;
 using Quamenia.Services;
-using ZaltaNia.App_GlobalResources;
 using ZaltaNia.Models;
 using System;
 using System.Net.Http;

@@ -7,10 +7,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.UI;
-using static ZaltaNia.Controllers.HomeController;
 using System.Web.Mvc;
-using static ZaltaNia.Helper.GlobalObject;
-using static ZaltaNia.Models.Model;
 
 namespace ZaltaNia.Controllers
 {

@@ -1,6 +1,5 @@
 using ZaltaNia.Models;
 using ZaltaNia.Enums;
-using ZaltaNia.Attribute;
 using ZaltaNia.HttpHandlerResult;
 using Ivanti.BusinessEntites;
 using Ivanti.Services;

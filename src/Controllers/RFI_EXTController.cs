@@ -1,7 +1,5 @@
 using ZaltaNia.Models;
 using ZaltaNia.Enums;
-using ZaltaNia.Attribute;
-using Ivanti.Service.WebAPIHandler;
 using ZaltaNia.HttpHandlerResult;
 using Ivanti.BusinessEntites;
 using Ivanti.Services;

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
-using GSFunction.Methods;
 using Ivanti.BusinessEntites;
 using Ivanti.Common;
 using Ivanti.Service.BusinessEntites;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Web.Mvc;
-using static GSFunction.GS;
+using GSFunction.GS;
 
 namespace ZaltaNia.Controllers
 {

@@ -4,14 +4,11 @@ namespace ZaltaNia.Controllers
     using System.Web;
     using System.Web.Mvc;
     using Ivanti;
-    using Ivanti.AutoMaper;
     using Ivanti.BusinessEntites;
     using Ivanti.Services;
-    using Ivanti.Services.Models;
     using Ivanti.Service;
     using Ivanti.Service.BusinessEntites;
     using Ivanti.Service.BusinessEntites;
-    using Ivanti.Localization;
     using ZaltaNia;
     using ZaltaNia.Models;
     using GSFunction;

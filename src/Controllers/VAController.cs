@@ -5,7 +5,6 @@ using Ivanti.BusinessEntites;
 using Ivanti.Service.BusinessEntites;
 using Ivanti.Services;
 using ZaltaNia.Models;
-using remail;
 
 namespace ZaltaNia.Controllers
 {

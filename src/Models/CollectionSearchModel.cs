@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GSFunction.Models; // Add this namespace for GSCustomTable
 using System.ComponentModel.DataAnnotations;
 using ZaltaNia.Comon;
-using Quamenia.BusinessEntites.FileModel;
 
 namespace ZaltaNia.Models
 {

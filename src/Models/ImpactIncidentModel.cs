@@ -1,10 +1,8 @@
 using Quamenia.BusinessEntites;
-using Quamenia.BusinessEntites.Reports;
 using System.Collections.Generic;
 using GSFunction.Models; // Add this namespace for GSCustomTable
 using System.ComponentModel.DataAnnotations;
 using ZaltaNia.Comon;
-using Quamenia.BusinessEntites.FileModel;
 
 namespace ZaltaNia.Models
 {

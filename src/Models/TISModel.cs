@@ -1,7 +1,6 @@
 using GSFunction.BussinessEntities;
 using GSFunction.Models;
 using Quamenia.BusinessEntites;
-using Quamenia.Service.BusinessEntites;
 using ZaltaNia.Comon;
 using System;
 using System.Collections.Generic;

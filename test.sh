@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds the portal, the stand-ins and the tests, starts the Ivanti stand-in on 127.0.0.1:5081
+# and runs the xunit tests under Mono.
+set -e
+cd "$(dirname "$0")"
+dotnet build stubs/Ivanti -c Release -v q -nologo
+dotnet build tests/ZaltaNia.Tests -v q -nologo
+dotnet stubs/Ivanti/bin/Release/net10.0/Ivanti.dll --urls http://127.0.0.1:5081 > /dev/null &
+stub=$!
+trap 'kill $stub' EXIT
+until curl -s -o /dev/null http://127.0.0.1:5081/api/rest/Attachment; do sleep 0.5; done
+cd tests/ZaltaNia.Tests/bin/Debug/net48
+rm -f test.db
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe ZaltaNia.Tests.dll "$@"

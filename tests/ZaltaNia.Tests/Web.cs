@@ -10,6 +10,9 @@ namespace ZaltaNia.Tests
     {
         public static HttpContext NewRequest(string language = null)
         {
+            // Mono's System.Web reads its configuration from the application's paths.
+            System.AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            System.AppDomain.CurrentDomain.SetData(".appPath", System.AppDomain.CurrentDomain.BaseDirectory);
             var request = new HttpRequest("", "http://127.0.0.1/", "");
             if (language != null)
                 request.Cookies.Add(new HttpCookie("language", language));

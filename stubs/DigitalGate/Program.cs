@@ -3,8 +3,10 @@ var app = WebApplication.Create(args);
 if (app.Configuration["urls"] is null) app.Urls.Add("http://127.0.0.1:5090");
 app.MapGet("/Light", (HttpRequest q) => new Dictionary<string, string>
 {
-    ["Header"] = "<header>ZaltaNia</header>",
+    ["Head"] = "<title>DigitalGate</title>",
+    ["Header"] = $"<header lang=\"{(q.Headers.AcceptLanguage.ToString() is { Length: > 0 } l ? l : "ar")}\">DigitalGate</header>",
+    ["Sidebar"] = "<nav></nav>",
     ["Footer"] = "<footer></footer>",
-    ["Language"] = q.Headers.AcceptLanguage.ToString() is { Length: > 0 } l ? l : "ar"
+    ["Scripts"] = ""
 });
 app.Run();

@@ -16,7 +16,11 @@ IResult Json(JsonNode n, int code = 200) => Results.Text(n.ToJsonString(), "appl
 JsonObject Add(string bo, JsonObject r)
 {
     if (string.IsNullOrEmpty(S(r["RecId"]))) r["RecId"] = Guid.NewGuid().ToString("N").ToUpperInvariant();
-    if (bo.Equals("servicereqs", StringComparison.OrdinalIgnoreCase) && Get(r, "ServiceReqNumber") is null) r["ServiceReqNumber"] = ++reqNo;
+    if (bo.Equals("servicereqs", StringComparison.OrdinalIgnoreCase))
+    {
+        if (Get(r, "ServiceReqNumber") is null) r["ServiceReqNumber"] = ++reqNo;
+        if (Get(r, "Status") is null) r["Status"] = "Submitted";
+    }
     Bo(bo).Add(r);
     return r;
 }

@@ -3,6 +3,8 @@
 # and runs the xunit tests under Mono.
 set -e
 cd "$(dirname "$0")"
+exec 9> /tmp/zaltania-test.lock
+flock 9
 dotnet build stubs/Ivanti -c Release -v q -nologo
 dotnet build tests/ZaltaNia.Tests -v q -nologo
 dotnet stubs/Ivanti/bin/Release/net10.0/Ivanti.dll --urls http://127.0.0.1:5081 > /dev/null &

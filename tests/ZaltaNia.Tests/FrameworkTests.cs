@@ -1,8 +1,5 @@
 using GSFunction.GS;
-using GSFunction.Models;
-using System.IO;
 using System.Text;
-using System.Web;
 using Xunit;
 using ZaltaNia.Helper;
 
@@ -10,19 +7,11 @@ namespace ZaltaNia.Tests
 {
     public class FrameworkTests
     {
-        class PostedFile : HttpPostedFileBase
-        {
-            readonly byte[] bytes;
-            public PostedFile(string name, byte[] bytes) { FileName = name; this.bytes = bytes; }
-            public override string FileName { get; }
-            public override Stream InputStream => new MemoryStream(bytes);
-        }
-
         [Fact]
         public void UploadedFileComesBackFromTheCacheByItsId()
         {
             var bytes = Encoding.UTF8.GetBytes("report");
-            string id = FileUploadHelper.ProcessUploadedFile(new MediaAssetUploadModel { FileData = new PostedFile("Report.PDF", bytes) });
+            string id = Web.Upload("Report.PDF", bytes);
 
             var file = FileUploadHelper.GetStoredFileFromCache(id);
             Assert.Equal("Report.PDF", file.FileName);

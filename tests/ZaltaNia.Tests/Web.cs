@@ -1,3 +1,5 @@
+using GSFunction.GS;
+using GSFunction.Models;
 using System.IO;
 using System.Web;
 
@@ -17,6 +19,22 @@ namespace ZaltaNia.Tests
             if (language != null)
                 request.Cookies.Add(new HttpCookie("language", language));
             return HttpContext.Current = new HttpContext(request, new HttpResponse(new StringWriter()));
+        }
+    
+        class PostedFile : HttpPostedFileBase
+        {
+            readonly byte[] bytes;
+            public PostedFile(string name, byte[] bytes) { FileName = name; this.bytes = bytes; }
+            public override string FileName { get; }
+            public override Stream InputStream => new MemoryStream(bytes);
+        }
+
+        /// <summary>
+        /// Posts a file to the upload cache as FileUploadController does; gives its id.
+        /// </summary>
+        public static string Upload(string name, byte[] bytes)
+        {
+            return FileUploadHelper.ProcessUploadedFile(new MediaAssetUploadModel { FileData = new PostedFile(name, bytes) });
         }
     }
 }

@@ -3,6 +3,7 @@ using Ivanti.Service.BusinessEntites;
 using Ivanti.Services;
 using GSFunction.GS;
 using GSFunction.Models;
+using Quamenia.BusinessEntites;
 using ZaltaNia.Models;
 using System;
 using System.Reflection;
@@ -225,7 +226,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = true;
+            bool isBool = IvantiFnc.AttachServicerReq(ss.RecId, Modal.FileID);
             if (isBool)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS02")) });
@@ -338,7 +339,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = true;
+            bool isBool = IvantiFnc.AttachServicerReq(ss.RecId, Modal.FileID);
             if (isBool)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS03")) });

@@ -219,7 +219,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            bool success = true;
+            bool success = IvantiFnc.AttachServicerReq(result.RecId, Modal.FileID);
             if (success)
             {
                 return Json(new
@@ -336,7 +336,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            bool success = true;
+            bool success = IvantiFnc.AttachServicerReq(result.RecId, Modal.FileID);
             if (success)
             {
                 return Json(new
@@ -453,7 +453,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            bool success = true;
+            bool success = IvantiFnc.AttachServicerReq(result.RecId, Modal.FileID);
             if (success)
             {
                 return Json(new
@@ -570,7 +570,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            bool success = true;
+            bool success = IvantiFnc.AttachServicerReq(result.RecId, Modal.FileID);
             if (success)
             {
                 return Json(new

@@ -1,5 +1,6 @@
 using Quamenia.BusinessEntites;
 using Quamenia.Services;
+using Ivanti.BusinessEntites;
 using ZaltaNia.Helper;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Quamenia.BusinessEntites;
+using Ivanti.BusinessEntites;
 using System.Collections.Generic;
 using GSFunction.Models; // Add this namespace for GSCustomTable
 using System.ComponentModel.DataAnnotations;

@@ -175,11 +175,10 @@ namespace ZaltaNia.Controllers
     [HttpPost, ValidateAntiForgeryToken]
     public ActionResult DeleteSideBarMenu(int Id)
     {
-      // The delete message formats the "YesNoAnswer" resource, not "SideBarMenu".
       var result = _sideBarMenuService.DeleteSideBarMenu(Id).Result;
       if (result)
       {
-        return Json(new { @success = 1.ToString(), @flag = true, @Title = EA.GetMessage("DeleteSuccess"), @Description = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+        return Json(new { @success = 1.ToString(), @flag = true, @Title = EA.GetMessage("DeleteSuccess"), @Description = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SideBarMenu")) });
       }
       return Json(new { @success = 2.ToString(), @flag = true, @Title = EA.GetMessage("SaveFailed"), @Description = EA.GetMessage("TryAgainMsg") });
     }
@@ -362,11 +361,10 @@ namespace ZaltaNia.Controllers
     [HttpPost, ValidateAntiForgeryToken]
     public ActionResult DeleteSideBarItems(int Id)
     {
-      // On success the same "YesNoAnswer" text is formatted as for menu deletion.
       var result = _sideBarMenuService.DeleteSideBarItems(Id).Result;
       if (result)
       {
-        return Json(new { @success = 1.ToString(), @flag = true, @Title = EA.GetMessage("DeleteSuccess"), @Description = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+        return Json(new { @success = 1.ToString(), @flag = true, @Title = EA.GetMessage("DeleteSuccess"), @Description = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SideBarItems")) });
       }
       return Json(new { @success = 2.ToString(), @flag = true, @Title = EA.GetMessage("SaveFailed"), @Description = EA.GetMessage("TryAgainMsg") });
     }

@@ -29,6 +29,11 @@ namespace ZaltaNia.Tests
             public override Stream InputStream => new MemoryStream(bytes);
         }
 
+        public static HttpPostedFileBase Posted(string name, byte[] bytes)
+        {
+            return new PostedFile(name, bytes);
+        }
+
         /// <summary>
         /// Posts a file to the upload cache as FileUploadController does; gives its id.
         /// </summary>

@@ -92,10 +92,11 @@ namespace ZaltaNia.Controllers
 
             if (result != null)
             {
-                // Only the Arabic and English names are copied into the edit model, so the form
-                // posts back nothing else from the stored entry.
+                // Only the Id and the Arabic and English names are copied into the edit model, so
+                // the form posts back nothing else from the stored entry.
                 var obj = new ClosureReason
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -116,10 +117,11 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditClosureReason(ClosureReasonModelReq Modal)
         {
-            // Only the two names are copied into the update request; no other field from the
-            // posted model is passed on.
+            // Only the Id and the two names are copied into the update request; no other field
+            // from the posted model is passed on.
             var req = new UpdateClosureReasonReq
             {
+                Id = Modal.ClosureReason.Id,
                 ArabicName = Modal.ClosureReason.ArabicName,
                 EnglishName = Modal.ClosureReason.EnglishName
             };
@@ -145,10 +147,8 @@ namespace ZaltaNia.Controllers
             // delete case.
             var result = _masterTableService.DeleteClosureReason(Id).Result;
 
-            // The success text is DeleteSuccessMsg formatted with the YesNoAnswer label, not the
-            // label of the item that was removed.
             if (result)
-                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ClosureReason"))));
             else
                 return Json(new AjaxData(((int)ToastStyle.Error).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
         }
@@ -245,9 +245,10 @@ namespace ZaltaNia.Controllers
 
             if (result != null)
             {
-                // Only the names are carried into the edit model.
+                // Only the Id and the names are carried into the edit model.
                 var obj = new IoCsType
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -268,9 +269,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditIoCsType(IoCsTypeModelReq Modal)
         {
-            // Only the two names are sent to the update call.
+            // Only the Id and the two names are sent to the update call.
             var req = new UpdateIoCsTypeReq
             {
+                Id = Modal.IoCsType.Id,
                 ArabicName = Modal.IoCsType.ArabicName,
                 EnglishName = Modal.IoCsType.EnglishName
             };
@@ -290,10 +292,8 @@ namespace ZaltaNia.Controllers
             // A non-nullable Id means a request without one fails in binding before this call.
             var result = _masterTableService.DeleteIoCsType(Id).Result;
 
-            // The delete message is formatted with the YesNoAnswer label, as in the other delete
-            // actions.
             if (result)
-                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IoCsType"))));
             else
                 return Json(new AjaxData(((int)ToastStyle.Error).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
         }
@@ -387,9 +387,10 @@ namespace ZaltaNia.Controllers
 
             if (result != null)
             {
-                // The edit model is rebuilt from the names alone.
+                // The edit model is rebuilt from the Id and the names.
                 var obj = new VulnerabilityList
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -410,9 +411,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditVulnerabilityList(VulnerabilityListModelReq Modal)
         {
-            // The update request holds just the two names.
+            // The update request holds the Id and the two names.
             var req = new UpdateVulnerabilityListReq
             {
+                Id = Modal.VulnerabilityList.Id,
                 ArabicName = Modal.VulnerabilityList.ArabicName,
                 EnglishName = Modal.VulnerabilityList.EnglishName
             };
@@ -433,7 +435,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteVulnerabilityList(Id).Result;
 
             if (result)
-                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("VulnerabilityList"))));
             else
                 return Json(new AjaxData(((int)ToastStyle.Error).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
         }
@@ -526,9 +528,10 @@ namespace ZaltaNia.Controllers
 
             if (result != null)
             {
-                // Copies only the names into the edit model.
+                // Copies only the Id and the names into the edit model.
                 var obj = new Severity
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -549,9 +552,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditSeverity(SeverityModelReq Modal)
         {
-            // Only the names go to the update request.
+            // Only the Id and the names go to the update request.
             var req = new UpdateSeverityReq
             {
+                Id = Modal.Severity.Id,
                 ArabicName = Modal.Severity.ArabicName,
                 EnglishName = Modal.Severity.EnglishName
             };
@@ -572,7 +576,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteSeverity(Id).Result;
 
             if (result)
-                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Severity"))));
             else
                 return Json(new AjaxData(((int)ToastStyle.Error).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
         }
@@ -665,9 +669,10 @@ namespace ZaltaNia.Controllers
 
             if (result != null)
             {
-                // The edit model holds only the names from the stored row.
+                // The edit model holds only the Id and the names from the stored row.
                 var obj = new VulnerabilityType
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -688,9 +693,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditVulnerabilityType(VulnerabilityTypeModelReq Modal)
         {
-            // The update request is built from the two names.
+            // The update request is built from the Id and the two names.
             var req = new UpdateVulnerabilityTypeReq
             {
+                Id = Modal.VulnerabilityType.Id,
                 ArabicName = Modal.VulnerabilityType.ArabicName,
                 EnglishName = Modal.VulnerabilityType.EnglishName
             };
@@ -711,7 +717,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteVulnerabilityType(Id).Result;
 
             if (result)
-                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new AjaxData(((int)ToastStyle.Success).ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("VulnerabilityType"))));
             else
                 return Json(new AjaxData(((int)ToastStyle.Error).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
         }

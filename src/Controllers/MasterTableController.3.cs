@@ -121,10 +121,11 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.GetIncidentType((int)Id).Result;
             if (result != null)
             {
-                // The edit form is filled only with the names read from the service, so the posted
-                // model carries back whatever the form holds for these fields.
+                // The edit form is filled only with the Id and names read from the service, so the
+                // posted model carries back whatever the form holds for these fields.
                 var Data = new ZaltaNia.Models.IncidentType()
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName,
 
@@ -140,10 +141,11 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditIncidentType(IncidentTypeModelReq Modal)
         {
-            // Only ArabicName and EnglishName are copied into the update request; any other field
-            // posted with the model is not passed on.
+            // Only Id, ArabicName and EnglishName are copied into the update request; any other
+            // field posted with the model is not passed on.
             var data = new UpdateIncidentTypeReq()
             {
+                Id = Modal.IncidentType.Id,
                 ArabicName = Modal.IncidentType.ArabicName,
                 EnglishName = Modal.IncidentType.EnglishName,
             };
@@ -169,10 +171,7 @@ namespace ZaltaNia.Controllers
             // returns true, "2" otherwise, with the failure title reused from the save messages.
             if (result ? true : false)
             {
-                // The delete message is formatted with the "YesNoAnswer" resource rather than a
-                // name for this table, so the wording is shared by every delete action in the
-                // controller.
-                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IncidentType")) });
             }
             else
             {
@@ -288,6 +287,7 @@ namespace ZaltaNia.Controllers
                 // Score is copied along with the names so the edit form shows the stored value.
                 var Data = new ZaltaNia.Models.ServiceProviderClassification()
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName,
                     Score = result.Score,
@@ -304,9 +304,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditServiceProviderClassification(ServiceProviderClassificationModelReq Modal)
         {
-            // The update request carries the names and the score only.
+            // The update request carries the Id, the names and the score only.
             var data = new UpdateServiceProviderClassificationReq()
             {
+                Id = Modal.ServiceProviderClassification.Id,
                 ArabicName = Modal.ServiceProviderClassification.ArabicName,
                 EnglishName = Modal.ServiceProviderClassification.EnglishName,
                 Score = Modal.ServiceProviderClassification.Score,
@@ -330,7 +331,7 @@ namespace ZaltaNia.Controllers
             // Delete returns status "1" on true and "2" on false, with success true in both.
             if (result ? true : false)
             {
-                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ServiceProviderClassification")) });
             }
             else
             {
@@ -443,6 +444,7 @@ namespace ZaltaNia.Controllers
                 // Names and score are copied so the form starts from the stored values.
                 var Data = new ZaltaNia.Models.ImpactedService()
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName,
                     Score = result.Score,
@@ -459,9 +461,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditImpactedService(ImpactedServiceModelReq Modal)
         {
-            // Names and score are the only fields sent on update.
+            // Id, names and score are the only fields sent on update.
             var data = new UpdateImpactedServiceReq()
             {
+                Id = Modal.ImpactedService.Id,
                 ArabicName = Modal.ImpactedService.ArabicName,
                 EnglishName = Modal.ImpactedService.EnglishName,
                 Score = Modal.ImpactedService.Score,
@@ -485,7 +488,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteImpactedService(Id).Result;
             if (result ? true : false)
             {
-                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactedService")) });
             }
             else
             {
@@ -598,6 +601,7 @@ namespace ZaltaNia.Controllers
                 // Names and score are copied into the edit model.
                 var Data = new ZaltaNia.Models.SophisticationAttack()
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName,
                     Score = result.Score,
@@ -614,9 +618,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditSophisticationAttack(SophisticationAttackModelReq Modal)
         {
-            // Names and score are the only fields sent on update.
+            // Id, names and score are the only fields sent on update.
             var data = new UpdateSophisticationAttackReq()
             {
+                Id = Modal.SophisticationAttack.Id,
                 ArabicName = Modal.SophisticationAttack.ArabicName,
                 EnglishName = Modal.SophisticationAttack.EnglishName,
                 Score = Modal.SophisticationAttack.Score,
@@ -640,7 +645,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteSophisticationAttack(Id).Result;
             if (result ? true : false)
             {
-                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, title = EA.GetMessage("DeleteSuccess"), message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SophisticationAttack")) });
             }
             else
             {

@@ -131,10 +131,11 @@ namespace ZaltaNia.Controllers
             var _ret = _masterTableService.GetConfidence(Id.Value).Result;
             if (_ret != null)
             {
-                // The edit form is built from a fresh ZaltaNia.Models.Confidence that carries only
-                // the Arabic and English names taken from the stored entry.
+                // The edit form is built from a fresh ZaltaNia.Models.Confidence that carries the
+                // Id and the Arabic and English names taken from the stored entry.
                 var _con = new ZaltaNia.Models.Confidence()
                 {
+                    Id = _ret.Id,
                     ArabicName = _ret.ArabicName,
                     EnglishName = _ret.EnglishName
                 };
@@ -155,9 +156,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditConfidence(ConfidenceModelReq Modal)
         {
-            // The update request is built only from the two names posted by the edit form.
+            // The update request is built from the Id and the two names posted by the edit form.
             var _Confidence = new UpdateConfidenceReq()
             {
+                Id = Modal.Confidence.Id,
                 ArabicName = Modal.Confidence.ArabicName,
                 EnglishName = Modal.Confidence.EnglishName
             };
@@ -308,9 +310,10 @@ namespace ZaltaNia.Controllers
             var _ret = _masterTableService.GetImportance(Id.Value).Result;
             if (_ret != null)
             {
-                // The edit model copies just the two names from the stored entry.
+                // The edit model copies the Id and the two names from the stored entry.
                 var _con = new ZaltaNia.Models.Importance()
                 {
+                    Id = _ret.Id,
                     ArabicName = _ret.ArabicName,
                     EnglishName = _ret.EnglishName
                 };
@@ -329,9 +332,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditImportance(ImportanceModelReq Modal)
         {
-            // The update request carries only the posted names.
+            // The update request carries the posted Id and names.
             var _Importance = new UpdateImportanceReq()
             {
+                Id = Modal.Importance.Id,
                 ArabicName = Modal.Importance.ArabicName,
                 EnglishName = Modal.Importance.EnglishName
             };
@@ -473,9 +477,10 @@ namespace ZaltaNia.Controllers
             var _ret = _masterTableService.GetTLP(Id.Value).Result;
             if (_ret != null)
             {
-                // The edit model holds just the names of the stored TLP entry.
+                // The edit model holds the Id and names of the stored TLP entry.
                 var _con = new ZaltaNia.Models.TLP()
                 {
+                    Id = _ret.Id,
                     ArabicName = _ret.ArabicName,
                     EnglishName = _ret.EnglishName
                 };
@@ -494,9 +499,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditTLP(TLPModelReq Modal)
         {
-            // The update request is built from the posted names alone.
+            // The update request is built from the posted Id and names.
             var _TLP = new UpdateTLPReq()
             {
+                Id = Modal.TLP.Id,
                 ArabicName = Modal.TLP.ArabicName,
                 EnglishName = Modal.TLP.EnglishName
             };
@@ -639,9 +645,10 @@ namespace ZaltaNia.Controllers
             var _ret = _masterTableService.GetYesNoAnswer(Id.Value).Result;
             if (_ret != null)
             {
-                // The edit model copies only the two names.
+                // The edit model copies the Id and the two names.
                 var _con = new ZaltaNia.Models.YesNoAnswer()
                 {
+                    Id = _ret.Id,
                     ArabicName = _ret.ArabicName,
                     EnglishName = _ret.EnglishName
                 };
@@ -660,9 +667,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditYesNoAnswer(YesNoAnswerModelReq Modal)
         {
-            // The update request holds only the posted names.
+            // The update request holds the posted Id and names.
             var _YesNoAnswer = new UpdateYesNoAnswerReq()
             {
+                Id = Modal.YesNoAnswer.Id,
                 ArabicName = Modal.YesNoAnswer.ArabicName,
                 EnglishName = Modal.YesNoAnswer.EnglishName
             };
@@ -805,9 +813,10 @@ namespace ZaltaNia.Controllers
             var _ret = _masterTableService.GetThreatClassification(Id.Value).Result;
             if (_ret != null)
             {
-                // The edit model takes only the names of the stored classification.
+                // The edit model takes the Id and names of the stored classification.
                 var _con = new ZaltaNia.Models.ThreatClassification()
                 {
+                    Id = _ret.Id,
                     ArabicName = _ret.ArabicName,
                     EnglishName = _ret.EnglishName
                 };
@@ -826,9 +835,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditThreatClassification(ThreatClassificationModelReq Modal)
         {
-            // The update request carries the posted names alone.
+            // The update request carries the posted Id and names.
             var _ThreatClassification = new UpdateThreatClassificationReq()
             {
+                Id = Modal.ThreatClassification.Id,
                 ArabicName = Modal.ThreatClassification.ArabicName,
                 EnglishName = Modal.ThreatClassification.EnglishName
             };

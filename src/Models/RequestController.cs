@@ -110,6 +110,17 @@ namespace ZaltaNia.Models
 
     #endregion
     /// <summary>
+    /// A lookup entry as its create and edit forms post it; Id names the row an edit changes and
+    /// goes in a hidden field.
+    /// </summary>
+    public class Confidence
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
+    /// <summary>
     /// The lookup lists below all follow the same four-class pattern as Is05: a search model, a
     /// result model, a save request with files, and an e-mail request. A change to one shape
     /// usually has to be repeated for every list so that shared views and controllers keep binding.
@@ -150,6 +161,13 @@ namespace ZaltaNia.Models
         public int? HeaderID { get; set; }
         public string Subject { get; set; }
     }
+    public class Importance
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class ImportanceSearchModel : SearchModelBase
     {
         public ImportanceHeader Importance { get; set; }
@@ -180,6 +198,13 @@ namespace ZaltaNia.Models
     }
 
     #region TLP
+    public class TLP
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class TLPSearchModel : SearchModelBase
     {
         public TLPHeader TLP { get; set; }
@@ -218,6 +243,13 @@ namespace ZaltaNia.Models
     #endregion
 
     #region YesNoAnswer
+    public class YesNoAnswer
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class YesNoAnswerSearchModel : SearchModelBase
     {
         public YesNoAnswerHeader YesNoAnswer { get; set; }
@@ -251,6 +283,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region ThreatClassification
+    public class ThreatClassification
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class ThreatClassificationSearchModel : SearchModelBase
     {
         public ThreatClassificationHeader ThreatClassification { get; set; }
@@ -281,6 +320,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region ClosureReason
+    public class ClosureReason
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class ClosureReasonSearchModel : SearchModelBase
     {
         public ClosureReasonHeader ClosureReason { get; set; }
@@ -311,6 +357,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region IoCsType
+    public class IoCsType
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class IoCsTypeSearchModel : SearchModelBase
     {
         public IoCsTypeHeader IoCsType { get; set; }
@@ -341,6 +394,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region VulnerabilityList
+    public class VulnerabilityList
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class VulnerabilityListSearchModel : SearchModelBase
     {
         public VulnerabilityListHeader VulnerabilityList { get; set; }
@@ -382,6 +442,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region Severity
+    public class Severity
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class SeveritySearchModel : SearchModelBase
     {
         public SeverityHeader Severity { get; set; }
@@ -419,6 +486,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region VulnerabilityType
+    public class VulnerabilityType
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class VulnerabilityTypeSearchModel : SearchModelBase
     {
         public VulnerabilityTypeHeader VulnerabilityType { get; set; }
@@ -452,6 +526,13 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region IncidentType
+    public class IncidentType
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
     public class IncidentTypeSearchModel : SearchModelBase
     {
         public IncidentTypeHeader IncidentType { get; set; }
@@ -485,6 +566,14 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region ServiceProviderClassification
+    public class ServiceProviderClassification
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int Score { get; set; }
+    }
     public class ServiceProviderClassificationSearchModel : SearchModelBase
     {
         public ServiceProviderClassificationHeader ServiceProviderClassification { get; set; }
@@ -518,6 +607,14 @@ namespace ZaltaNia.Models
     }
     #endregion
     #region ImpactedService
+    public class ImpactedService
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int Score { get; set; }
+    }
     public class ImpactedServiceSearchModel : SearchModelBase
     {
         public ImpactedServiceHeader ImpactedService { get; set; }

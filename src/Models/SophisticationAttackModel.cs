@@ -6,6 +6,15 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    public class SophisticationAttack
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int Score { get; set; }
+    }
+
     /// <summary>
     /// Holds the filter criteria and the list for the search page. The filter and the rows share
     /// the header type, so one model binds both the form and the table.

@@ -13,4 +13,4 @@ trap 'kill $stub' EXIT
 until curl -s -o /dev/null http://127.0.0.1:5081/api/rest/Attachment; do sleep 0.5; done
 cd tests/ZaltaNia.Tests/bin/Debug/net48
 rm -f test.db
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe ZaltaNia.Tests.dll "$@"
+timeout 900 mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe ZaltaNia.Tests.dll "$@"

@@ -82,6 +82,8 @@ INSERT INTO QuameniaMessages (Code, EnglishName, ArabicName) VALUES
 ('Collection', 'Collection', 'المجموعة'),
 ('Category', 'Category', 'الفئة'),
 ('IvantiMessages', 'Ivanti message', 'رسالة Ivanti'),
+('Save', 'Save', 'حفظ'),
+('Language', 'العربية', 'English'),
 ('SideBarMenu', 'Side bar menu', 'قائمة الشريط الجانبي'),
 ('SideBarItems', 'Side bar item', 'عنصر الشريط الجانبي'),
 ('SendingCorrectiveActions', 'Corrective actions', 'الإجراءات التصحيحية'),

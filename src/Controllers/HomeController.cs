@@ -10,6 +10,7 @@ using System.Web;
 using System.Web.Mvc;
 using ZaltaNia.Models;
 using Ivanti.Services;
+using Quamenia.Services;
 using Ivanti.Service;
 
 namespace ZaltaNia.Controllers

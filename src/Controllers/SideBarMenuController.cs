@@ -1,6 +1,7 @@
 using ZaltaNia.Models;
 using Ivanti.BusinessEntites;
 using Ivanti.Services;
+using Quamenia.Services;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,0 +1,73 @@
+using Ivanti.BusinessEntites;
+using Ivanti.Service.BusinessEntites;
+using Ivanti.Services;
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using Xunit;
+using ZaltaNia.Controllers;
+using ZaltaNia.Helper;
+using ZaltaNia.Models;
+
+namespace ZaltaNia.Tests
+{
+    public class HomeTests
+    {
+        [Fact]
+        public void HomePageListsTheMenusCreatedOnTheSideBarScreen()
+        {
+            Web.NewRequest("en");
+            new SideBarMenuController().CreateSideBarMenu(new SideBarMenuModelReq { SideBarMenu = new SideBarMenu { EnglishName = "Hunting", ArabicName = "البحث" } });
+            var model = (SideBarMenuModel)((ViewResult)new HomeController().Index()).Model;
+            Assert.Equal(1, model.SideBarMenuList.Single(x => x.EnglishName == "Hunting").Active);
+        }
+
+        [Fact]
+        public void SetCultureSwitchesBetweenArabicAndEnglish()
+        {
+            Web.NewRequest();
+            new HomeController().SetCulture();
+            Assert.Equal("en", LocalizationsManager.GetCurrentLanguage());
+            new HomeController().SetCulture();
+            Assert.Equal("ar", LocalizationsManager.GetCurrentLanguage());
+        }
+
+        [Fact]
+        public void RedirectRegistersANewEmployeeOnceAndLoginFindsIt()
+        {
+            var email = Guid.NewGuid() + "@example.org";
+            string recId = new HomeController().Redirect(new EmployeeRequest { PrimaryEmail = email });
+            Assert.NotEqual("", recId);
+            Assert.Equal(recId, new HomeController().Redirect(new EmployeeRequest { PrimaryEmail = email }));
+            Assert.Equal(recId, new HomeController().Login(email));
+            Assert.Equal("", new HomeController().Login("o'neil@example.org"));
+        }
+
+        [Fact]
+        public void PostManShowsTheReplyOfTheIvantiServer()
+        {
+            string recId = new CommonService().Servicereqs(new ServiceRequestHeader { Subject = "PostMan" }).Result.RecId;
+            var result = (PartialViewResult)new HomeController().PostManResult(new PostManParamHeader { Link = "api/odata/businessobject/servicereqs('" + recId + "')", ActionId = 1 });
+            Assert.Contains(recId, ((PostManParamRes)result.Model).Result);
+        }
+
+        [Fact]
+        public void SideBarItemIsCreatedEditedAndDeleted()
+        {
+            Web.NewRequest("en");
+            var controller = new SideBarMenuController();
+            controller.CreateSideBarItems(new SideBarItemsModelReq { SideBarItems = new SideBarItems { EnglishName = "Scans", Path = "/Scan/Scan01Dashboard" } });
+            Func<SideBarItemsHeader[]> list = () => ((SideBarItemsModel)((PartialViewResult)controller.SideBarItemsReqIndex(new SideBarItemsSearchModel()).Result).Model).SideBarItemsList.ToArray();
+            int id = list().Single(x => x.EnglishName == "Scans").Id;
+
+            var form = (SideBarItemsModelReq)((PartialViewResult)controller.EditSideBarItems(id)).Model;
+            form.SideBarItems.EnglishName = "Scan requests";
+            controller.EditSideBarItems(form);
+            Assert.Equal("/Scan/Scan01Dashboard", list().Single(x => x.Id == id && x.EnglishName == "Scan requests").Path);
+
+            controller.DeleteSideBarItems(id);
+            Assert.DoesNotContain(list(), x => x.Id == id);
+            Assert.Throws<ArgumentNullException>(() => controller.EditSideBarItems((int?)null));
+        }
+    }
+}

@@ -25,10 +25,11 @@ namespace ZaltaNia.Controllers
             var Info = _masterTableService.GetImpactTypeSeverity(Id.Value).Result;
             if (Info != null)
             {
-                // Only the two names and the score are copied into a new entity for the form. No
+                // The Id, the two names and the score are copied into a new entity for the form. No
                 // other field of the loaded row reaches the view.
                 var ImpactTypeSeverity = new ImpactTypeSeverity()
                 {
+                    Id = Info.Id,
                     ArabicName = Info.ArabicName,
                     EnglishName = Info.EnglishName,
                     Score = Info.Score
@@ -45,10 +46,11 @@ namespace ZaltaNia.Controllers
         public ActionResult EditImpactTypeSeverity(ImpactTypeSeverityModelReq Modal)
         {
 
-            // The request is built only from the posted names and score. Whatever else the form
+            // The request is built only from the posted Id, names and score. Whatever else the form
             // posts is not forwarded to the service.
             UpdateImpactTypeSeverityReq req = new UpdateImpactTypeSeverityReq()
             {
+                Id = Modal.ImpactTypeSeverity.Id,
                 ArabicName = Modal.ImpactTypeSeverity.ArabicName,
                 EnglishName = Modal.ImpactTypeSeverity.EnglishName,
                 Score = Modal.ImpactTypeSeverity.Score,
@@ -83,9 +85,9 @@ namespace ZaltaNia.Controllers
 
             if (Res)
             {
-                // Delete success fills the DeleteSuccessMsg template with the "YesNoAnswer"
+                // Delete success fills the DeleteSuccessMsg template with the "ImpactTypeSeverity"
                 // resource text.
-                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactTypeSeverity")) });
 
             }
 
@@ -217,9 +219,10 @@ namespace ZaltaNia.Controllers
             var Info = _masterTableService.GetImpactAsset(Id.Value).Result;
             if (Info != null)
             {
-                // Copies names and score only into the form entity.
+                // Copies the Id, names and score only into the form entity.
                 var ImpactAsset = new ImpactAsset()
                 {
+                    Id = Info.Id,
                     ArabicName = Info.ArabicName,
                     EnglishName = Info.EnglishName,
                     Score = Info.Score
@@ -234,9 +237,10 @@ namespace ZaltaNia.Controllers
         public ActionResult EditImpactAsset(ImpactAssetModelReq Modal)
         {
 
-            // Update request carries names and score from the posted form.
+            // Update request carries the Id, names and score from the posted form.
             UpdateImpactAssetReq req = new UpdateImpactAssetReq()
             {
+                Id = Modal.ImpactAsset.Id,
                 ArabicName = Modal.ImpactAsset.ArabicName,
                 EnglishName = Modal.ImpactAsset.EnglishName,
                 Score = Modal.ImpactAsset.Score,
@@ -265,7 +269,7 @@ namespace ZaltaNia.Controllers
 
             if (Res)
             {
-                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactAsset")) });
 
             }
 
@@ -391,6 +395,7 @@ namespace ZaltaNia.Controllers
             {
                 var PublishedExternally = new PublishedExternally()
                 {
+                    Id = Info.Id,
                     ArabicName = Info.ArabicName,
                     EnglishName = Info.EnglishName,
                     Score = Info.Score
@@ -407,6 +412,7 @@ namespace ZaltaNia.Controllers
 
             UpdatePublishedExternallyReq req = new UpdatePublishedExternallyReq()
             {
+                Id = Modal.PublishedExternally.Id,
                 ArabicName = Modal.PublishedExternally.ArabicName,
                 EnglishName = Modal.PublishedExternally.EnglishName,
                 Score = Modal.PublishedExternally.Score,
@@ -435,7 +441,7 @@ namespace ZaltaNia.Controllers
 
             if (Res)
             {
-                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("PublishedExternally")) });
 
             }
 
@@ -555,9 +561,10 @@ namespace ZaltaNia.Controllers
             var Info = _masterTableService.GetRootCause(Id.Value).Result;
             if (Info != null)
             {
-                // Form entity holds only the two names, since root causes carry no score.
+                // Form entity holds only the Id and the two names, since root causes carry no score.
                 var RootCause = new RootCause()
                 {
+                    Id = Info.Id,
                     ArabicName = Info.ArabicName,
                     EnglishName = Info.EnglishName
                 };
@@ -570,9 +577,10 @@ namespace ZaltaNia.Controllers
         public ActionResult EditRootCause(RootCauseModelReq Modal)
         {
 
-            // Update sends only the two names.
+            // Update sends only the Id and the two names.
             UpdateRootCauseReq req = new UpdateRootCauseReq()
             {
+                Id = Modal.RootCause.Id,
                 ArabicName = Modal.RootCause.ArabicName,
                 EnglishName = Modal.RootCause.EnglishName
             };
@@ -600,7 +608,7 @@ namespace ZaltaNia.Controllers
 
             if (Res)
             {
-                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("RootCause")) });
 
             }
 
@@ -722,9 +730,10 @@ namespace ZaltaNia.Controllers
             var Info = _masterTableService.GetAttackStatus(Id.Value).Result;
             if (Info != null)
             {
-                // Form entity holds only the two names.
+                // Form entity holds only the Id and the two names.
                 var AttackStatus = new AttackStatus()
                 {
+                    Id = Info.Id,
                     ArabicName = Info.ArabicName,
                     EnglishName = Info.EnglishName
                 };
@@ -737,9 +746,10 @@ namespace ZaltaNia.Controllers
         public ActionResult EditAttackStatus(AttackStatusModelReq Modal)
         {
 
-            // Update sends only the two names.
+            // Update sends only the Id and the two names.
             UpdateAttackStatusReq req = new UpdateAttackStatusReq()
             {
+                Id = Modal.AttackStatus.Id,
                 ArabicName = Modal.AttackStatus.ArabicName,
                 EnglishName = Modal.AttackStatus.EnglishName
             };
@@ -767,7 +777,7 @@ namespace ZaltaNia.Controllers
 
             if (Res)
             {
-                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { Status = enAjaxRequestStatus.Success.ToString(), res = true, title = EA.GetMessage("DeleteSuccess"), Msg = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("AttackStatus")) });
 
             }
 

@@ -63,10 +63,11 @@ namespace ZaltaNia.Controllers
             var context = _masterTableService.GetImpactIncident(Id.Value).Result;
             if (context != null)
             {
-                // Only the two names and the score bounds are copied into the form model. Any
+                // Only the Id, the two names and the score bounds are copied into the form model. Any
                 // other column of the record does not reach the view.
                 var impactIncident = new ImpactIncident()
                 {
+                    Id = context.Id,
                     ArabicName = context.ArabicName,
                     EnglishName = context.EnglishName,
                     LowScore = context.LowScore,
@@ -85,8 +86,8 @@ namespace ZaltaNia.Controllers
         }
 
         /// <summary>
-        /// The update request carries the same four fields as create, taken from the posted form
-        /// model.
+        /// The update request carries the Id and the same four fields as create, taken from the
+        /// posted form model.
         /// </summary>
         [HttpPost]
         [ValidateAntiForgeryToken]
@@ -96,6 +97,7 @@ namespace ZaltaNia.Controllers
 
             UpdateImpactIncidentReq Req = new UpdateImpactIncidentReq
             {
+                Id = Modal.ImpactIncident.Id,
                 ArabicName = Modal.ImpactIncident.ArabicName,
                 EnglishName = Modal.ImpactIncident.EnglishName,
                 LowScore = Modal.ImpactIncident.LowScore,
@@ -120,9 +122,8 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteImpactIncident(Id).Result;
             if (result)
             {
-                // The delete message is formatted with the "YesNoAnswer" resource, and this text
-                // is the same in every section.
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                // The delete message is formatted with the "ImpactIncident" resource.
+                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
             // The failure reply reuses the save-failure texts, and its shape is identical to the
             // create and edit replies.
@@ -267,9 +268,10 @@ namespace ZaltaNia.Controllers
             var context = _masterTableService.GetImpactType(Id.Value).Result;
             if (context != null)
             {
-                // Only the Arabic and English names are carried into the edit form.
+                // Only the Id and the Arabic and English names are carried into the edit form.
                 var impactType = new ImpactType()
                 {
+                    Id = context.Id,
                     ArabicName = context.ArabicName,
                     EnglishName = context.EnglishName
                 };
@@ -291,6 +293,7 @@ namespace ZaltaNia.Controllers
 
             UpdateImpactTypeReq Req = new UpdateImpactTypeReq
             {
+                Id = Modal.ImpactType.Id,
                 ArabicName = Modal.ImpactType.ArabicName,
                 EnglishName = Modal.ImpactType.EnglishName,
 
@@ -310,7 +313,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteImpactType(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
             return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
@@ -441,6 +444,7 @@ namespace ZaltaNia.Controllers
             {
                 var iRType = new IRType()
                 {
+                    Id = context.Id,
                     ArabicName = context.ArabicName,
                     EnglishName = context.EnglishName
                 };
@@ -462,6 +466,7 @@ namespace ZaltaNia.Controllers
 
             UpdateIRTypeReq Req = new UpdateIRTypeReq
             {
+                Id = Modal.IRType.Id,
                 ArabicName = Modal.IRType.ArabicName,
                 EnglishName = Modal.IRType.EnglishName,
 
@@ -481,7 +486,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteIRType(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IRType")) });
             }
             return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
@@ -611,6 +616,7 @@ namespace ZaltaNia.Controllers
             {
                 var severityLevel = new SeverityLevel()
                 {
+                    Id = context.Id,
                     ArabicName = context.ArabicName,
                     EnglishName = context.EnglishName
                 };
@@ -632,6 +638,7 @@ namespace ZaltaNia.Controllers
 
             UpdateSeverityLevelReq Req = new UpdateSeverityLevelReq
             {
+                Id = Modal.SeverityLevel.Id,
                 ArabicName = Modal.SeverityLevel.ArabicName,
                 EnglishName = Modal.SeverityLevel.EnglishName,
 
@@ -651,7 +658,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteSeverityLevel(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
             return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
@@ -780,6 +787,7 @@ namespace ZaltaNia.Controllers
             {
                 var aSDescription = new ASDescription()
                 {
+                    Id = context.Id,
                     ArabicName = context.ArabicName,
                     EnglishName = context.EnglishName
                 };
@@ -801,6 +809,7 @@ namespace ZaltaNia.Controllers
 
             UpdateASDescriptionReq Req = new UpdateASDescriptionReq
             {
+                Id = Modal.ASDescription.Id,
                 ArabicName = Modal.ASDescription.ArabicName,
                 EnglishName = Modal.ASDescription.EnglishName,
 
@@ -820,7 +829,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteASDescription(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
+                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
             return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }

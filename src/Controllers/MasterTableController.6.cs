@@ -73,9 +73,10 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.GetSupportType(Id.Value).Result;
             if (result != null)
             {
-                // The form model is built from just the two names of the stored entry.
+                // The form model is built from just the Id and the two names of the stored entry.
                 var supportType = new Models.SupportType
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -94,9 +95,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditSupportType(SupportTypeModelReq Modal)
         {
-            // As on create, only the two names are passed to the update request.
+            // The Id and the two names are passed to the update request.
             var supportTypeHeader = new UpdateSupportTypeReq
             {
+                Id = Modal.SupportType.Id,
                 ArabicName = Modal.SupportType.ArabicName,
                 EnglishName = Modal.SupportType.EnglishName
             };
@@ -123,9 +125,8 @@ namespace ZaltaNia.Controllers
             var ret = _masterTableService.DeleteSupportType(Id).Result;
             if (ret == true)
             {
-                // The body is formatted with the "YesNoAnswer" text as its argument, not the
-                // entity name used by the save messages.
-                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))) });
+                // The body is formatted with the entity name, as the save messages are.
+                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SupportType"))) });
             }
 
             // A failed delete reuses the save-failure title.
@@ -133,7 +134,7 @@ namespace ZaltaNia.Controllers
         }
 
         /// <summary>
-        /// Renders the service entity itself, unlike edit, which first copies the names into a form
+        /// Renders the service entity itself, unlike edit, which first copies the Id and names into a form
         /// model.
         /// </summary>
         [HttpGet]
@@ -262,9 +263,10 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.GetAssignedTeam(Id.Value).Result;
             if (result != null)
             {
-                // Only the two names reach the form model.
+                // Only the Id and the two names reach the form model.
                 var assignedTeam = new Models.AssignedTeam
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -281,9 +283,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditAssignedTeam(AssignedTeamModelReq Modal)
         {
-            // The update request is built from the posted names only.
+            // The update request is built from the posted Id and names only.
             var assignedTeamHeader = new UpdateAssignedTeamReq
             {
+                Id = Modal.AssignedTeam.Id,
                 ArabicName = Modal.AssignedTeam.ArabicName,
                 EnglishName = Modal.AssignedTeam.EnglishName
             };
@@ -307,7 +310,7 @@ namespace ZaltaNia.Controllers
             var ret = _masterTableService.DeleteAssignedTeam(Id).Result;
             if (ret == true)
             {
-                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))) });
+                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
             }
 
             return Json(new { StatusCode = ((int)MessageCode.ERROR).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveFailed"), MsgBody = EA.GetMessage("TryAgainMsg") });
@@ -437,6 +440,7 @@ namespace ZaltaNia.Controllers
             {
                 var impactLevel = new Models.ImpactLevel
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -453,9 +457,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditImpactLevel(ImpactLevelModelReq Modal)
         {
-            // Only the names are sent to the update.
+            // Only the Id and the names are sent to the update.
             var impactLevelHeader = new UpdateImpactLevelReq
             {
+                Id = Modal.ImpactLevel.Id,
                 ArabicName = Modal.ImpactLevel.ArabicName,
                 EnglishName = Modal.ImpactLevel.EnglishName
             };
@@ -470,7 +475,7 @@ namespace ZaltaNia.Controllers
         }
 
         /// <summary>
-        /// Deleting needs the anti-forgery token. The success text is built from "YesNoAnswer".
+        /// Deleting needs the anti-forgery token. The success text is built from "ImpactLevel".
         /// </summary>
         [HttpPost]
         [ValidateAntiForgeryToken]
@@ -479,7 +484,7 @@ namespace ZaltaNia.Controllers
             var ret = _masterTableService.DeleteImpactLevel(Id).Result;
             if (ret == true)
             {
-                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))) });
+                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
 
             return Json(new { StatusCode = ((int)MessageCode.ERROR).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveFailed"), MsgBody = EA.GetMessage("TryAgainMsg") });
@@ -606,6 +611,7 @@ namespace ZaltaNia.Controllers
             {
                 var collection = new Models.Collection
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -622,9 +628,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditCollection(CollectionModelReq Modal)
         {
-            // The update request carries the names only.
+            // The update request carries the Id and the names only.
             var collectionHeader = new UpdateCollectionReq
             {
+                Id = Modal.Collection.Id,
                 ArabicName = Modal.Collection.ArabicName,
                 EnglishName = Modal.Collection.EnglishName
             };
@@ -648,7 +655,7 @@ namespace ZaltaNia.Controllers
             var ret = _masterTableService.DeleteCollection(Id).Result;
             if (ret == true)
             {
-                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))) });
+                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Collection"))) });
             }
 
             return Json(new { StatusCode = ((int)MessageCode.ERROR).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveFailed"), MsgBody = EA.GetMessage("TryAgainMsg") });
@@ -775,6 +782,7 @@ namespace ZaltaNia.Controllers
             {
                 var category = new Models.Category
                 {
+                    Id = result.Id,
                     ArabicName = result.ArabicName,
                     EnglishName = result.EnglishName
                 };
@@ -791,9 +799,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult EditCategory(CategoryModelReq Modal)
         {
-            // Names only go into the update request.
+            // The Id and the names only go into the update request.
             var categoryHeader = new UpdateCategoryReq
             {
+                Id = Modal.Category.Id,
                 ArabicName = Modal.Category.ArabicName,
                 EnglishName = Modal.Category.EnglishName
             };
@@ -817,7 +826,7 @@ namespace ZaltaNia.Controllers
             var ret = _masterTableService.DeleteCategory(Id).Result;
             if (ret == true)
             {
-                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))) });
+                return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Category"))) });
             }
 
             return Json(new { StatusCode = ((int)MessageCode.ERROR).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveFailed"), MsgBody = EA.GetMessage("TryAgainMsg") });

@@ -3,6 +3,7 @@ using ZaltaNia.Enums;
 using ZaltaNia.HttpHandlerResult;
 using Ivanti.BusinessEntites;
 using Ivanti.Services;
+using Quamenia.Services;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -143,11 +144,11 @@ namespace ZaltaNia.Controllers
             // This POST action takes a non-nullable Int32 Id. A request without a usable Id fails
             // model binding before this line runs.
             var IvantiMessages = _masterTableService.DeleteIvantiMessages(Id).Result;
-            // The success message is formatted with the "YesNoAnswer" resource key, which is
-            // different from the key used by create and edit.
+            // The success message is formatted with the "IvantiMessages" resource key, as create
+            // and edit are.
             if (IvantiMessages == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
-                    Heading: EA.GetMessage("DeleteSuccess"), Message: String.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                    Heading: EA.GetMessage("DeleteSuccess"), Message: String.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IvantiMessages"))));
             else
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Error).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveFailed"), Message: EA.GetMessage("TryAgainMsg")));

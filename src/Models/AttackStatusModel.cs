@@ -6,6 +6,17 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable AttackStatus row carried by AttackStatusModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class AttackStatus
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
+
     public class AttackStatusSearchModel : SearchModelBase
     {
         /// <summary>

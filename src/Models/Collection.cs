@@ -8,6 +8,17 @@ using System.Web;
 namespace ZaltaNia.Models
 {
     /// <summary>
+    /// Editable Collection row carried by CollectionModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class Collection
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
+
+    /// <summary>
     /// This Model Class for CollectionModel based on Collection id
     /// </summary>
     public class CollectionModel : SearchResultModelBase

@@ -6,6 +6,17 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable IRType row carried by IRTypeModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class IRType
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
+
     public class IRTypeSearchModel : SearchModelBase
     {
         /// <summary>

@@ -6,6 +6,18 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable ImpactAsset row carried by ImpactAssetModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class ImpactAsset
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int Score { get; set; }
+    }
+
     public class ImpactAssetSearchModel : SearchModelBase
     {
         /// <summary>

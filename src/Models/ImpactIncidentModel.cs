@@ -6,6 +6,19 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable ImpactIncident row carried by ImpactIncidentModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class ImpactIncident
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int LowScore { get; set; }
+        public int HighScore { get; set; }
+    }
+
     public class ImpactIncidentSearchModel : SearchModelBase
     {
         /// <summary>

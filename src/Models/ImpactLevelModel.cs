@@ -7,6 +7,17 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable ImpactLevel row carried by ImpactLevelModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class ImpactLevel
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
+
     public class ImpactLevelSearchModel : SearchModelBase
     {
         /// <summary>

@@ -6,6 +6,15 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    public class ImpactTypeSeverity
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int Score { get; set; }
+    }
+
     /// <summary>
     /// Search form model. The same header type serves as the filter and as each row of the result
     /// list.

@@ -6,6 +6,18 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable PublishedExternally row carried by PublishedExternallyModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class PublishedExternally
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+        public int Score { get; set; }
+    }
+
     public class PublishedExternallySearchModel : SearchModelBase
     {
         /// <summary>

@@ -6,6 +6,17 @@ using ZaltaNia.Comon;
 
 namespace ZaltaNia.Models
 {
+    /// <summary>
+    /// Editable RootCause row carried by RootCauseModelReq (the form of the create and edit screens).
+    /// </summary>
+    public class RootCause
+    {
+        [System.Web.Mvc.HiddenInput(DisplayValue = false)]
+        public int Id { get; set; }
+        public string ArabicName { get; set; }
+        public string EnglishName { get; set; }
+    }
+
     public class RootCauseSearchModel : SearchModelBase
     {
         /// <summary>

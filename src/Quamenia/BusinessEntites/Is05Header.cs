@@ -1,7 +1,10 @@
 namespace Quamenia.BusinessEntites
 {
     /// <summary>
-    /// Search filter of the Is05 screen; the list does not filter on any field yet.
+    /// A row of the Is05 list (RequestController.cs names it unqualified and qualified); the code
+    /// reads none of its members.
     /// </summary>
-    public class Is05Header { }
+    public class Is05Header
+    {
+    }
 }

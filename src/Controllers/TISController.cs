@@ -4,7 +4,6 @@ namespace ZaltaNia.Controllers
     using System.Web;
     using System.Web.Mvc;
     using Ivanti;
-    using Ivanti.BusinessEntites;
     using Ivanti.Services;
     using Ivanti.Service;
     using Ivanti.Service.BusinessEntites;
@@ -165,7 +164,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS01(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS01"))));
             }
             else
             {
@@ -348,7 +347,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS02(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS02"))));
             }
             else
             {
@@ -531,7 +530,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS03(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS03"))));
             }
             else
             {
@@ -660,7 +659,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS04(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS04"))));
             }
             else
             {
@@ -846,7 +845,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS05(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS05"))));
             }
             else
             {
@@ -1029,7 +1028,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS06(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS06"))));
             }
             else
             {
@@ -1170,7 +1169,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS07(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS07"))));
             }
             else
             {
@@ -1344,7 +1343,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS08(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS08"))));
             }
             else
             {
@@ -1509,7 +1508,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS09(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS09"))));
             }
             else
             {
@@ -1659,7 +1658,7 @@ namespace ZaltaNia.Controllers
             bool Result = _tISService.DeleteTIS10(Id).Result;
             if ((Result == true))
             {
-                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer"))));
+                return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("DeleteSuccess"), string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TIS10"))));
             }
             else
             {

@@ -1,4 +1,3 @@
-using Ivanti.BusinessEntites;
 using GSFunction.BussinessEntities;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Ivanti.BusinessEntites;
 using System.Collections.Generic;
 
 namespace ZaltaNia.Models

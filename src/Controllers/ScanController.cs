@@ -243,8 +243,8 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateScan03(Scan03ModelReq Modal)
         {
             var Images = new List<Ivanti.Service.BusinessEntites.Image>();
-            // FileCollection is reset but never filled. The images collected below are not
-            // attached to the request either.
+            // FileCollection is reset but never filled; the files are attached by their FileID
+            // once the request exists.
             Modal.FileCollection = new List<UploadedFile>();
             if (Modal.FileID != null && Modal.FileID.Count() > 0)
             {
@@ -304,6 +304,7 @@ namespace ZaltaNia.Controllers
                         var abc = commonService.ServiceReqsParams(servicerequestparams).Result;
                     }
                 }
+                IvantiFnc.AttachServicerReq(Result.RecId, Modal.FileID);
             }
 
             // result is always true, so the success message is returned whatever happened above.

@@ -1,0 +1,10 @@
+namespace Ivanti.BusinessEntites
+{
+    public class SM01Header
+    {
+    }
+
+    public class SM02Header
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ivanti.Services
+{
+    public interface IFCRService
+    {
+    }
+
+    public class FCRService : IFCRService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ivanti.Services
+{
+    public interface ISMService
+    {
+    }
+
+    public class SMService : ISMService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ivanti.Services
+{
+    public interface IScanService
+    {
+    }
+
+    public class ScanService : IScanService
+    {
+    }
+}

@@ -10,7 +10,7 @@ dotnet build tests/ZaltaNia.Tests -v q -nologo
 dotnet stubs/Ivanti/bin/Release/net10.0/Ivanti.dll --urls http://127.0.0.1:5081 > /dev/null &
 stub=$!
 trap 'kill $stub' EXIT
-until curl -s -o /dev/null http://127.0.0.1:5081/api/rest/Attachment; do sleep 0.5; done
+for i in $(seq 120); do curl -s -o /dev/null http://127.0.0.1:5081/api/rest/Attachment && break; sleep 0.5; done
 cd tests/ZaltaNia.Tests/bin/Debug/net48
 rm -f test.db
 timeout 900 mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe ZaltaNia.Tests.dll "$@"

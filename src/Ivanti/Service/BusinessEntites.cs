@@ -94,10 +94,8 @@ namespace Ivanti.Service.BusinessEntites
     /// <summary>
     /// A request to send to the Ivanti server: link, method number (EA.GetHeaderType) and body.
     /// </summary>
-    public class PostManParamHeader
+    public class PostManParamHeader : ZaltaNia.Models.PostManParam
     {
-        public string Link { get; set; }
-        public int ActionId { get; set; }
         public string Body { get; set; }
     }
     public class PostManParamRes

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Ivanti.BusinessEntites;
 using ZaltaNia.Comon;
@@ -9,18 +8,8 @@ namespace ZaltaNia.Models
     /// Form body of an "Advance Service Support" request: the fields of FCR01, which its service
     /// header maps.
     /// </summary>
-    public class AS01
+    public class AS01 : FCR01
     {
-        public int ID { get; set; }
-        public string UserName { get; set; }
-        public string Email { get; set; }
-        public string IncidentInformation { get; set; }
-        public string ReferenceTicket { get; set; }
-        public string CorrectiveActions { get; set; }
-        public DateTime DueDate { get; set; }
-        public int CorrectiveDMO { get; set; }
-        public int CorrectiveCSR { get; set; }
-        public string Notes { get; set; }
     }
     public class AS01SearchModel : SearchModelBase
     {
@@ -34,18 +23,8 @@ namespace ZaltaNia.Models
     /// <summary>
     /// Same fields as AS01.
     /// </summary>
-    public class AS02
+    public class AS02 : FCR01
     {
-        public int ID { get; set; }
-        public string UserName { get; set; }
-        public string Email { get; set; }
-        public string IncidentInformation { get; set; }
-        public string ReferenceTicket { get; set; }
-        public string CorrectiveActions { get; set; }
-        public DateTime DueDate { get; set; }
-        public int CorrectiveDMO { get; set; }
-        public int CorrectiveCSR { get; set; }
-        public string Notes { get; set; }
     }
     public class AS02SearchModel : SearchModelBase
     {
@@ -59,18 +38,8 @@ namespace ZaltaNia.Models
     /// <summary>
     /// Same fields as AS01; filed without files.
     /// </summary>
-    public class AS03
+    public class AS03 : FCR01
     {
-        public int ID { get; set; }
-        public string UserName { get; set; }
-        public string Email { get; set; }
-        public string IncidentInformation { get; set; }
-        public string ReferenceTicket { get; set; }
-        public string CorrectiveActions { get; set; }
-        public DateTime DueDate { get; set; }
-        public int CorrectiveDMO { get; set; }
-        public int CorrectiveCSR { get; set; }
-        public string Notes { get; set; }
     }
     public class AS03SearchModel : SearchModelBase
     {

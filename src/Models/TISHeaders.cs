@@ -8,21 +8,8 @@ namespace ZaltaNia.Models
 {
     // A TIS record as TISService reads it from the Ivanti server (ID = its ServiceReqNumber), and the
     // requests that create and update one; the files of a request go out as attachments, not fields.
-    public class TIS01Header
+    public class TIS01Header : UpdateTIS01Req
     {
-        public int? ID { get; set; }
-        public int UserID { get; set; }
-        public string UserName { get; set; }
-        public string EntityName { get; set; }
-        public string Email { get; set; }
-        public int ConfidenceId { get; set; }
-        public int ImportanceId { get; set; }
-        public string Source { get; set; }
-        public string TISDescription { get; set; }
-        public string Notes { get; set; }
-        public int TLPId { get; set; }
-        public int VulnerabilityInSharedInformation { get; set; }
-        public int RelatedIncidentAtEntity { get; set; }
         public IEnumerable<FilesHeader> TIS01FileRespList { get; set; }
     }
     public class UpdateTIS01Req
@@ -43,17 +30,8 @@ namespace ZaltaNia.Models
         [JsonIgnore]
         public List<Image> TIS01FileList { get; set; }
     }
-    public class TIS02Header
+    public class TIS02Header : UpdateTIS02Req
     {
-        public int? ID { get; set; }
-        public string UserName { get; set; }
-        public string Email { get; set; }
-        public int ConfidenceId { get; set; }
-        public int ImportanceId { get; set; }
-        public string Source { get; set; }
-        public string TISDescription { get; set; }
-        public string Notes { get; set; }
-        public int TLPId { get; set; }
         public IEnumerable<FilesHeader> TIS02FileRespList { get; set; }
     }
     public class CreateTIS02Req
@@ -73,17 +51,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS03Header
+    public class TIS03Header : UpdateTIS03Req
     {
-        public int? ID { get; set; }
-        public string UserName { get; set; }
-        public string Email { get; set; }
-        public int ConfidenceId { get; set; }
-        public int ImportanceId { get; set; }
-        public string Source { get; set; }
-        public string TISDescription { get; set; }
-        public string Notes { get; set; }
-        public int TLPId { get; set; }
         public IEnumerable<FilesHeader> TIS03FileRespList { get; set; }
     }
     public class CreateTIS03Req
@@ -103,10 +72,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS04Header
+    public class TIS04Header : UpdateTIS04Req
     {
-        public int? ID { get; set; }
-        public string TIPFeedBack { get; set; }
     }
     public class CreateTIS04Req
     {
@@ -116,18 +83,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS05Header
+    public class TIS05Header : UpdateTIS05Req
     {
-        public int? ID { get; set; }
-        public string UserName { get; set; }
-        public int ConfidenceId { get; set; }
-        public int ImportanceId { get; set; }
-        public string ThreatIntelligence { get; set; }
-        public int FeedBack { get; set; }
-        public DateTime? SLA { get; set; }
-        public string Notes { get; set; }
-        public int TLPId { get; set; }
-        public int AssignedEntitesId { get; set; }
         public IEnumerable<FilesHeader> TIS05FileRespList { get; set; }
     }
     public class CreateTIS05Req
@@ -148,17 +105,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS06Header
+    public class TIS06Header : UpdateTIS06Req
     {
-        public int? ID { get; set; }
-        public int UserID { get; set; }
-        public string UserName { get; set; }
-        public string EntityName { get; set; }
-        public string Email { get; set; }
-        public int IncedentDetected { get; set; }
-        public string Details { get; set; }
-        public string Notes { get; set; }
-        public int TLPId { get; set; }
         public IEnumerable<FilesHeader> TIS06FileRespList { get; set; }
     }
     public class CreateTIS06Req
@@ -199,14 +147,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS08Header
+    public class TIS08Header : UpdateTIS08Req
     {
-        public int? ID { get; set; }
-        public int UserID { get; set; }
-        public string UserName { get; set; }
-        public string EntityName { get; set; }
-        public string Email { get; set; }
-        public string Response { get; set; }
         public IEnumerable<FilesHeader> TIS08FileRespList { get; set; }
     }
     public class CreateTIS08Req
@@ -223,11 +165,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS09Header
+    public class TIS09Header : UpdateTIS09Req
     {
-        public int? ID { get; set; }
-        public string UserName { get; set; }
-        public string Response { get; set; }
         public IEnumerable<FilesHeader> TIS09FileRespList { get; set; }
     }
     public class CreateTIS09Req
@@ -241,17 +180,8 @@ namespace ZaltaNia.Models
     {
         public int? ID { get; set; }
     }
-    public class TIS10Header
+    public class TIS10Header : UpdateTIS10Req
     {
-        public int? ID { get; set; }
-        public int RelevantToSector { get; set; }
-        public int? ThreatClassificationId { get; set; }
-        public int VulnerabilityIdentified { get; set; }
-        public string AnalystNote { get; set; }
-        public string TeamLeaderNote { get; set; }
-        public int ClosureReasonId { get; set; }
-        public string ClosingNote { get; set; }
-        public int? FYINedded { get; set; }
     }
     public class CreateTIS10Req
     {

@@ -27,12 +27,9 @@ namespace Ivanti.BusinessEntites
     {
         public int Id { get; set; }
     }
-    public class SideBarMenuHeader : LookupHeader
+    public class SideBarMenuHeader : CreateSideBarMenuReq
     {
-        public string Path { get; set; }
-        public string CreatePath { get; set; }
-        public string Icon { get; set; }
-        public int Active { get; set; }
+        public int Id { get; set; }
     }
     public class CreateSideBarMenuReq : LookupReq
     {
@@ -48,14 +45,9 @@ namespace Ivanti.BusinessEntites
     /// <summary>
     /// An item of the side-bar menu SideBarMenuId.
     /// </summary>
-    public class SideBarItemsHeader : LookupHeader
+    public class SideBarItemsHeader : CreateSideBarItemsReq
     {
-        public int SideBarMenuId { get; set; }
-        public string Path { get; set; }
-        public string CreatePath { get; set; }
-        public string Icon { get; set; }
-        public string ImagePath { get; set; }
-        public int Active { get; set; }
+        public int Id { get; set; }
     }
     public class CreateSideBarItemsReq : LookupReq
     {

@@ -3,48 +3,48 @@
 -- Columns are named after the properties of the records the services read and write.
 
 -- Lookup lists (administrators fill them).
-CREATE TABLE Confidence (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE Importance (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE TLP (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE YesNoAnswer (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE ThreatClassification (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE ClosureReason (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE IoCsType (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE VulnerabilityList (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE Severity (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE VulnerabilityType (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE IncidentType (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE RootCause (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE AttackStatus (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE ImpactType (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE IRType (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE SeverityLevel (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE ASDescription (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE SupportType (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE AssignedTeam (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE ImpactLevel (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE Collection (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE Category (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT);
-CREATE TABLE ServiceProviderClassification (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
-CREATE TABLE ImpactedService (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
-CREATE TABLE SophisticationAttack (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
-CREATE TABLE ImpactTypeSeverity (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
-CREATE TABLE ImpactAsset (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
-CREATE TABLE PublishedExternally (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
-CREATE TABLE ImpactIncident (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, LowScore INTEGER, HighScore INTEGER);
-CREATE TABLE IvantiMessages (Id INTEGER PRIMARY KEY, Code TEXT, ArabicName TEXT, EnglishName TEXT, Active INTEGER NOT NULL DEFAULT 1);
+CREATE TABLE Confidence (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE Importance (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE TLP (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE YesNoAnswer (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE ThreatClassification (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE ClosureReason (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE IoCsType (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE VulnerabilityList (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE Severity (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE VulnerabilityType (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE IncidentType (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE RootCause (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE AttackStatus (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE ImpactType (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE IRType (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE SeverityLevel (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE ASDescription (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE SupportType (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE AssignedTeam (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE ImpactLevel (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE Collection (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE Category (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT);
+CREATE TABLE ServiceProviderClassification (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
+CREATE TABLE ImpactedService (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
+CREATE TABLE SophisticationAttack (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
+CREATE TABLE ImpactTypeSeverity (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
+CREATE TABLE ImpactAsset (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
+CREATE TABLE PublishedExternally (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Score INTEGER);
+CREATE TABLE ImpactIncident (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, LowScore INTEGER, HighScore INTEGER);
+CREATE TABLE IvantiMessages (Id INTEGER PRIMARY KEY AUTOINCREMENT, Code TEXT, ArabicName TEXT, EnglishName TEXT, Active INTEGER NOT NULL DEFAULT 1);
 
 -- Side-bar menus and their items.
-CREATE TABLE SideBarMenu (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, Path TEXT, CreatePath TEXT, Icon TEXT, Active INTEGER);
-CREATE TABLE SideBarItems (Id INTEGER PRIMARY KEY, ArabicName TEXT, EnglishName TEXT, SideBarMenuId INTEGER REFERENCES SideBarMenu(Id), Path TEXT, CreatePath TEXT, Icon TEXT, ImagePath TEXT, Active INTEGER);
+CREATE TABLE SideBarMenu (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, Path TEXT, CreatePath TEXT, Icon TEXT, Active INTEGER);
+CREATE TABLE SideBarItems (Id INTEGER PRIMARY KEY AUTOINCREMENT, ArabicName TEXT, EnglishName TEXT, SideBarMenuId INTEGER REFERENCES SideBarMenu(Id), Path TEXT, CreatePath TEXT, Icon TEXT, ImagePath TEXT, Active INTEGER);
 
 -- Ivanti service of each service name: its request template and subscription, and the Ivanti
 -- parameter each form property is sent as.
-CREATE TABLE ServiceHeader (Id INTEGER PRIMARY KEY, ServiceName TEXT, SvcReqTmplLink TEXT, SvcReqSubscLink TEXT);
-CREATE TABLE ServiceParameter (Id INTEGER PRIMARY KEY, ServiceHeaderId INTEGER REFERENCES ServiceHeader(Id), ModelParameter TEXT, IvantiParameter TEXT);
+CREATE TABLE ServiceHeader (Id INTEGER PRIMARY KEY AUTOINCREMENT, ServiceName TEXT, SvcReqTmplLink TEXT, SvcReqSubscLink TEXT);
+CREATE TABLE ServiceParameter (Id INTEGER PRIMARY KEY AUTOINCREMENT, ServiceHeaderId INTEGER REFERENCES ServiceHeader(Id), ModelParameter TEXT, IvantiParameter TEXT);
 
 -- Texts of the codes the code asks EA.GetMessage / Html.GSText for.
-CREATE TABLE QuameniaMessages (Id INTEGER PRIMARY KEY, Code TEXT, EnglishName TEXT, ArabicName TEXT);
+CREATE TABLE QuameniaMessages (Id INTEGER PRIMARY KEY AUTOINCREMENT, Code TEXT, EnglishName TEXT, ArabicName TEXT);
 INSERT INTO QuameniaMessages (Code, EnglishName, ArabicName) VALUES
 ('SaveSuccess', 'Saved', 'تم الحفظ'),
 ('SaveSuccessMsg', '{0} saved successfully.', 'تم حفظ {0} بنجاح.'),

@@ -69,5 +69,20 @@ namespace ZaltaNia.Tests
             Assert.DoesNotContain(list(), x => x.Id == id);
             Assert.Throws<ArgumentNullException>(() => controller.EditSideBarItems((int?)null));
         }
+
+        [Fact]
+        public void DeletedMenuIdIsNotGivenToTheNextMenu()
+        {
+            Web.NewRequest("en");
+            var controller = new SideBarMenuController();
+            Func<string, int> create = name =>
+            {
+                controller.CreateSideBarMenu(new SideBarMenuModelReq { SideBarMenu = new SideBarMenu { EnglishName = name } });
+                return ((SideBarMenuModel)((PartialViewResult)controller.SideBarMenuReqIndex(new SideBarMenuSearchModel()).Result).Model).SideBarMenuList.Single(x => x.EnglishName == name).Id;
+            };
+            int deleted = create("Retired");
+            controller.DeleteSideBarMenu(deleted);
+            Assert.True(create("Replacement") > deleted);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using Ivanti.Services;
 using Newtonsoft.Json.Linq;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -28,6 +29,19 @@ namespace ZaltaNia.Tests
             Assert.Equal("Threat Hunting", details.ServiceReq.Subject);
             var file = details.AttachResponse.Single();
             Assert.Equal(bytes, ((FileContentResult)th.DownloadFileAttachment(file.Message, file.FileName)).FileContents);
+        }
+
+        [Fact]
+        public void TH01ListReachesItsSecondPage()
+        {
+            Web.NewRequest();
+            var th = new THController();
+            for (int i = 0; i < 2; i++)
+                th.CreateTH01(new TH01ModelReq { TH01 = new TH01() });
+            Func<int, int, ServiceReqResponse> page = (size, index) => ((ServiceReqModel)((PartialViewResult)th.TH01ReqIndex(new TH01SearchModel { PageSize = size, PageIndex = index })).Model).Response;
+            var second = page(1, 2);
+            Assert.True(second.Count > 1);
+            Assert.Equal(page(0, 1).value[1].RecId, second.value.Single().RecId);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace ZaltaNia
 
         /// <summary>
         /// Files a request of the service and sends each property of the form that the service maps
-        /// to an Ivanti parameter. Gives the new request's RecId, null when none was made.
+        /// to an Ivanti parameter. Gives the new request's RecId.
         /// </summary>
         public static string CreateServicerReq<T>(string ServiceReq, T model)
         {
@@ -50,7 +50,7 @@ namespace ZaltaNia
                 Subject = Service.ServiceName,
             };
             var respone = commonService.Servicereqs(requesHeader).Result;
-            if (!string.IsNullOrEmpty(respone.RecId) && model != null)
+            if (!string.IsNullOrEmpty(respone.RecId))
             {
                 foreach (var p in typeof(T).GetProperties())
                 {
@@ -81,7 +81,7 @@ namespace ZaltaNia
                 return true;
             if (string.IsNullOrEmpty(RecId))
                 return false;
-            var files = FileID.Select(FileUploadHelper.GetStoredFileFromCache).Where(x => x != null);
+            var files = FileID.Select(FileUploadHelper.GetStoredFileFromCache);
             return commonService.Attach(RecId, files).Result.All(x => x.IsUploaded);
         }
 
@@ -100,7 +100,7 @@ namespace ZaltaNia
         public static ServiceModel GetDetailsServiceFiles(string ID)
         {
             var details = GetDetailsService(ID);
-            details.AttachResponse = commonService.Query<JObject>("attachments", CommonService.Filter("ParentLink_RecID", details.ServiceReq?.RecId)).Result["value"]
+            details.AttachResponse = commonService.Query<JObject>("attachments", CommonService.Filter("ParentLink_RecID", details.ServiceReq.RecId)).Result["value"]
                 .Select(x => new AttachResponse { FileName = (string)x["FileName"], IsUploaded = true, Message = (string)x["RecId"] }).ToList();
             return details;
         }

@@ -441,7 +441,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.GetImpactedService((int)Id).Result;
             if (result != null)
             {
-                // Names and score are copied so the form starts from the stored values.
+                // Id, names and score are copied so the form starts from the stored values.
                 var Data = new ZaltaNia.Models.ImpactedService()
                 {
                     Id = result.Id,
@@ -598,7 +598,7 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.GetSophisticationAttack((int)Id).Result;
             if (result != null)
             {
-                // Names and score are copied into the edit model.
+                // Id, names and score are copied into the edit model.
                 var Data = new ZaltaNia.Models.SophisticationAttack()
                 {
                     Id = result.Id,

@@ -59,14 +59,13 @@ namespace GSFunction
     {
         public static string ReadCookie(string name)
         {
-            return HttpContext.Current?.Request.Cookies[name]?.Value;
+            return HttpContext.Current.Request.Cookies[name]?.Value;
         }
 
         public static void SaveCookie(string name, string value)
         {
             var cookie = new HttpCookie(name, value) { Path = "/", Expires = System.DateTime.Now.AddYears(1) };
             HttpContext.Current.Response.Cookies.Set(cookie);
-            HttpContext.Current.Request.Cookies.Set(cookie);
         }
     }
 }

@@ -8,61 +8,61 @@ var reqNo = 0;
 var app = WebApplication.Create(args);
 if (app.Configuration["urls"] is null) app.Urls.Add("http://127.0.0.1:5080");
 
-string S(JsonNode n) => n is JsonValue v && v.TryGetValue(out string s) ? s : n?.ToJsonString();
+string Text(JsonNode n) => n is JsonValue v && v.TryGetValue(out string s) ? s : n?.ToJsonString();
 JsonNode Get(JsonObject r, string k) => r.FirstOrDefault(p => p.Key.Equals(k, StringComparison.OrdinalIgnoreCase)).Value;
-bool Is(JsonObject r, string id) => string.Equals(S(r["RecId"]), id, StringComparison.OrdinalIgnoreCase);
-List<JsonObject> Bo(string bo) => db.TryGetValue(bo, out var l) ? l : db[bo] = new();
+bool HasRecId(JsonObject r, string id) => string.Equals(Text(r["RecId"]), id, StringComparison.OrdinalIgnoreCase);
+List<JsonObject> Records(string bo) => db.TryGetValue(bo, out var records) ? records : db[bo] = new();
 IResult Json(JsonNode n, int code = 200) => Results.Text(n.ToJsonString(), "application/json", null, code);
 JsonObject Add(string bo, JsonObject r)
 {
-    if (string.IsNullOrEmpty(S(r["RecId"]))) r["RecId"] = Guid.NewGuid().ToString("N").ToUpperInvariant();
+    if (string.IsNullOrEmpty(Text(r["RecId"]))) r["RecId"] = Guid.NewGuid().ToString("N").ToUpperInvariant();
     if (bo.Equals("servicereqs", StringComparison.OrdinalIgnoreCase))
     {
         if (Get(r, "ServiceReqNumber") is null) r["ServiceReqNumber"] = ++reqNo;
         if (Get(r, "Status") is null) r["Status"] = "Submitted";
     }
-    Bo(bo).Add(r);
+    Records(bo).Add(r);
     return r;
 }
 var clause = new Regex(@"\G\s*(\w+)\s+eq\s+(?:'((?:[^']|'')*)'|([^\s']+))\s*(?:and\s+|$)", RegexOptions.IgnoreCase);
 var key = new Regex(@"^(.+)\('(.*)'\)$");
 
 app.MapPost("/api/odata/businessobject/{bo}", (string bo, JsonObject body) => { lock (db) return Json(Add(bo, body), 201); });
-app.MapMethods("/api/odata/businessobject/{seg}", ["GET", "PATCH", "DELETE"], async (string seg, HttpRequest q) =>
+app.MapMethods("/api/odata/businessobject/{seg}", ["GET", "PATCH", "DELETE"], async (string seg, HttpRequest request) =>
 {
-    var m = key.Match(seg);
-    var body = q.Method == "PATCH" ? await q.ReadFromJsonAsync<JsonObject>() : null;
+    var keyMatch = key.Match(seg);
+    var body = request.Method == "PATCH" ? await request.ReadFromJsonAsync<JsonObject>() : null;
     lock (db)
     {
-        if (!m.Success)
+        if (!keyMatch.Success)
         {
-            if (q.Method != "GET") return Results.StatusCode(405);
-            var f = q.Query["$filter"].ToString();
-            var cs = clause.Matches(f).ToList();
-            if (cs.Sum(c => c.Length) != f.Length && f.Trim() != "") return Results.BadRequest("unsupported $filter: " + f);
-            var rows = Bo(seg).Where(r => cs.All(c => S(Get(r, c.Groups[1].Value)) == (c.Groups[2].Success ? c.Groups[2].Value.Replace("''", "'") : c.Groups[3].Value))).ToList();
-            int.TryParse(q.Query["$skip"], out var skip);
-            var page = rows.Skip(skip).Take(int.TryParse(q.Query["$top"], out var top) ? top : int.MaxValue);
+            if (request.Method != "GET") return Results.StatusCode(405);
+            var filter = request.Query["$filter"].ToString();
+            var clauses = clause.Matches(filter).ToList();
+            if (clauses.Sum(c => c.Length) != filter.Length && filter.Trim() != "") return Results.BadRequest("unsupported $filter: " + filter);
+            var rows = Records(seg).Where(r => clauses.All(c => Text(Get(r, c.Groups[1].Value)) == (c.Groups[2].Success ? c.Groups[2].Value.Replace("''", "'") : c.Groups[3].Value))).ToList();
+            int.TryParse(request.Query["$skip"], out var skip);
+            var page = rows.Skip(skip).Take(int.TryParse(request.Query["$top"], out var top) ? top : int.MaxValue);
             return Json(new JsonObject { ["@odata.count"] = rows.Count, ["value"] = new JsonArray(page.Select(r => r.DeepClone()).ToArray()) });
         }
-        var l = Bo(m.Groups[1].Value);
-        var rec = l.FirstOrDefault(r => Is(r, m.Groups[2].Value));
+        var records = Records(keyMatch.Groups[1].Value);
+        var rec = records.FirstOrDefault(r => HasRecId(r, keyMatch.Groups[2].Value));
         if (rec is null) return Results.NotFound();
-        if (q.Method == "DELETE") { l.Remove(rec); return Results.NoContent(); }
+        if (request.Method == "DELETE") { records.Remove(rec); return Results.NoContent(); }
         foreach (var (k, v) in body ?? new())
             if (!k.Equals("RecId", StringComparison.OrdinalIgnoreCase)) rec[k] = v?.DeepClone();
         return Json(rec);
     }
 });
 
-app.MapPost("/api/rest/Attachment", async (HttpRequest q) =>
+app.MapPost("/api/rest/Attachment", async (HttpRequest request) =>
 {
-    var form = await q.ReadFormAsync();
-    string id = form["ObjectID"].ToString(), type = form["ObjectType"].ToString();
+    var form = await request.ReadFormAsync();
+    string id = form["ObjectID"].ToString();
     var res = new JsonArray();
     lock (db)
     {
-        var ok = id != "" && db.Values.Any(l => l.Any(r => Is(r, id)));
+        var ok = id != "" && db.Values.Any(records => records.Any(r => HasRecId(r, id)));
         foreach (var file in form.Files.GetFiles("File"))
         {
             string msg = "no stored record has RecId '" + id + "'";
@@ -70,7 +70,7 @@ app.MapPost("/api/rest/Attachment", async (HttpRequest q) =>
             {
                 using var ms = new MemoryStream();
                 file.CopyTo(ms);
-                msg = S(Add("attachments", new JsonObject { ["ParentLink_RecID"] = id, ["ObjectType"] = type, ["FileName"] = file.FileName })["RecId"])!;
+                msg = Text(Add("attachments", new JsonObject { ["ParentLink_RecID"] = id, ["FileName"] = file.FileName })["RecId"])!;
                 files[msg] = (file.FileName, ms.ToArray());
             }
             res.Add(new JsonObject { ["FileName"] = file.FileName, ["IsUploaded"] = ok, ["Message"] = msg });
@@ -80,6 +80,6 @@ app.MapPost("/api/rest/Attachment", async (HttpRequest q) =>
 });
 app.MapGet("/api/rest/Attachment", (string ID) =>
 {
-    lock (db) return ID != null && files.TryGetValue(ID, out var f) ? Results.Bytes(f.Data, "application/octet-stream", f.Name) : Results.NotFound();
+    lock (db) return ID != null && files.TryGetValue(ID, out var file) ? Results.Bytes(file.Data, "application/octet-stream", file.Name) : Results.NotFound();
 });
 app.Run();

@@ -1,8 +1,11 @@
 using Ivanti.BusinessEntites;
 using Ivanti.Service.BusinessEntites;
 using Ivanti.Services;
+using Newtonsoft.Json.Linq;
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Web;
 using System.Web.Mvc;
 using Xunit;
 using ZaltaNia.Controllers;
@@ -27,9 +30,10 @@ namespace ZaltaNia.Tests
         {
             Web.NewRequest();
             new HomeController().SetCulture();
+            Web.NewRequest(HttpContext.Current.Response.Cookies["language"].Value);
             Assert.Equal("en", LocalizationsManager.GetCurrentLanguage());
             new HomeController().SetCulture();
-            Assert.Equal("ar", LocalizationsManager.GetCurrentLanguage());
+            Assert.Equal("ar", HttpContext.Current.Response.Cookies["language"].Value);
         }
 
         [Fact]
@@ -70,19 +74,44 @@ namespace ZaltaNia.Tests
             Assert.Throws<ArgumentNullException>(() => controller.EditSideBarItems((int?)null));
         }
 
+        static int CreateMenu(SideBarMenuController controller, string name)
+        {
+            controller.CreateSideBarMenu(new SideBarMenuModelReq { SideBarMenu = new SideBarMenu { EnglishName = name } });
+            return ((SideBarMenuModel)((PartialViewResult)controller.SideBarMenuReqIndex(new SideBarMenuSearchModel()).Result).Model).SideBarMenuList.Single(x => x.EnglishName == name).Id;
+        }
+
         [Fact]
         public void DeletedMenuIdIsNotGivenToTheNextMenu()
         {
             Web.NewRequest("en");
             var controller = new SideBarMenuController();
-            Func<string, int> create = name =>
-            {
-                controller.CreateSideBarMenu(new SideBarMenuModelReq { SideBarMenu = new SideBarMenu { EnglishName = name } });
-                return ((SideBarMenuModel)((PartialViewResult)controller.SideBarMenuReqIndex(new SideBarMenuSearchModel()).Result).Model).SideBarMenuList.Single(x => x.EnglishName == name).Id;
-            };
-            int deleted = create("Retired");
+            int deleted = CreateMenu(controller, "Retired");
             controller.DeleteSideBarMenu(deleted);
-            Assert.True(create("Replacement") > deleted);
+            Assert.True(CreateMenu(controller, "Replacement") > deleted);
+        }
+
+        [Fact]
+        public void MenuDashboardListsOnlyTheItemsOfItsMenu()
+        {
+            Web.NewRequest("en");
+            var controller = new SideBarMenuController();
+            int reports = CreateMenu(controller, "Reports"), tools = CreateMenu(controller, "Tools");
+            controller.CreateSideBarItems(new SideBarItemsModelReq { SideBarItems = new SideBarItems { SideBarMenuId = reports, EnglishName = "Scan reports" } });
+            controller.CreateSideBarItems(new SideBarItemsModelReq { SideBarItems = new SideBarItems { SideBarMenuId = tools, EnglishName = "Scanner" } });
+            var model = (SideBarItemsModel)((ViewResult)new HomeController().MenuDashboard(reports).Result).Model;
+            Assert.Equal("Reports", model.SideBarMenu.EnglishName);
+            Assert.Equal(new[] { "Scan reports" }, model.SideBarItemsList.Select(x => x.EnglishName));
+        }
+
+        [Fact]
+        public void AddFileUploadAttachesTheFilesToTheRequestAndFailsWithoutOne()
+        {
+            Web.NewRequest("en");
+            string recId = new CommonService().Servicereqs(new ServiceRequestHeader { Subject = "Files" }).Result.RecId;
+            Func<string, string> add = rec => (string)JObject.FromObject(((JsonResult)new HomeController().AddFileUpload(new FileModelReq { RecId = rec, FileID = new List<string> { Web.Upload("a.txt", new byte[] { 1 }) } })).Data)["Error"];
+            Assert.Equal("1", add(recId));
+            Assert.Equal("a.txt", (string)new CommonService().Query<JObject>("attachments", CommonService.Filter("ParentLink_RecID", recId)).Result["value"].Single()["FileName"]);
+            Assert.Equal("2", add(""));
         }
     }
 }

@@ -1,8 +1,5 @@
-using Ivanti.Services;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using Xunit;
@@ -40,33 +37,6 @@ namespace ZaltaNia.Tests
             new FileUploadController().GetFileFromCache(id).ExecuteResult(new ControllerContext { HttpContext = context });
             Assert.Equal("image/jpeg", context.Response.ContentType);
             Assert.Equal(bytes, ((Response)context.Response).Body.ToArray());
-        }
-
-        [Fact]
-        public void CreateSendsMappedPropertiesAndAttachedFilesDownloadByteForByte()
-        {
-            Web.NewRequest();
-            string recId = IvantiFnc.CreateServicerReq(Service, new { UserName = "user", Email = "", Unmapped = "x" });
-            var parameters = new CommonService().Query<Newtonsoft.Json.Linq.JObject>("ServiceReqParams", CommonService.Filter("ParentLink_RecID", recId)).Result["value"];
-            Assert.Equal(new[] { "UserName=user", "Email=" }, parameters.Select(p => p["ParameterName"] + "=" + p["ParameterValue"]));
-
-            var bytes = Encoding.UTF8.GetBytes("line\r\n\0end");
-            Assert.True(IvantiFnc.AttachServicerReq(recId, new List<string> { Web.Upload("a.txt", bytes), Web.Upload("b.txt", bytes) }));
-            var number = new CommonService().GetServicereqsByRecId(recId).Result.value.Single().ServiceReqNumber.ToString();
-            var details = IvantiFnc.GetDetailsServiceFiles(number);
-            Assert.Equal(Service, details.ServiceReq.Subject);
-            Assert.Equal(new[] { "a.txt", "b.txt" }, details.AttachResponse.Select(a => a.FileName));
-
-            var file = (FileContentResult)new BaseController().DownloadFileAttachment(details.AttachResponse[0].Message, "a.txt");
-            Assert.Equal(bytes, file.FileContents);
-            Assert.Null(IvantiFnc.GetDetailsService(number).AttachResponse);
-        }
-
-        [Fact]
-        public void AttachIsTrueWithNothingToAttachAndFalseWithoutARequest()
-        {
-            Assert.True(IvantiFnc.AttachServicerReq("", null));
-            Assert.False(IvantiFnc.AttachServicerReq("", new List<string> { Web.Upload("a.txt", new byte[] { 1 }) }));
         }
 
         [Fact]

@@ -61,8 +61,6 @@ namespace Ivanti.Service.BusinessEntites
         public int ServiceReqNumber { get; set; }
         public string Subject { get; set; }
         public string Status { get; set; }
-        public string CreatedBy { get; set; }
-        public string ProfileLink { get; set; }
     }
     /// <summary>
     /// Result of one attachment upload; Message holds the attachment's RecId when it was uploaded.
@@ -89,7 +87,6 @@ namespace Ivanti.Service.BusinessEntites
     public class EmployeeHeader
     {
         public string RecId { get; set; }
-        public string PrimaryEmail { get; set; }
     }
     /// <summary>
     /// A request to send to the Ivanti server: link, method number (EA.GetHeaderType) and body.

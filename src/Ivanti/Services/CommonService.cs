@@ -121,9 +121,9 @@ namespace Ivanti.Services
             return Task.FromResult<IEnumerable<ServiceHeader>>(headers.Values.ToList());
         }
 
-        public async Task<ServiceResponse> Servicereqs(ServiceRequestHeader request)
+        public Task<ServiceResponse> Servicereqs(ServiceRequestHeader request)
         {
-            return await Create<ServiceResponse>("servicereqs", request).ConfigureAwait(false) ?? new ServiceResponse();
+            return Create<ServiceResponse>("servicereqs", request);
         }
 
         public Task<ServiceResponseParams> ServiceReqsParams(ServiceRequesParamstHeader request)
@@ -144,7 +144,7 @@ namespace Ivanti.Services
 
         public async Task<byte[]> GetAttachById(string attachmentId)
         {
-            var response = await Client.GetAsync("api/rest/Attachment?ID=" + Uri.EscapeDataString(attachmentId ?? "")).ConfigureAwait(false);
+            var response = await Client.GetAsync("api/rest/Attachment?ID=" + Uri.EscapeDataString(attachmentId)).ConfigureAwait(false);
             return response.IsSuccessStatusCode ? await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false) : null;
         }
 

@@ -14,11 +14,11 @@ namespace ZaltaNia.Tests
     /// The lookup lists of MasterTableController.cs, .2.cs and .3.cs (one list of each file's reply
     /// shape) through their actions, on the SQLite file made from App_Data/ZaltaNia.sql.
     /// </summary>
-    public class LookupTests6
+    public class NameAndScoreLookupTests
     {
         readonly MasterTableController lists = new MasterTableController();
 
-        public LookupTests6() => Web.NewRequest("en");
+        public NameAndScoreLookupTests() => Web.NewRequest("en");
 
         static object Reply(ActionResult result, string field)
         {

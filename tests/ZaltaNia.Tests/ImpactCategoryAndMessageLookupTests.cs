@@ -12,11 +12,11 @@ namespace ZaltaNia.Tests
     /// <summary>
     /// The lookup lists of MasterTableController.4-.7 through the controller, one list of each reply family.
     /// </summary>
-    public class LookupTests13
+    public class ImpactCategoryAndMessageLookupTests
     {
         readonly MasterTableController c = new MasterTableController();
 
-        public LookupTests13() { Web.NewRequest("en"); }
+        public ImpactCategoryAndMessageLookupTests() { Web.NewRequest("en"); }
 
         static JObject Json(ActionResult r) => JObject.FromObject(((JsonResult)r).Data);
         static T Model<T>(ActionResult r) => (T)((ViewResultBase)r).Model;

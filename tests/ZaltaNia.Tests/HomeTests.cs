@@ -37,6 +37,15 @@ namespace ZaltaNia.Tests
         }
 
         [Fact]
+        public void SharedUiPartsComeInTheCurrentLanguage()
+        {
+            Web.NewRequest("ar");
+            Assert.Contains("lang=\"ar\"", DigitalGateWebRequestUrlHelper.GetUISSTGAsync<DgUiDto>().Result.Header);
+            Web.NewRequest("en");
+            Assert.Contains("lang=\"en\"", DigitalGateWebRequestUrlHelper.GetUISSTGAsync<DgUiDto>().Result.Header);
+        }
+
+        [Fact]
         public void RedirectRegistersANewEmployeeOnceAndLoginFindsIt()
         {
             var email = Guid.NewGuid() + "@example.org";

@@ -116,7 +116,7 @@ namespace ZaltaNia.Controllers
         /// service is called.
         /// </summary>
         [HttpPost]
-
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteImpactIncident(int Id)
         {
             var result = _masterTableService.DeleteImpactIncident(Id).Result;
@@ -307,7 +307,7 @@ namespace ZaltaNia.Controllers
         }
 
         [HttpPost]
-
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteImpactType(int Id)
         {
             var result = _masterTableService.DeleteImpactType(Id).Result;
@@ -480,7 +480,7 @@ namespace ZaltaNia.Controllers
         }
 
         [HttpPost]
-
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteIRType(int Id)
         {
             var result = _masterTableService.DeleteIRType(Id).Result;
@@ -652,7 +652,7 @@ namespace ZaltaNia.Controllers
         }
 
         [HttpPost]
-
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteSeverityLevel(int Id)
         {
             var result = _masterTableService.DeleteSeverityLevel(Id).Result;
@@ -823,7 +823,7 @@ namespace ZaltaNia.Controllers
         }
 
         [HttpPost]
-
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteASDescription(int Id)
         {
             var result = _masterTableService.DeleteASDescription(Id).Result;

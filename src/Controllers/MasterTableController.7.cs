@@ -139,6 +139,7 @@ namespace ZaltaNia.Controllers
         /// <param name="Id">Id.</param>
         /// <returns>Action Result.</returns>
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteIvantiMessages(Int32 Id)
         {
             // This POST action takes a non-nullable Int32 Id. A request without a usable Id fails

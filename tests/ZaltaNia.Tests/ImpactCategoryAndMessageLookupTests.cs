@@ -97,5 +97,12 @@ namespace ZaltaNia.Tests
             Assert.Throws<ArgumentNullException>(() => c.DetailsIvantiMessages(id));
             Assert.Throws<ArgumentNullException>(() => c.EditIvantiMessages((int?)null));
         }
+
+        [Fact]
+        public void EveryPostedListActionChecksTheAntiForgeryToken()
+        {
+            foreach (var action in typeof(MasterTableController).GetMethods().Where(m => m.IsDefined(typeof(HttpPostAttribute), false)))
+                Assert.True(action.IsDefined(typeof(ValidateAntiForgeryTokenAttribute), false), action.Name);
+        }
     }
 }

@@ -210,9 +210,7 @@ namespace ZaltaNia
         }
 
         /// <summary>
-        /// A null Id gives "". This variant does not check for a missing row. An Id with no record
-        /// makes .Result null, and the name access throws NullReferenceException instead of
-        /// returning "".
+        /// A null Id gives "", and an Id with no record gives null, which a view shows blank.
         /// </summary>
         public static string GetSideBarMenu(int? Id)
         {
@@ -223,11 +221,11 @@ namespace ZaltaNia
             if (LocalizationsManager.GetCurrentLanguage() == "ar")
             {
                 // The explicit cast is safe here because the null case has already returned.
-                return SideBarMenuService.GetSideBarMenu((int)Id).Result.ArabicName;
+                return SideBarMenuService.GetSideBarMenu((int)Id).Result?.ArabicName;
             }
             else
             {
-                return SideBarMenuService.GetSideBarMenu((int)Id).Result.EnglishName;
+                return SideBarMenuService.GetSideBarMenu((int)Id).Result?.EnglishName;
             };
         }
         /// <summary>
@@ -283,8 +281,7 @@ namespace ZaltaNia
         }
 
         /// <summary>
-        /// Like GetSideBarMenu(int?), a missing row throws instead of returning "". Only a null Id
-        /// gives "".
+        /// Like GetSideBarMenu(int?), a null Id gives "" and a missing row null.
         /// </summary>
         public static string GetSideBarItems(int? Id)
         {
@@ -294,11 +291,11 @@ namespace ZaltaNia
             }
             if (LocalizationsManager.GetCurrentLanguage() == "ar")
             {
-                return SideBarMenuService.GetSideBarItems((int)Id).Result.ArabicName;
+                return SideBarMenuService.GetSideBarItems((int)Id).Result?.ArabicName;
             }
             else
             {
-                return SideBarMenuService.GetSideBarItems((int)Id).Result.EnglishName;
+                return SideBarMenuService.GetSideBarItems((int)Id).Result?.EnglishName;
             };
         }
         /// <summary>
@@ -356,8 +353,7 @@ namespace ZaltaNia
         }
 
         /// <summary>
-        /// Unlike the side bar getters, both a null Id and an Id with no row give "", so a stale
-        /// stored Id renders blank.
+        /// Both a null Id and an Id with no row give "", so a stale stored Id renders blank.
         /// </summary>
         public static string GetConfidence(int? Id)
         {

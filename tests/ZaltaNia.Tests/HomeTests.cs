@@ -90,13 +90,15 @@ namespace ZaltaNia.Tests
         }
 
         [Fact]
-        public void DeletedMenuIdIsNotGivenToTheNextMenu()
+        public void DeletedMenuIdIsNotGivenToTheNextMenuNorNamed()
         {
             Web.NewRequest("en");
             var controller = new SideBarMenuController();
             int deleted = CreateMenu(controller, "Retired");
             controller.DeleteSideBarMenu(deleted);
             Assert.True(CreateMenu(controller, "Replacement") > deleted);
+            Assert.Null(EA.GetSideBarMenu(deleted));
+            Assert.Null(EA.GetSideBarItems(0));
         }
 
         [Fact]

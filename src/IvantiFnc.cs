@@ -72,15 +72,15 @@ namespace ZaltaNia
         }
 
         /// <summary>
-        /// Attaches the uploaded files to the request. True when there is nothing to attach or every
-        /// file was attached; false for an empty RecId or a failed upload.
+        /// Attaches the uploaded files to the request. False for an empty RecId (no request was
+        /// filed) or a failed upload; true when every file, or none, was to be attached.
         /// </summary>
         public static bool AttachServicerReq(string RecId, List<string> FileID)
         {
-            if (FileID == null || FileID.Count == 0)
-                return true;
             if (string.IsNullOrEmpty(RecId))
                 return false;
+            if (FileID == null || FileID.Count == 0)
+                return true;
             var files = FileID.Select(FileUploadHelper.GetStoredFileFromCache);
             return commonService.Attach(RecId, files).Result.All(x => x.IsUploaded);
         }

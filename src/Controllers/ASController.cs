@@ -129,7 +129,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.AS02 = new AS02Header();
             }
-            var response = commonService.GetServicereqs("Advance Service Support").Result;
+            var response = IvantiFnc.GetServiceReq(Modal, Modal.AS02, "Advance Service Support");
             return PartialView(response);
         }
         public ActionResult PrintAS02ReqIndex(AS02SearchModel Modal)
@@ -138,7 +138,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.AS02 = new AS02Header();
             }
-            var response = commonService.GetServicereqs("Advance Service Support").Result;
+            var response = IvantiFnc.GetServiceReq(Modal, Modal.AS02, "Advance Service Support");
             return PartialView(response);
         }
         [HttpGet]
@@ -213,7 +213,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.AS03 = new AS03Header();
             }
-            var response = commonService.GetServicereqs("Advance Service Support").Result;
+            var response = IvantiFnc.GetServiceReq(Modal, Modal.AS03, "Advance Service Support");
             return PartialView(response);
         }
         public ActionResult PrintAS03ReqIndex(AS03SearchModel Modal)
@@ -222,7 +222,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.AS03 = new AS03Header();
             }
-            var response = commonService.GetServicereqs("Advance Service Support").Result;
+            var response = IvantiFnc.GetServiceReq(Modal, Modal.AS03, "Advance Service Support");
             return PartialView(response);
         }
         [HttpGet]
@@ -270,7 +270,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            var succ = true;
+            var succ = !string.IsNullOrEmpty(response.RecId);
             if (succ)
             {
                 return Json(new c<string, bool, string, string>

@@ -132,9 +132,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SendingCorrectiveActions = new SendingCorrectiveActionsHeader();
             }
-            // The search model is normalised but not passed on; the list is always every request
-            // for the service, unfiltered.
-            var requeStages = commonService.GetServicereqs("Follow up on critical recommendations").Result;
+            // The search model is normalised and passed on, so the list is the page it asks for.
+            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.SendingCorrectiveActions, "Follow up on critical recommendations");
 
             return PartialView(requeStages);
 
@@ -146,7 +145,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SendingCorrectiveActions = new SendingCorrectiveActionsHeader();
             }
-            var requeStages = commonService.GetServicereqs("Follow up on critical recommendations").Result;
+            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.SendingCorrectiveActions, "Follow up on critical recommendations");
 
             return PartialView(requeStages);
 
@@ -206,8 +205,8 @@ namespace ZaltaNia.Controllers
                     if (Service.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         ServiceParams.ParameterName = Service.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // A null property value makes ToString throw, which ends the loop after
-                        // some parameters have already been sent.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
+                        // parameter.
                         ServiceParams.ParameterValue = EA.GetValObjDy(Modal.SendingCorrectiveActions, p.Name).ToString();
                         // Parameters are posted one call per field, and the responses are not
                         // checked.
@@ -216,8 +215,7 @@ namespace ZaltaNia.Controllers
 
                 }
             }
-            // res is always true, so this action always returns the success message.
-            bool res = true;
+            bool res = !string.IsNullOrEmpty(respone.RecId);
             if (res)
             {
                 return Json(new { data = 1.ToString(), success = true, Heading = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SendingCorrectiveActions")) });
@@ -247,9 +245,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR02 = new FCR02Header();
             }
-            // As with the other list actions, the search model is ignored and every request is
-            // returned.
-            var requeStages = commonService.GetServicereqs("Follow up on critical recommendations").Result;
+            // As with the other list actions, the search model picks the page returned.
+            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR02, "Follow up on critical recommendations");
 
             return PartialView(requeStages);
 
@@ -261,7 +258,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR02 = new FCR02Header();
             }
-            var requeStages = commonService.GetServicereqs("Follow up on critical recommendations").Result;
+            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR02, "Follow up on critical recommendations");
 
             return PartialView(requeStages);
 
@@ -308,7 +305,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR03 = new FCR03Header();
             }
-            var requeStages = commonService.GetServicereqs("Follow up on critical recommendations").Result;
+            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR03, "Follow up on critical recommendations");
 
             return PartialView(requeStages);
 
@@ -320,7 +317,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR03 = new FCR03Header();
             }
-            var requeStages = commonService.GetServicereqs("Follow up on critical recommendations").Result;
+            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR03, "Follow up on critical recommendations");
 
             return PartialView(requeStages);
 
@@ -376,7 +373,7 @@ namespace ZaltaNia.Controllers
 
                 }
             }
-            bool res = true;
+            bool res = !string.IsNullOrEmpty(respone.RecId);
             if (res)
             {
                 return Json(new { data = 1.ToString(), success = true, Heading = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FCR03")) });

@@ -50,8 +50,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYA_EXT01 = new FYA_EXT01Header();
             }
-            // Only this list action passes the search model to the lookup; the other list and
-            // print actions below ignore the filter and fetch every "For Your Action" request.
+            // This list action passes the search model to the lookup, as the other lists below
+            // do; PrintFYA_EXT01ReqIndex fetches every "For Your Action" request.
             ServiceReqModel serviceReqModel = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT01, "For Your Action");
             return PartialView(serviceReqModel);
         }
@@ -139,7 +139,7 @@ namespace ZaltaNia.Controllers
                 Modal.FYA_EXT02 = new FYA_EXT02Header();
             }
 
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT02, "For Your Action");
             return PartialView(servicereqs);
         }
         public ActionResult PrintFYA_EXT02ReqIndex(FYA_EXT02SearchModel Modal)
@@ -149,7 +149,7 @@ namespace ZaltaNia.Controllers
                 Modal.FYA_EXT02 = new FYA_EXT02Header();
             }
 
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT02, "For Your Action");
 
             return PartialView(servicereqs);
         }
@@ -212,8 +212,8 @@ namespace ZaltaNia.Controllers
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // ToString on the reflected value throws when the property is null, so
-                        // every mapped field must carry a value before this point.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
+                        // parameter.
                         serviceRequesParamsts.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT02, p.Name).ToString();
                         // Each parameter is posted separately and blocks on Result, so a request
                         // with many mapped fields makes that many sequential calls; the response
@@ -224,9 +224,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            // attachResult is fixed to true, so this method always returns the success payload
-            // whatever happened above.
-            var attachResult = true;
+            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
             if (attachResult)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT02")) });
@@ -262,7 +260,7 @@ namespace ZaltaNia.Controllers
                 Modal.FYA_EXT03 = new FYA_EXT03Header();
             }
 
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT03, "For Your Action");
             return PartialView(servicereqs);
         }
         public ActionResult PrintFYA_EXT03ReqIndex(FYA_EXT03SearchModel Modal)
@@ -271,7 +269,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYA_EXT03 = new FYA_EXT03Header();
             }
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT03, "For Your Action");
             return PartialView(servicereqs);
         }
         [HttpGet]
@@ -316,7 +314,7 @@ namespace ZaltaNia.Controllers
                     serviceRequesParamsts.ParentLink_RecID = servicereqs.RecId;
                     serviceRequesParamsts.ParentLink = "";
                     // Only properties whose name matches a configured ModelParameter are sent; a
-                    // null property value makes ToString throw below.
+                    // null property value is sent as "".
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
@@ -327,8 +325,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            // Always true, so the failure branch is never taken.
-            var attachResult = true;
+            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
             if (attachResult)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT03")) });
@@ -363,7 +360,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYA_EXT04 = new FYA_EXT04Header();
             }
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT04, "For Your Action");
             return PartialView(servicereqs);
         }
         public ActionResult PrintFYA_EXT04ReqIndex(FYA_EXT04SearchModel Modal)
@@ -372,7 +369,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYA_EXT04 = new FYA_EXT04Header();
             }
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT04, "For Your Action");
             return PartialView(servicereqs);
         }
         [HttpGet]
@@ -428,8 +425,7 @@ namespace ZaltaNia.Controllers
 
                 }
             }
-            // Always true, so the failure branch is never taken.
-            var attachResult = true;
+            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
             if (attachResult)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT04")) });
@@ -464,7 +460,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYA_EXT05 = new FYA_EXT05Header();
             }
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT05, "For Your Action");
             return PartialView(servicereqs);
         }
         public ActionResult PrintFYA_EXT05ReqIndex(FYA_EXT05SearchModel Modal)
@@ -473,7 +469,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYA_EXT05 = new FYA_EXT05Header();
             }
-            var servicereqs = commonService.GetServicereqs("For Your Action").Result;
+            var servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.FYA_EXT05, "For Your Action");
 
             return PartialView(servicereqs);
         }
@@ -530,8 +526,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            // Always true, so the failure branch is never taken.
-            var attachResult = true;
+            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
             if (attachResult)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT05")) });

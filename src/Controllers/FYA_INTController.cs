@@ -36,16 +36,15 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.FYA_INT01 == null) Modal.FYA_INT01 = new FYA_INT01Header();
             // Both this action and PrintFYA_INT01ReqIndex fill in an empty header when the bound
-            // model has none. This list ignores the filters in Modal and fetches every "For Your
-            // Action" request.
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            // model has none, and both fetch the page of "For Your Action" requests Modal asks for.
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT01, "For Your Action");
             return PartialView(serv);
         }
         public ActionResult PrintFYA_INT01ReqIndex(FYA_INT01SearchModel Modal)
         {
             if (Modal.FYA_INT01 == null) Modal.FYA_INT01 = new FYA_INT01Header();
-            // The print view is built from the filtered Modal, so it can show a different set of
-            // requests than the list above.
+            // The print view is built from the same Modal, so it shows the requests of the list
+            // above.
             ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT01, "For Your Action");
             return PartialView(serv);
         }
@@ -104,15 +103,15 @@ namespace ZaltaNia.Controllers
         public ActionResult FYA_INT02ReqIndex(FYA_INT02SearchModel Modal)
         {
             if (Modal.FYA_INT02 == null) Modal.FYA_INT02 = new FYA_INT02Header();
-            // The INT02 list is not filtered by Modal and shows every "For Your Action" request,
+            // The INT02 list shows the page of "For Your Action" requests that Modal asks for,
             // including those raised from other FYA forms.
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT02, "For Your Action");
             return PartialView(serv);
         }
         public ActionResult PrintFYA_INT02ReqIndex(FYA_INT02SearchModel Modal)
         {
             if (Modal.FYA_INT02 == null) Modal.FYA_INT02 = new FYA_INT02Header();
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT02, "For Your Action");
             return PartialView(serv);
         }
         [HttpGet]
@@ -169,8 +168,7 @@ namespace ZaltaNia.Controllers
                         // ModelParameter. For example, two entries for "Subject" send only the
                         // first entry's IvantiParameter.
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // ToString is called on the looked-up value, so a mapped property left
-                        // null on the posted form would throw here instead of sending an empty
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
                         // parameter.
                         reqVer.ParameterValue = Modal.FYA_INT02.GetValObjDy(p.Name).ToString();
                         // Each mapped property is sent as its own call and waited on before the
@@ -180,7 +178,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            Created = true;
+            Created = !string.IsNullOrEmpty(reqResponse.RecId);
 
             if (Created)
             {
@@ -210,14 +208,14 @@ namespace ZaltaNia.Controllers
         public ActionResult FYA_INT03ReqIndex(FYA_INT03SearchModel Modal)
         {
             if (Modal.FYA_INT03 == null) Modal.FYA_INT03 = new FYA_INT03Header();
-            // This list ignores the filters in Modal and returns every "For Your Action" request.
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            // This list returns the page of "For Your Action" requests that Modal asks for.
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT03, "For Your Action");
             return PartialView(serv);
         }
         public ActionResult PrintFYA_INT03ReqIndex(FYA_INT03SearchModel Modal)
         {
             if (Modal.FYA_INT03 == null) Modal.FYA_INT03 = new FYA_INT03Header();
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT03, "For Your Action");
             return PartialView(serv);
         }
         [HttpGet]
@@ -264,14 +262,14 @@ namespace ZaltaNia.Controllers
                     if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // The value is converted with ToString, so a null value on a mapped
-                        // property throws.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
+                        // parameter.
                         reqVer.ParameterValue = Modal.FYA_INT03.GetValObjDy(p.Name).ToString();
                         var ver = commonService.ServiceReqsParams(reqVer).Result;
                     }
                 }
             }
-            Created = true;
+            Created = !string.IsNullOrEmpty(reqResponse.RecId);
 
             if (Created)
             {
@@ -301,14 +299,14 @@ namespace ZaltaNia.Controllers
         public ActionResult FYA_INT04ReqIndex(FYA_INT04SearchModel Modal)
         {
             if (Modal.FYA_INT04 == null) Modal.FYA_INT04 = new FYA_INT04Header();
-            // This list ignores the filters in Modal and returns every "For Your Action" request.
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            // This list returns the page of "For Your Action" requests that Modal asks for.
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT04, "For Your Action");
             return PartialView(serv);
         }
         public ActionResult PrintFYA_INT04ReqIndex(FYA_INT04SearchModel Modal)
         {
             if (Modal.FYA_INT04 == null) Modal.FYA_INT04 = new FYA_INT04Header();
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Action").Result;
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYA_INT04, "For Your Action");
             return PartialView(serv);
         }
         [HttpGet]
@@ -355,14 +353,14 @@ namespace ZaltaNia.Controllers
                     if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // The value is converted with ToString, so a null value on a mapped
-                        // property throws.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
+                        // parameter.
                         reqVer.ParameterValue = Modal.FYA_INT04.GetValObjDy(p.Name).ToString();
                         var ver = commonService.ServiceReqsParams(reqVer).Result;
                     }
                 }
             }
-            Created = true;
+            Created = !string.IsNullOrEmpty(reqResponse.RecId);
 
             if (Created)
             {

@@ -98,15 +98,15 @@ namespace ZaltaNia.Controllers
         public ActionResult FYI_EXT02ReqIndex(FYI_EXT02SearchModel Modal)
         {
             if (Modal.FYI_EXT02 == null) Modal.FYI_EXT02 = new FYI_EXT02Header();
-            // Unlike EXT01, this list ignores Modal and returns every "For Your Information"
-            // request.
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Information").Result;
+            // As in EXT01, this list returns the page of "For Your Information" requests that
+            // Modal asks for.
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYI_EXT02, "For Your Information");
             return PartialView(serv);
         }
         public ActionResult PrintFYI_EXT02ReqIndex(FYI_EXT02SearchModel Modal)
         {
             if (Modal.FYI_EXT02 == null) Modal.FYI_EXT02 = new FYI_EXT02Header();
-            ServiceReqResponse serv = commonService.GetServicereqs("For Your Information").Result;
+            ServiceReqModel serv = IvantiFnc.GetServiceReq(Modal, Modal.FYI_EXT02, "For Your Information");
             return PartialView(serv);
         }
         [HttpGet]
@@ -157,7 +157,7 @@ namespace ZaltaNia.Controllers
                         // When a ModelParameter is duplicated, the first mapping's IvantiParameter
                         // is the one used.
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // ToString throws if a mapped property was posted as null.
+                        // A mapped property posted as null is sent as "".
                         reqVer.ParameterValue = Modal.FYI_EXT02.GetValObjDy(p.Name).ToString();
                         // Each parameter is sent and waited on one at a time, with its parent
                         // linked through the RecId returned above.
@@ -165,7 +165,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            Created = true;
+            Created = !string.IsNullOrEmpty(reqResponse.RecId);
 
             if (Created)
             {

@@ -137,7 +137,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYI_INT02 = new FYI_INT02Header();
             }
-            ServiceReqResponse viewModel = commonService.GetServicereqs("For Your Information").Result;
+            ServiceReqModel viewModel = IvantiFnc.GetServiceReq(Modal, Modal.FYI_INT02, "For Your Information");
             return PartialView(viewModel);
         }
 
@@ -147,7 +147,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FYI_INT02 = new FYI_INT02Header();
             }
-            ServiceReqResponse viewModel = commonService.GetServicereqs("For Your Information").Result;
+            ServiceReqModel viewModel = IvantiFnc.GetServiceReq(Modal, Modal.FYI_INT02, "For Your Information");
             return PartialView(viewModel);
         }
 
@@ -196,7 +196,7 @@ namespace ZaltaNia.Controllers
 
                 };
             }
-            bool IsSaved = true;
+            bool IsSaved = !string.IsNullOrEmpty(ServiceResponse.RecId);
             if (IsSaved)
             {
                 var ResponseMsg = new

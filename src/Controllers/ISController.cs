@@ -132,9 +132,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.IS02 = new IS02Header();
             }
-            // The list is fetched by service name only. The IS02 search fields are not passed on,
-            // so every search returns the same set.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            // The list is fetched by service name, a page at a time as the IS02 search model asks.
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS02, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -145,7 +144,7 @@ namespace ZaltaNia.Controllers
                 Modal.IS02 = new IS02Header();
             }
             // Same query as IS02ReqIndex, rendered through the print view.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS02, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -261,9 +260,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.IS03 = new IS03Header();
             }
-            // The list is fetched by service name only, and the search model does not affect the
-            // result.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            // The list is fetched by service name, a page at a time as the search model asks.
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS03, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
         public ActionResult PrintIS03ReqIndex(IS03SearchModel Modal)
@@ -273,7 +271,7 @@ namespace ZaltaNia.Controllers
                 Modal.IS03 = new IS03Header();
             }
             // Same query as IS03ReqIndex, rendered through the print view.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS03, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -374,9 +372,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.IS04 = new IS04Header();
             }
-            // The list is fetched by service name only, and the search model does not affect the
-            // result.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            // The list is fetched by service name, a page at a time as the search model asks.
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS04, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -387,7 +384,7 @@ namespace ZaltaNia.Controllers
                 Modal.IS04 = new IS04Header();
             }
             // Same query as IS04ReqIndex, rendered through the print view.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS04, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -443,7 +440,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = true;
+            bool isBool = !String.IsNullOrEmpty(ss.RecId);
             if (isBool)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS04")) });
@@ -478,9 +475,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.Is05 = new Is05Header();
             }
-            // The list is fetched by service name only, and the search model does not affect the
-            // result.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            // The list is fetched by service name, a page at a time as the search model asks.
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.Is05, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -491,7 +487,7 @@ namespace ZaltaNia.Controllers
                 Modal.Is05 = new Is05Header();
             }
             // Same query as Is05ReqIndex, rendered through the print view.
-            ServiceReqResponse ss = commonService.GetServicereqs("Information sharing on ongoing incidents").Result;
+            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.Is05, "Information sharing on ongoing incidents");
             return PartialView(ss);
         }
 
@@ -546,7 +542,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = true;
+            bool isBool = !String.IsNullOrEmpty(ss.RecId);
             if (isBool)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Is05")) });

@@ -191,15 +191,14 @@ namespace ZaltaNia.Controllers
         /// <returns>Action Result.</returns>
         public ActionResult MNTR02ReqIndex(MNTR02SearchModel Modal)
         {
-            // The header is defaulted to match the other list actions, but the query below does
-            // not take Modal as an input.
+            // The header is defaulted to match the other list actions before Modal is passed to
+            // the query below.
             if (Modal.MNTR02 == null)
             {
                 Modal.MNTR02 = new MNTR02Header();
             }
-            // This query is filtered only by the service-type text, so the result is the same
-            // whatever header or paging values are posted.
-            var searched_list = commonService.GetServicereqs("Monitor Remediation of  Top Vulnerabilities").Result;
+            // This query is filtered by the service-type text and paged by Modal.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.MNTR02, "Monitor Remediation of  Top Vulnerabilities");
             return PartialView(searched_list);
         }
 
@@ -215,7 +214,7 @@ namespace ZaltaNia.Controllers
                 Modal.MNTR02 = new MNTR02Header();
             }
             // The print view gets exactly the same service-type query as MNTR02ReqIndex.
-            var searched_list = commonService.GetServicereqs("Monitor Remediation of  Top Vulnerabilities").Result;
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.MNTR02, "Monitor Remediation of  Top Vulnerabilities");
             return PartialView(searched_list);
         }
 
@@ -292,15 +291,14 @@ namespace ZaltaNia.Controllers
         /// <returns>Action Result.</returns>
         public ActionResult MNTR03ReqIndex(MNTR03SearchModel Modal)
         {
-            // The empty header keeps the model in the same shape as the other modules. It has no
-            // effect on the query below.
+            // The empty header keeps the model in the same shape as the other modules.
             if (Modal.MNTR03 == null)
             {
                 Modal.MNTR03 = new MNTR03Header();
             }
-            // This lists every request of this service type, using the same text as the other MNTR
-            // modules.
-            var searched_list = commonService.GetServicereqs("Monitor Remediation of  Top Vulnerabilities").Result;
+            // This lists the requests of this service type a page at a time, using the same text
+            // as the other MNTR modules.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.MNTR03, "Monitor Remediation of  Top Vulnerabilities");
             return PartialView(searched_list);
         }
 
@@ -316,7 +314,7 @@ namespace ZaltaNia.Controllers
                 Modal.MNTR03 = new MNTR03Header();
             }
             // Print and list use the same query, so their output is identical.
-            var searched_list = commonService.GetServicereqs("Monitor Remediation of  Top Vulnerabilities").Result;
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.MNTR03, "Monitor Remediation of  Top Vulnerabilities");
             return PartialView(searched_list);
         }
 
@@ -342,8 +340,8 @@ namespace ZaltaNia.Controllers
         {
             // MNTR03 creates the request without an attachment step.
             var RignCode = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR03);
-            // The response below depends only on this local value and not on the call above.
-            var Create = true;
+            // The response below tells whether the call above gave the new request's RecId.
+            var Create = !string.IsNullOrEmpty(RignCode);
             if (Create == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("MNTR03"))));

@@ -121,8 +121,8 @@ namespace ZaltaNia.Controllers
             // The request is created under the same type text that the RFI list actions search
             // for. No attachment step follows.
             var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT01);
-            // The response below depends only on this local value.
-            var Create = true;
+            // The response below tells whether a RecId came back.
+            var Create = !string.IsNullOrEmpty(RignCode);
             if (Create == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT01"))));
@@ -187,15 +187,13 @@ namespace ZaltaNia.Controllers
         /// <returns>Action Result.</returns>
         public ActionResult RFI_EXT02ReqIndex(RFI_EXT02SearchModel Modal)
         {
-            // The header is defaulted to match the other modules, but the query below ignores
-            // Modal completely.
+            // The header is defaulted to match the other modules; the query below pages by Modal.
             if (Modal.RFI_EXT02 == null)
             {
                 Modal.RFI_EXT02 = new RFI_EXT02Header();
             }
-            // This query is filtered only by the service-type text, so the result is the same for
-            // every header and paging input.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            // This query is filtered by the service-type text and paged by Modal.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT02, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -210,9 +208,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.RFI_EXT02 = new RFI_EXT02Header();
             }
-            // This is the same type-only query as RFI_EXT02ReqIndex, so the printout matches the
-            // list.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            // This is the same query as RFI_EXT02ReqIndex, so the printout matches the list.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT02, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -239,8 +236,8 @@ namespace ZaltaNia.Controllers
             // All five RFI modules create requests under the same type text, so they share one
             // pool of requests.
             var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT02);
-            // The response below depends only on this local value.
-            var Create = true;
+            // The response below tells whether a RecId came back.
+            var Create = !string.IsNullOrEmpty(RignCode);
             if (Create == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT02"))));
@@ -287,15 +284,14 @@ namespace ZaltaNia.Controllers
         /// <returns>Action Result.</returns>
         public ActionResult RFI_EXT03ReqIndex(RFI_EXT03SearchModel Modal)
         {
-            // The empty header keeps the model in its usual shape. It has no effect on the query
-            // below.
+            // The empty header keeps the model in its usual shape.
             if (Modal.RFI_EXT03 == null)
             {
                 Modal.RFI_EXT03 = new RFI_EXT03Header();
             }
-            // This lists every "Request for Information" request, the same set that RFI_EXT02, 04
-            // and 05 return.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            // This lists the "Request for Information" requests, the same set that RFI_EXT02, 04
+            // and 05 page through.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT03, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -311,7 +307,7 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_EXT03 = new RFI_EXT03Header();
             }
             // The print view uses the same query as the list.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT03, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -337,8 +333,8 @@ namespace ZaltaNia.Controllers
         {
             // The request is created under the shared RFI type text, without attachments.
             var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT03);
-            // The response below depends only on this local value.
-            var Create = true;
+            // The response below tells whether a RecId came back.
+            var Create = !string.IsNullOrEmpty(RignCode);
             if (Create == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT03"))));
@@ -385,14 +381,13 @@ namespace ZaltaNia.Controllers
         /// <returns>Action Result.</returns>
         public ActionResult RFI_EXT04ReqIndex(RFI_EXT04SearchModel Modal)
         {
-            // The header is defaulted, but the query below does not use Modal.
+            // The header is defaulted before the query below uses Modal.
             if (Modal.RFI_EXT04 == null)
             {
                 Modal.RFI_EXT04 = new RFI_EXT04Header();
             }
-            // This query depends only on the type text, so any paging values that are posted have
-            // no effect on it.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            // This query takes the type text and the paging values that are posted.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT04, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -407,8 +402,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.RFI_EXT04 = new RFI_EXT04Header();
             }
-            // This is the same type-only query as the list, so the printout matches it.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            // This is the same query as the list, so the printout matches it.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT04, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -434,8 +429,8 @@ namespace ZaltaNia.Controllers
         {
             // The request is created under the shared RFI type text, without attachments.
             var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT04);
-            // The response below depends only on this local value.
-            var Create = true;
+            // The response below tells whether a RecId came back.
+            var Create = !string.IsNullOrEmpty(RignCode);
             if (Create == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT04"))));
@@ -482,15 +477,14 @@ namespace ZaltaNia.Controllers
         /// <returns>Action Result.</returns>
         public ActionResult RFI_EXT05ReqIndex(RFI_EXT05SearchModel Modal)
         {
-            // The header is defaulted to keep the model in its usual shape. The query below does
-            // not read it.
+            // The header is defaulted to keep the model in its usual shape.
             if (Modal.RFI_EXT05 == null)
             {
                 Modal.RFI_EXT05 = new RFI_EXT05Header();
             }
-            // The same type-only query is used in RFI_EXT02 through RFI_EXT05, so these lists all
-            // show the same rows.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            // The same query is used in RFI_EXT02 through RFI_EXT05, so these lists all page
+            // through the same rows.
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT05, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -506,7 +500,7 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_EXT05 = new RFI_EXT05Header();
             }
             // Print and list share this query, so their output is identical.
-            var searched_list = commonService.GetServicereqs("Request for Information").Result;
+            var searched_list = IvantiFnc.GetServiceReq(Modal, Modal.RFI_EXT05, "Request for Information");
             return PartialView(searched_list);
         }
 
@@ -532,8 +526,8 @@ namespace ZaltaNia.Controllers
         {
             // The request is created under the shared RFI type text, without attachments.
             var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT05);
-            // The response below depends only on this local value.
-            var Create = true;
+            // The response below tells whether a RecId came back.
+            var Create = !string.IsNullOrEmpty(RignCode);
             if (Create == true)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT05"))));

@@ -99,11 +99,10 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateRFI_INT01(RFI_INT01ModelReq Modal)
         {
             // The request is created under the "Request for Information" type from the posted
-            // header. The returned reference is not used afterwards in this action.
+            // header. The success message needs the returned reference; if that call throws, no
+            // JSON is returned at all.
             string refID = IvantiFnc.CreateServicerReq<RFI_INT01>("Request for Information", Modal.RFI_INT01);
-            // success is set to true just above, so this action always returns the success message
-            // once CreateServicerReq returns. If that call throws, no JSON is returned at all.
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 // The title and message text come from EA.GetMessage resource keys. SaveSuccessMsg
@@ -161,17 +160,14 @@ namespace ZaltaNia.Controllers
         /// <param name="Modal"></param>
         public ActionResult RFI_INT02ReqIndex(RFI_INT02SearchModel Modal)
         {
-            // The header default is kept here even though the lookup below does not read it. The
-            // view still receives its model through the same binding.
+            // The header default is kept here, as in the other lists.
             if (Modal.RFI_INT02 == null)
             {
                 Modal.RFI_INT02 = new RFI_INT02Header();
             }
 
-            // This list is fetched by request type name only, so the header filters and paging on
-            // Modal do not change which rows come back. .Result blocks the request thread until
-            // the service call completes.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            // This list is fetched by request type name, a page at a time as Modal asks.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT02, "Request for Information");
             // The view for this action takes a ServiceReqResponse. The RFI_INT01 list view takes a
             // ServiceReqModel, so these list views are not interchangeable.
             return PartialView(dataResm);
@@ -187,7 +183,7 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT02 = new RFI_INT02Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT02, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -207,10 +203,9 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateRFI_INT02(RFI_INT02ModelReq Modal)
         {
-            // Same save flow as RFI_INT01. The reply is always the success JSON once the create
-            // call returns.
+            // Same save flow as RFI_INT01.
             string refID = IvantiFnc.CreateServicerReq<RFI_INT02>("Request for Information", Modal.RFI_INT02);
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 return Json(new { type = SMType.Success.ToString(), valid = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_INT02")) });
@@ -250,8 +245,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT03 = new RFI_INT03Header();
             }
 
-            // Same type-name-only lookup as RFI_INT02. Modal paging has no effect on the result.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            // Same lookup as RFI_INT02.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT03, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -265,7 +260,7 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT03 = new RFI_INT03Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT03, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -287,7 +282,7 @@ namespace ZaltaNia.Controllers
         {
             // Same save flow as RFI_INT01.
             string refID = IvantiFnc.CreateServicerReq<RFI_INT03>("Request for Information", Modal.RFI_INT03);
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 return Json(new { type = SMType.Success.ToString(), valid = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_INT03")) });
@@ -327,8 +322,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT04 = new RFI_INT04Header();
             }
 
-            // Same type-name-only lookup as RFI_INT02.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            // Same lookup as RFI_INT02.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT04, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -342,7 +337,7 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT04 = new RFI_INT04Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT04, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -364,7 +359,7 @@ namespace ZaltaNia.Controllers
         {
             // Same save flow as RFI_INT01.
             string refID = IvantiFnc.CreateServicerReq<RFI_INT04>("Request for Information", Modal.RFI_INT04);
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 return Json(new { type = SMType.Success.ToString(), valid = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_INT04")) });
@@ -404,8 +399,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT05 = new RFI_INT05Header();
             }
 
-            // Same type-name-only lookup as RFI_INT02.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            // Same lookup as RFI_INT02.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT05, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -419,7 +414,7 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT05 = new RFI_INT05Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Request for Information").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT05, "Request for Information");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -441,7 +436,7 @@ namespace ZaltaNia.Controllers
         {
             // Same save flow as RFI_INT01.
             string refID = IvantiFnc.CreateServicerReq<RFI_INT05>("Request for Information", Modal.RFI_INT05);
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 return Json(new { type = SMType.Success.ToString(), valid = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_INT05")) });

@@ -156,9 +156,8 @@ namespace ZaltaNia.Controllers
                 Modal.RV02 = new RV02Header();
             }
 
-            // This list is fetched by the vulnerability type name only. Header filters and paging
-            // are not passed on. .Result waits synchronously for the service.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Reporting Critical/High Vulnerability").Result;
+            // This list is fetched by the vulnerability type name, a page at a time as Modal asks.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV02, "Reporting Critical/High Vulnerability");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -172,7 +171,7 @@ namespace ZaltaNia.Controllers
                 Modal.RV02 = new RV02Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Reporting Critical/High Vulnerability").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV02, "Reporting Critical/High Vulnerability");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -192,10 +191,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateRV02(RV02ModelReq Modal)
         {
-            // RV02 posts no FileID, so there is no attachment step. The reply is always the
-            // success JSON once the create call returns.
+            // RV02 posts no FileID, so there is no attachment step. The reply is the success
+            // JSON once the create call returns a RecId.
             string refID = IvantiFnc.CreateServicerReq<RV02>("Reporting Critical/High Vulnerability", Modal.RV02);
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 return Json(new { type = SMType.Success.ToString(), valid = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RV02")) });
@@ -235,8 +234,8 @@ namespace ZaltaNia.Controllers
                 Modal.RV03 = new RV03Header();
             }
 
-            // Same type-name-only lookup as RV02.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Reporting Critical/High Vulnerability").Result;
+            // Same lookup as RV02.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV03, "Reporting Critical/High Vulnerability");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -250,7 +249,7 @@ namespace ZaltaNia.Controllers
                 Modal.RV03 = new RV03Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Reporting Critical/High Vulnerability").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV03, "Reporting Critical/High Vulnerability");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -272,7 +271,7 @@ namespace ZaltaNia.Controllers
         {
             // Same flow as RV02, with no attachment step.
             string refID = IvantiFnc.CreateServicerReq<RV03>("Reporting Critical/High Vulnerability", Modal.RV03);
-            var success = true;
+            var success = !string.IsNullOrEmpty(refID);
             if (success)
             {
                 return Json(new { type = SMType.Success.ToString(), valid = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RV03")) });
@@ -312,8 +311,8 @@ namespace ZaltaNia.Controllers
                 Modal.RV04 = new RV04Header();
             }
 
-            // Same type-name-only lookup as RV02.
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Reporting Critical/High Vulnerability").Result;
+            // Same lookup as RV02.
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV04, "Reporting Critical/High Vulnerability");
             return PartialView(dataResm);
         }
         /// <summary>
@@ -327,7 +326,7 @@ namespace ZaltaNia.Controllers
                 Modal.RV04 = new RV04Header();
             }
 
-            ServiceReqResponse dataResm = commonService.GetServicereqs("Reporting Critical/High Vulnerability").Result;
+            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV04, "Reporting Critical/High Vulnerability");
             return PartialView(dataResm);
         }
         /// <summary>

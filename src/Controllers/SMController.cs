@@ -136,9 +136,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SM02 = new SM02Header();
             }
-            // The search model is normalised but not passed on: this list depends only on the
-            // request-type string, so filters and paging have no effect here.
-            var _servicereqs =commonService.GetServicereqs("Sector-Wide Incident Triage & Investigation").Result;
+            // The search model is normalised and passed on with the request-type string.
+            var _servicereqs =IvantiFnc.GetServiceReq(Modal, Modal.SM02, "Sector-Wide Incident Triage & Investigation");
 
             return PartialView(_servicereqs);
         }
@@ -151,7 +150,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SM02 = new SM02Header();
             }
-            var _servicereqs = commonService.GetServicereqs("Sector-Wide Incident Triage & Investigation").Result;
+            var _servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.SM02, "Sector-Wide Incident Triage & Investigation");
             return PartialView(_servicereqs);
         }
 
@@ -169,9 +168,9 @@ namespace ZaltaNia.Controllers
         {
 
             string cppid = IvantiFnc.CreateServicerReq("Sector-Wide Incident Triage & Investigation", Modal.SM02);
-            // SM-02 creation has no attachment step, so the success response is always returned
-            // and the returned id is not used.
-            bool fl =true;
+            // SM-02 creation has no attachment step, so the success response follows from the
+            // returned id alone.
+            bool fl = !string.IsNullOrEmpty(cppid);
             if (fl)
             {
                 {

@@ -152,10 +152,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.Scan02 = new Scan02Header();
             }
-            // The header filter is not passed on, so this returns every request of this service
-            // regardless of the search fields. .Result blocks the request thread until the call
-            // completes.
-            ServiceReqResponse scan02 = commonService.GetServicereqs("Run sector-wide vulnerability scans").Result;
+            // The search model is passed on, so this returns the page of this service's requests
+            // that it asks for.
+            ServiceReqModel scan02 = IvantiFnc.GetServiceReq(Modal, Modal.Scan02, "Run sector-wide vulnerability scans");
             return PartialView(scan02);
         }
         public ActionResult PrintScan02ReqIndex(Scan02SearchModel Modal)
@@ -165,7 +164,7 @@ namespace ZaltaNia.Controllers
                 Modal.Scan02 = new Scan02Header();
             }
 
-            ServiceReqResponse scan02 = commonService.GetServicereqs("Run sector-wide vulnerability scans").Result;
+            ServiceReqModel scan02 = IvantiFnc.GetServiceReq(Modal, Modal.Scan02, "Run sector-wide vulnerability scans");
             return PartialView(scan02);
         }
         [HttpGet]
@@ -216,8 +215,8 @@ namespace ZaltaNia.Controllers
                 Modal.Scan03 = new Scan03Header();
             }
 
-            // As in Scan02, the search header is filled in but never used to filter.
-            ServiceReqResponse scan03 = commonService.GetServicereqs("Run sector-wide vulnerability scans").Result;
+            // As in Scan02, the search model picks the page.
+            ServiceReqModel scan03 = IvantiFnc.GetServiceReq(Modal, Modal.Scan03, "Run sector-wide vulnerability scans");
 
             return PartialView(scan03);
         }
@@ -228,7 +227,7 @@ namespace ZaltaNia.Controllers
                 Modal.Scan03 = new Scan03Header();
             }
 
-            ServiceReqResponse scan03 = commonService.GetServicereqs("Run sector-wide vulnerability scans").Result;
+            ServiceReqModel scan03 = IvantiFnc.GetServiceReq(Modal, Modal.Scan03, "Run sector-wide vulnerability scans");
 
             return PartialView(scan03);
         }
@@ -298,17 +297,15 @@ namespace ZaltaNia.Controllers
                     if (Temp.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         servicerequestparams.ParameterName = Temp.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // ToString() throws if the property value is null, so every mapped field
-                        // must be filled in.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
+                        // parameter.
                         servicerequestparams.ParameterValue = EA.GetValObjDy(Modal.Scan03, p.Name).ToString();
                         var abc = commonService.ServiceReqsParams(servicerequestparams).Result;
                     }
                 }
-                IvantiFnc.AttachServicerReq(Result.RecId, Modal.FileID);
             }
 
-            // result is always true, so the success message is returned whatever happened above.
-            var result = true;
+            var result = IvantiFnc.AttachServicerReq(Result.RecId, Modal.FileID);
             if (result)
             {
                 return Json(new { @success = 1.ToString(), @flag = true, @Title = "نجاح الحفظ", @Description = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Scan03")) });

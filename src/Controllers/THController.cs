@@ -45,8 +45,8 @@ namespace ZaltaNia.Controllers
             // means the search call always gets a header object.
             if (Modal.TH01 == null)
                 Modal.TH01 = new TH01Header();
-            // Only the TH01 list goes through IvantiFnc with the search model and its TH01 filter.
-            // The TH02 to TH06 lists call commonService instead.
+            // The TH01 list goes through IvantiFnc with the search model and its TH01 filter, as
+            // the TH02 to TH06 lists do.
             var dList1 = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
             return PartialView(dList1);
         }
@@ -133,10 +133,8 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH02 == null)
                 Modal.TH02 = new TH02Header();
-            // This blocks on the task through Result. The search model is defaulted but never
-            // passed in, so every call returns the same "Threat Hunting" request list, whatever
-            // filters were posted.
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            // The search model is defaulted and passed in, so the page it asks for comes back.
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH02, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -144,7 +142,7 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH02 == null)
                 Modal.TH02 = new TH02Header();
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH02, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -263,9 +261,8 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH03 == null)
                 Modal.TH03 = new TH03Header();
-            // The TH03 filter is defaulted but not passed, so this returns the full "Threat
-            // Hunting" list.
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            // The TH03 filter is defaulted and passed, so this returns the page asked for.
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH03, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -273,7 +270,7 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH03 == null)
                 Modal.TH03 = new TH03Header();
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH03, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -380,9 +377,8 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH04 == null)
                 Modal.TH04 = new TH04Header();
-            // The TH04 filter is defaulted but not passed, so this returns the full "Threat
-            // Hunting" list.
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            // The TH04 filter is defaulted and passed, so this returns the page asked for.
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH04, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -390,7 +386,7 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH04 == null)
                 Modal.TH04 = new TH04Header();
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH04, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -497,9 +493,8 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH05 == null)
                 Modal.TH05 = new TH05Header();
-            // The TH05 filter is defaulted but not passed, so this returns the full "Threat
-            // Hunting" list.
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            // The TH05 filter is defaulted and passed, so this returns the page asked for.
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH05, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -507,7 +502,7 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH05 == null)
                 Modal.TH05 = new TH05Header();
-            var servicereq = commonService.GetServicereqs("Threat Hunting").Result;
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH05, "Threat Hunting");
             return PartialView(servicereq);
         }
 
@@ -612,16 +607,15 @@ namespace ZaltaNia.Controllers
         {
             if (Modal.TH06 == null)
                 Modal.TH06 = new TH06Header();
-            // The TH06 filter is defaulted but not passed, so this returns the full "Threat
-            // Hunting" list.
-            var dList1 = commonService.GetServicereqs("Threat Hunting").Result;
+            // The TH06 filter is defaulted and passed, so this returns the page asked for.
+            var dList1 = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
             return PartialView(dList1);
         }
         public ActionResult PrintTH06ReqIndex(TH06SearchModel Modal)
         {
             if (Modal.TH06 == null)
                 Modal.TH06 = new TH06Header();
-            var dList1 = commonService.GetServicereqs("Threat Hunting").Result;
+            var dList1 = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
             return PartialView(dList1);
         }
         [HttpGet]
@@ -672,7 +666,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            bool success = true;
+            bool success = !string.IsNullOrEmpty(result.RecId);
             if (success)
             {
                 return Json(new

@@ -68,10 +68,10 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateVA01(VA01ModelReq Modal)
         {
             // Request creation and parameter posting for VA01 happen inside IvantiFnc under the
-            // service name. The returned RecId is not used in the response.
+            // service name. The response tells whether a RecId came back.
             var recID = IvantiFnc.CreateServicerReq<VA01>("Vulnerability Alerting", Modal.VA01);
 
-            bool result = true;
+            bool result = !string.IsNullOrEmpty(recID);
             if (result)
             {
                 // The status is sent as the enum name, for example "Success", not its number.
@@ -123,7 +123,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.VA02 = new VA02Header();
             }
-            var model = commonService.GetServicereqs("Vulnerability Alerting").Result;
+            var model = IvantiFnc.GetServiceReq(Modal, Modal.VA02, "Vulnerability Alerting");
             return PartialView(model);
         }
 
@@ -133,7 +133,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.VA02 = new VA02Header();
             }
-            var model = commonService.GetServicereqs("Vulnerability Alerting").Result;
+            var model = IvantiFnc.GetServiceReq(Modal, Modal.VA02, "Vulnerability Alerting");
             return PartialView(model);
         }
 
@@ -179,8 +179,7 @@ namespace ZaltaNia.Controllers
                         // used.
                         SR_QstnsPrm.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // This takes the value of the matching VA02 property by name. A null
-                        // property value throws on ToString here, and parameters already posted
-                        // for this request stay in place.
+                        // property value comes back from GetValObjDy as "".
                         SR_QstnsPrm.ParameterValue = Modal.VA02.GetValObjDy(p.Name).ToString();
 
                         // Each call blocks on .Result, so parameters are posted one at a time in
@@ -189,7 +188,7 @@ namespace ZaltaNia.Controllers
                     }
                 }
             }
-            bool result = true;
+            bool result = !string.IsNullOrEmpty(response.RecId);
             if (result)
             {
                 return Json(new ResultMessage(
@@ -228,7 +227,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.VA03 = new VA03Header();
             }
-            var model = commonService.GetServicereqs("Vulnerability Alerting").Result;
+            var model = IvantiFnc.GetServiceReq(Modal, Modal.VA03, "Vulnerability Alerting");
             return PartialView(model);
         }
 
@@ -238,7 +237,7 @@ namespace ZaltaNia.Controllers
             {
                 Modal.VA03 = new VA03Header();
             }
-            var model = commonService.GetServicereqs("Vulnerability Alerting").Result;
+            var model = IvantiFnc.GetServiceReq(Modal, Modal.VA03, "Vulnerability Alerting");
             return PartialView(model);
         }
 
@@ -256,7 +255,7 @@ namespace ZaltaNia.Controllers
             // name.
             var recID = IvantiFnc.CreateServicerReq<VA03>("Vulnerability Alerting", Modal.VA03);
 
-            bool result = true;
+            bool result = !string.IsNullOrEmpty(recID);
             if (result)
             {
                 return Json(new ResultMessage(

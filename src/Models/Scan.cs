@@ -14,11 +14,7 @@ namespace ZaltaNia.Models
         public int ID { get; set; }
         public string UserName { get; set; }
         public string Org { get; set; }
-        /// <summary>
-        /// Stored as int, so leading zeros are lost, as are values above 2,147,483,647 and a
-        /// leading plus sign. For example 0501234567 binds as 501234567.
-        /// </summary>
-        public int MobileNumber { get; set; }
+        public string MobileNumber { get; set; }
         public string Email { get; set; }
         public int TLPId { get; set; }
         public string Notes { get; set; }

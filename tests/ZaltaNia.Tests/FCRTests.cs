@@ -19,7 +19,7 @@ namespace ZaltaNia.Tests
             var form = new FCR02ModelReq { FCR02 = new FCR02 { Response = "done" }, FileID = new List<string> { Web.Upload("fix.txt", Encoding.UTF8.GetBytes("fix")) } };
             Assert.Equal("1", new RouteValueDictionary(((JsonResult)c.CreateFCR02(form)).Data)["data"]);
 
-            var req = ((ServiceReqResponse)((PartialViewResult)c.FCR02ReqIndex(new FCR02SearchModel())).Model).value.Last();
+            var req = ((ServiceReqModel)((PartialViewResult)c.FCR02ReqIndex(new FCR02SearchModel())).Model).Response.value.Last();
             var details = (ServiceModel)((PartialViewResult)c.DetailsFCR01(req.ServiceReqNumber.ToString())).Model;
             Assert.Equal(req.RecId, details.ServiceReq.RecId);
             Assert.Equal("Follow up on critical recommendations", details.ServiceReq.Subject);

@@ -37,7 +37,7 @@ namespace ZaltaNia.Tests
             Web.NewRequest();
             var c = new FYA_INTController();
             Assert.Equal("1", (string)Reply(c.CreateFYA_INT03(new FYA_INT03ModelReq { FYA_INT03 = new FYA_INT03 { MoreInformationResponse = "logs sent" } }))["Code"]);
-            var req = ((ServiceReqResponse)Model(c.FYA_INT03ReqIndex(new FYA_INT03SearchModel()))).value.Last();
+            var req = ((ServiceReqModel)Model(c.FYA_INT03ReqIndex(new FYA_INT03SearchModel()))).Response.value.Last();
             Assert.Contains("logs sent", Values(req.RecId));
             Assert.Equal(req.RecId, ((ServiceModel)Model(c.DetailsFYA_INT01(req.ServiceReqNumber.ToString()))).ServiceReq.RecId);
         }
@@ -59,7 +59,7 @@ namespace ZaltaNia.Tests
             Web.NewRequest();
             var c = new FYI_INTController();
             Assert.Equal("1", (string)Reply(c.CreateFYI_INT02(new FYI_INT02ModelReq { FYI_INT02 = new FYI_INT02 { ClosingNote = "closed" } }))["Error"]);
-            var req = ((ServiceReqResponse)Model(c.FYI_INT02ReqIndex(new FYI_INT02SearchModel()))).value.Last();
+            var req = ((ServiceReqModel)Model(c.FYI_INT02ReqIndex(new FYI_INT02SearchModel()))).Response.value.Last();
             Assert.Contains("closed", Values(req.RecId));
             Assert.Equal(req.ServiceReqNumber, ((ServiceReq)Model(c.DetailsFYI_INT02(req.RecId))).ServiceReqNumber);
             Assert.Contains("ID is Required", Assert.Throws<ArgumentNullException>(() => c.DetailsFYI_INT02(null)).Message);

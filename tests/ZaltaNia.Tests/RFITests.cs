@@ -46,7 +46,7 @@ namespace ZaltaNia.Tests
             var reply = ((JsonResult)c.CreateRFI_INT02(new RFI_INT02ModelReq { RFI_INT02 = new RFI_INT02 { Feedback = "done" } })).Data;
             Assert.Equal("Success", reply.GetType().GetProperty("type").GetValue(reply));
 
-            var req = ((ServiceReqResponse)((PartialViewResult)c.RFI_INT02ReqIndex(new RFI_INT02SearchModel())).Model).value.Last();
+            var req = ((ServiceReqModel)((PartialViewResult)c.RFI_INT02ReqIndex(new RFI_INT02SearchModel())).Model).Response.value.Last();
             Assert.Equal("done", Param(req.RecId, "Feedback"));
             var details = (ServiceModel)((PartialViewResult)c.DetailsRFI_INT01(req.ServiceReqNumber.ToString())).Model;
             Assert.Equal(req.RecId, details.ServiceReq.RecId);

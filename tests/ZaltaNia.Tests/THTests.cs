@@ -22,7 +22,7 @@ namespace ZaltaNia.Tests
             var reply = th.CreateTH02(new TH02ModelReq { TH02 = new TH02 { UserName = "Hala" }, FileID = new List<string> { Web.Upload("hunt.log", bytes) } });
             Assert.Equal("1", (string)JObject.FromObject(((JsonResult)reply).Data)["status"]);
 
-            var req = ((ServiceReqResponse)((PartialViewResult)th.TH02ReqIndex(new TH02SearchModel())).Model).value.Last();
+            var req = ((ServiceReqModel)((PartialViewResult)th.TH02ReqIndex(new TH02SearchModel())).Model).Response.value.Last();
             var parameters = new CommonService().Query<JObject>("ServiceReqParams", CommonService.Filter("ParentLink_RecID", req.RecId)).Result["value"];
             Assert.Contains(parameters, p => (string)p["ParameterValue"] == "Hala");
             var details = (ServiceModel)((PartialViewResult)th.DetailsTH01(req.ServiceReqNumber.ToString())).Model;
@@ -32,16 +32,29 @@ namespace ZaltaNia.Tests
         }
 
         [Fact]
-        public void TH01ListReachesItsSecondPage()
+        public void RequestListsReachTheirSecondPage()
         {
             Web.NewRequest();
             var th = new THController();
-            for (int i = 0; i < 2; i++)
-                th.CreateTH01(new TH01ModelReq { TH01 = new TH01() });
-            Func<int, int, ServiceReqResponse> page = (size, index) => ((ServiceReqModel)((PartialViewResult)th.TH01ReqIndex(new TH01SearchModel { PageSize = size, PageIndex = index })).Model).Response;
-            var second = page(1, 2);
-            Assert.True(second.Count > 1);
-            Assert.Equal(page(0, 1).value[1].RecId, second.value.Single().RecId);
+            var lists = new List<(string Service, Func<int, int, ActionResult> List)>
+            {
+                ("Threat Hunting", (size, index) => th.TH01ReqIndex(new TH01SearchModel { PageSize = size, PageIndex = index })),
+                ("Threat Hunting", (size, index) => th.TH02ReqIndex(new TH02SearchModel { PageSize = size, PageIndex = index })),
+                ("Follow up on critical recommendations", (size, index) => new FCRController().SendingCorrectiveActionsReqIndex(new SendingCorrectiveActionsSearchModel { PageSize = size, PageIndex = index })),
+                ("Follow up on critical recommendations", (size, index) => new FCRController().FCR02ReqIndex(new FCR02SearchModel { PageSize = size, PageIndex = index })),
+                ("For Your Information", (size, index) => new FYI_INTController().FYI_INT02ReqIndex(new FYI_INT02SearchModel { PageSize = size, PageIndex = index })),
+                ("Advance Service Support", (size, index) => new ASController().AS02ReqIndex(new AS02SearchModel { PageSize = size, PageIndex = index })),
+                ("Request for Information", (size, index) => new RFI_EXTController().RFI_EXT02ReqIndex(new RFI_EXT02SearchModel { PageSize = size, PageIndex = index })),
+            };
+            foreach (var (service, list) in lists)
+            {
+                for (int i = 0; i < 2; i++)
+                    IvantiFnc.CreateServicerReq(service, new { });
+                Func<int, int, ServiceReqResponse> page = (size, index) => ((ServiceReqModel)((PartialViewResult)list(size, index)).Model).Response;
+                var second = page(1, 2);
+                Assert.True(second.Count > 1);
+                Assert.Equal(page(0, 1).value[1].RecId, second.value.Single().RecId);
+            }
         }
     }
 }

@@ -121,9 +121,12 @@ namespace Ivanti.Services
             return Task.FromResult<IEnumerable<ServiceHeader>>(headers.Values.ToList());
         }
 
-        public Task<ServiceResponse> Servicereqs(ServiceRequestHeader request)
+        /// <summary>
+        /// Files a service request; a refused one comes back without a RecId.
+        /// </summary>
+        public async Task<ServiceResponse> Servicereqs(ServiceRequestHeader request)
         {
-            return Create<ServiceResponse>("servicereqs", request);
+            return await Create<ServiceResponse>("servicereqs", request).ConfigureAwait(false) ?? new ServiceResponse();
         }
 
         public Task<ServiceResponseParams> ServiceReqsParams(ServiceRequesParamstHeader request)

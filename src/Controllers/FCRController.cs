@@ -205,8 +205,8 @@ namespace ZaltaNia.Controllers
                     if (Service.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         ServiceParams.ParameterName = Service.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
-                        // parameter.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent
+                        // as an empty parameter.
                         ServiceParams.ParameterValue = EA.GetValObjDy(Modal.SendingCorrectiveActions, p.Name).ToString();
                         // Parameters are posted one call per field, and the responses are not
                         // checked.

@@ -212,8 +212,8 @@ namespace ZaltaNia.Controllers
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
-                        // parameter.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent
+                        // as an empty parameter.
                         serviceRequesParamsts.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT02, p.Name).ToString();
                         // Each parameter is posted separately and blocks on Result, so a request
                         // with many mapped fields makes that many sequential calls; the response

@@ -168,8 +168,8 @@ namespace ZaltaNia.Controllers
                         // ModelParameter. For example, two entries for "Subject" send only the
                         // first entry's IvantiParameter.
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
-                        // parameter.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent
+                        // as an empty parameter.
                         reqVer.ParameterValue = Modal.FYA_INT02.GetValObjDy(p.Name).ToString();
                         // Each mapped property is sent as its own call and waited on before the
                         // next one starts. A single request may therefore make as many round trips
@@ -262,8 +262,8 @@ namespace ZaltaNia.Controllers
                     if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
-                        // parameter.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent
+                        // as an empty parameter.
                         reqVer.ParameterValue = Modal.FYA_INT03.GetValObjDy(p.Name).ToString();
                         var ver = commonService.ServiceReqsParams(reqVer).Result;
                     }
@@ -353,8 +353,8 @@ namespace ZaltaNia.Controllers
                     if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
-                        // parameter.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent
+                        // as an empty parameter.
                         reqVer.ParameterValue = Modal.FYA_INT04.GetValObjDy(p.Name).ToString();
                         var ver = commonService.ServiceReqsParams(reqVer).Result;
                     }

@@ -21,12 +21,6 @@ namespace ZaltaNia.Controllers
         /// The MNTR service.
         /// </summary>
         private IMNTRService _mNTRService = new MNTRService();
-        /// <summary>
-        /// This service is used by the MNTR02 and MNTR03 list and print actions. The MNTR01 actions
-        /// go through IvantiFnc instead.
-        /// </summary>
-        private readonly ICommonService commonService = new CommonService();
-
         #region MNTR01
 
         /// <summary>

@@ -21,12 +21,6 @@ namespace ZaltaNia.Controllers
         /// The RFI_EXT service.
         /// </summary>
         private IRFI_EXTService _rFI_EXTService = new RFI_EXTService();
-        /// <summary>
-        /// This service is used by the list and print actions of RFI_EXT02 through RFI_EXT05.
-        /// RFI_EXT01 uses IvantiFnc.GetServiceReq.
-        /// </summary>
-        private readonly ICommonService commonService = new CommonService();
-
         #region RFI_EXT01
 
         /// <summary>

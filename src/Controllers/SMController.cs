@@ -16,12 +16,6 @@ namespace ZaltaNia.Controllers
     public class SMController : BaseController
     {
         private ISMService _sMService = new SMService();
-        /// <summary>
-        /// Shadows any commonService inherited from BaseController; calls in this class use this
-        /// CommonService instance.
-        /// </summary>
-        ICommonService commonService = new CommonService();
-
         #region SM-01 
 
         [HttpGet]

@@ -297,8 +297,8 @@ namespace ZaltaNia.Controllers
                     if (Temp.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         servicerequestparams.ParameterName = Temp.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        // GetValObjDy gives "" for a null property value, so an empty field is sent as an empty
-                        // parameter.
+                        // GetValObjDy gives "" for a null property value, so an empty field is sent
+                        // as an empty parameter.
                         servicerequestparams.ParameterValue = EA.GetValObjDy(Modal.Scan03, p.Name).ToString();
                         var abc = commonService.ServiceReqsParams(servicerequestparams).Result;
                     }

@@ -37,7 +37,7 @@ namespace ZaltaNia
         public static string CreateServicerReq<T>(string ServiceReq, T model)
         {
             ServiceHeader Service = commonService.GetServiceHeaders().Result.FirstOrDefault(x => x.ServiceName == ServiceReq);
-            ServiceRequestHeader requesHeader = new ServiceRequestHeader
+            ServiceRequestHeader request = new ServiceRequestHeader
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
@@ -49,26 +49,26 @@ namespace ZaltaNia
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
                 Subject = Service.ServiceName,
             };
-            var respone = commonService.Servicereqs(requesHeader).Result;
-            if (!string.IsNullOrEmpty(respone.RecId))
+            var response = commonService.Servicereqs(request).Result;
+            if (!string.IsNullOrEmpty(response.RecId))
             {
-                foreach (var p in typeof(T).GetProperties())
+                foreach (var property in typeof(T).GetProperties())
                 {
-                    var parameter = Service.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name);
+                    var parameter = Service.ServiceParameters.FirstOrDefault(x => x.ModelParameter == property.Name);
                     if (parameter != null)
                     {
                         commonService.ServiceReqsParams(new ServiceRequesParamstHeader
                         {
                             ParentLink_Category = "ServiceReq",
-                            ParentLink_RecID = respone.RecId,
+                            ParentLink_RecID = response.RecId,
                             ParentLink = "",
                             ParameterName = parameter.IvantiParameter,
-                            ParameterValue = model.GetValObjDy(p.Name).ToString(),
+                            ParameterValue = model.GetValObjDy(property.Name).ToString(),
                         }).Wait();
                     }
                 }
             }
-            return respone.RecId;
+            return response.RecId;
         }
 
         /// <summary>

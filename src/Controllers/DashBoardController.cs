@@ -12,8 +12,7 @@ namespace ZaltaNia.Controllers
         {
              // Blocks the request thread on .Result until the processed counts arrive; the view
              // receives the awaited value, not the task.
-             var  dicecount = commonService.GetProcessedCountAsync();
-              return View(dicecount.Result);
+              return View(commonService.GetProcessedCountAsync().Result);
             
         }
     }

@@ -78,10 +78,9 @@ namespace ZaltaNia.Controllers
         public async Task<ActionResult> MenuDashboard(int id)
         {
             IEnumerable<SideBarItemsHeader> sideBarItems = await _sideBarMenuService.GetSideBarItems();
-            IEnumerable<SideBarItemsHeader> data = sideBarItems;
             SideBarItemsModel Modal = new SideBarItemsModel()
             {
-                SideBarItemsList = data.Where(x => x.SideBarMenuId == id),
+                SideBarItemsList = sideBarItems.Where(x => x.SideBarMenuId == id),
                 SideBarMenu = _sideBarMenuService.GetSideBarMenu(id).Result,
             };
 
@@ -187,7 +186,5 @@ namespace ZaltaNia.Controllers
         #endregion
 
         ISideBarMenuService _sideBarMenuService = new SideBarMenuService();
-
-        private readonly ICommonService commonService = new CommonService();
     }
 }

@@ -73,7 +73,7 @@ namespace ZaltaNia.Controllers
             var attachsucc = IvantiFnc.AttachServicerReq(serviceid, Modal.FileID);
             if (attachsucc)
             {
-                return Json(new c<string, bool, string, string>
+                return Json(new Reply<string, bool, string, string>
                 {
                     code = ((int)MsgTypes.successfully).ToString(),
                     status = true,
@@ -83,7 +83,7 @@ namespace ZaltaNia.Controllers
             }
             else
             {
-                return Json(new c<string, bool, string, string>
+                return Json(new Reply<string, bool, string, string>
                 {
                     code = ((int)MsgTypes.error).ToString(),
                     status = true,
@@ -157,7 +157,7 @@ namespace ZaltaNia.Controllers
             var attachsucc = IvantiFnc.AttachServicerReq(serviceid, Modal.FileID);
             if (attachsucc)
             {
-                return Json(new c<string, bool, string, string>
+                return Json(new Reply<string, bool, string, string>
                 {
                     code = ((int)MsgTypes.successfully).ToString(),
                     status = true,
@@ -167,7 +167,7 @@ namespace ZaltaNia.Controllers
             }
             else
             {
-                return Json(new c<string, bool, string, string>
+                return Json(new Reply<string, bool, string, string>
                 {
                     code = ((int)MsgTypes.error).ToString(),
                     status = true,
@@ -273,7 +273,7 @@ namespace ZaltaNia.Controllers
             var succ = !string.IsNullOrEmpty(response.RecId);
             if (succ)
             {
-                return Json(new c<string, bool, string, string>
+                return Json(new Reply<string, bool, string, string>
                 {
                     code = ((int)MsgTypes.successfully).ToString(),
                     status = true,
@@ -283,7 +283,7 @@ namespace ZaltaNia.Controllers
             }
             else
             {
-                return Json(new c<string, bool, string, string>
+                return Json(new Reply<string, bool, string, string>
                 {
                     code = ((int)MsgTypes.error).ToString(),
                     status = true,

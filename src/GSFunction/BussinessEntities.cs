@@ -9,7 +9,7 @@ namespace GSFunction.BussinessEntities
     /// <summary>
     /// Reply of a save: code, status, title and message.
     /// </summary>
-    public class c<T1, T2, T3, T4>
+    public class Reply<T1, T2, T3, T4>
     {
         public T1 code { get; set; }
         public T2 status { get; set; }

@@ -16,7 +16,7 @@ namespace ZaltaNia.Tests
         {
             Web.NewRequest();
             var ctl = new ASController();
-            var reply = (c<string, bool, string, string>)((JsonResult)ctl.CreateAS01(new AS01ModelReq { AS01 = new AS01(), FileID = new List<string> { Web.Upload("a.txt", new byte[] { 1 }) } })).Data;
+            var reply = (Reply<string, bool, string, string>)((JsonResult)ctl.CreateAS01(new AS01ModelReq { AS01 = new AS01(), FileID = new List<string> { Web.Upload("a.txt", new byte[] { 1 }) } })).Data;
             Assert.Equal("1", reply.code);
             var list = (ServiceReqModel)((PartialViewResult)ctl.PrintAS01ReqIndex(new AS01SearchModel { PageSize = 20, PageIndex = 1 })).Model;
             var number = list.Response.value.Last().ServiceReqNumber.ToString();

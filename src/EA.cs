@@ -40,10 +40,10 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int?, string> GetActive()
         {
-            Dictionary<int?, string> DAction = new Dictionary<int?, string>();
-            DAction.Add(1, "Active");
-            DAction.Add(2, "DeActivated");
-            return DAction;
+            Dictionary<int?, string> options = new Dictionary<int?, string>();
+            options.Add(1, "Active");
+            options.Add(2, "DeActivated");
+            return options;
         }
 
         /// <summary>
@@ -87,12 +87,12 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetPagingNumber()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            DAction.Add(10, "10");
-            DAction.Add(25, "25");
-            DAction.Add(50, "50");
-            DAction.Add(100, "100");
-            return DAction;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            options.Add(10, "10");
+            options.Add(25, "25");
+            options.Add(50, "50");
+            options.Add(100, "100");
+            return options;
         }
         /// <summary>
         /// HTTP method options stored by number, 1 GET through 5 DELETE. Records keep the number,
@@ -100,8 +100,8 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetHeaderType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>() { { 1, "GET" }, { 2, "POST" }, { 3, "PUT" }, { 4, "PATCH" }, { 5, "DELETE" } };
-            return DAction;
+            Dictionary<int, string> options = new Dictionary<int, string>() { { 1, "GET" }, { 2, "POST" }, { 3, "PUT" }, { 4, "PATCH" }, { 5, "DELETE" } };
+            return options;
         }
 
         /// <summary>
@@ -234,37 +234,37 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetSideBarMenu()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<SideBarMenuHeader> GetSideBarMenuList = SideBarMenuService.GetSideBarMenu().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<SideBarMenuHeader> rows = SideBarMenuService.GetSideBarMenu().Result;
 
             // Count() enumerates the sequence once. The Select and ToDictionary below enumerate it
             // again.
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
                     // ToDictionary throws ArgumentException if two rows share an Id. The (int)
                     // cast requires every Id to have a value. A null name is kept as a null value.
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
         }
         #endregion Side Bar Menu 
         #region Side Bar Items 
 
         /// <summary>
-        /// Same ID-list rules as GetSideBarMenuList: no trimming, service order, unknown IDs
+        /// Same ID-list rules as rows: no trimming, service order, unknown IDs
         /// dropped, duplicates collapsed, and null input throws.
         /// </summary>
         public static string GetSideBarItemsList(string SideBarItemsIDList)
@@ -299,32 +299,31 @@ namespace ZaltaNia
             };
         }
         /// <summary>
-        /// The local variable is named for menus but holds side bar items. The empty fallback and
-        /// the duplicate-Id exception rules are the same as GetSideBarMenu().
+        /// The empty fallback and the duplicate-Id exception rules are the same as GetSideBarMenu().
         /// </summary>
         public static Dictionary<int, string> GetSideBarItems()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<SideBarItemsHeader> GetSideBarMenuList = SideBarMenuService.GetSideBarItems().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<SideBarItemsHeader> rows = SideBarMenuService.GetSideBarItems().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -382,27 +381,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetConfidence()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ConfidenceHeader> GetSideBarMenuList = MasterTableService.GetConfidence().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ConfidenceHeader> rows = MasterTableService.GetConfidence().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -459,27 +458,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImportance()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImportanceHeader> GetSideBarMenuList = MasterTableService.GetImportance().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImportanceHeader> rows = MasterTableService.GetImportance().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -535,27 +534,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetTLP()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<TLPHeader> GetSideBarMenuList = MasterTableService.GetTLP().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<TLPHeader> rows = MasterTableService.GetTLP().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -611,27 +610,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetYesNoAnswer()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<YesNoAnswerHeader> GetSideBarMenuList = MasterTableService.GetYesNoAnswer().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<YesNoAnswerHeader> rows = MasterTableService.GetYesNoAnswer().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -688,27 +687,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetThreatClassification()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ThreatClassificationHeader> GetSideBarMenuList = MasterTableService.GetThreatClassification().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ThreatClassificationHeader> rows = MasterTableService.GetThreatClassification().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -765,27 +764,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetClosureReason()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ClosureReasonHeader> GetSideBarMenuList = MasterTableService.GetClosureReason().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ClosureReasonHeader> rows = MasterTableService.GetClosureReason().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -841,27 +840,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetIoCsType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<IoCsTypeHeader> GetSideBarMenuList = MasterTableService.GetIoCsType().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<IoCsTypeHeader> rows = MasterTableService.GetIoCsType().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -918,27 +917,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetVulnerabilityList()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<VulnerabilityListHeader> GetSideBarMenuList = MasterTableService.GetVulnerabilityList().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<VulnerabilityListHeader> rows = MasterTableService.GetVulnerabilityList().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -994,27 +993,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetSeverity()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<SeverityHeader> GetSideBarMenuList = MasterTableService.GetSeverity().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<SeverityHeader> rows = MasterTableService.GetSeverity().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1070,27 +1069,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetVulnerabilityType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<VulnerabilityTypeHeader> GetSideBarMenuList = MasterTableService.GetVulnerabilityType().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<VulnerabilityTypeHeader> rows = MasterTableService.GetVulnerabilityType().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1146,27 +1145,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetIncidentType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<IncidentTypeHeader> GetSideBarMenuList = MasterTableService.GetIncidentType().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<IncidentTypeHeader> rows = MasterTableService.GetIncidentType().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1222,27 +1221,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetServiceProviderClassification()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ServiceProviderClassificationHeader> GetSideBarMenuList = MasterTableService.GetServiceProviderClassification().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ServiceProviderClassificationHeader> rows = MasterTableService.GetServiceProviderClassification().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1298,27 +1297,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImpactedService()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImpactedServiceHeader> GetSideBarMenuList = MasterTableService.GetImpactedService().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImpactedServiceHeader> rows = MasterTableService.GetImpactedService().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1374,27 +1373,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetSophisticationAttack()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<SophisticationAttackHeader> GetSideBarMenuList = MasterTableService.GetSophisticationAttack().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<SophisticationAttackHeader> rows = MasterTableService.GetSophisticationAttack().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1450,27 +1449,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImpactTypeSeverity()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImpactTypeSeverityHeader> GetSideBarMenuList = MasterTableService.GetImpactTypeSeverity().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImpactTypeSeverityHeader> rows = MasterTableService.GetImpactTypeSeverity().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1526,27 +1525,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImpactAsset()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImpactAssetHeader> GetSideBarMenuList = MasterTableService.GetImpactAsset().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImpactAssetHeader> rows = MasterTableService.GetImpactAsset().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1602,27 +1601,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetPublishedExternally()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<PublishedExternallyHeader> GetSideBarMenuList = MasterTableService.GetPublishedExternally().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<PublishedExternallyHeader> rows = MasterTableService.GetPublishedExternally().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1678,27 +1677,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetRootCause()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<RootCauseHeader> GetSideBarMenuList = MasterTableService.GetRootCause().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<RootCauseHeader> rows = MasterTableService.GetRootCause().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1754,27 +1753,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetAttackStatus()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<AttackStatusHeader> GetSideBarMenuList = MasterTableService.GetAttackStatus().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<AttackStatusHeader> rows = MasterTableService.GetAttackStatus().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1830,27 +1829,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImpactIncident()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImpactIncidentHeader> GetSideBarMenuList = MasterTableService.GetImpactIncident().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImpactIncidentHeader> rows = MasterTableService.GetImpactIncident().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1906,27 +1905,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImpactType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImpactTypeHeader> GetSideBarMenuList = MasterTableService.GetImpactType().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImpactTypeHeader> rows = MasterTableService.GetImpactType().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -1982,27 +1981,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetIRType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<IRTypeHeader> GetSideBarMenuList = MasterTableService.GetIRType().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<IRTypeHeader> rows = MasterTableService.GetIRType().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2058,27 +2057,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetSeverityLevel()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<SeverityLevelHeader> GetSideBarMenuList = MasterTableService.GetSeverityLevel().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<SeverityLevelHeader> rows = MasterTableService.GetSeverityLevel().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2134,27 +2133,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetASDescription()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ASDescriptionHeader> GetSideBarMenuList = MasterTableService.GetASDescription().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ASDescriptionHeader> rows = MasterTableService.GetASDescription().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2210,27 +2209,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetSupportType()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<SupportTypeHeader> GetSideBarMenuList = MasterTableService.GetSupportType().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<SupportTypeHeader> rows = MasterTableService.GetSupportType().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2286,27 +2285,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetAssignedTeam()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<AssignedTeamHeader> GetSideBarMenuList = MasterTableService.GetAssignedTeam().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<AssignedTeamHeader> rows = MasterTableService.GetAssignedTeam().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2362,27 +2361,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetImpactLevel()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<ImpactLevelHeader> GetSideBarMenuList = MasterTableService.GetImpactLevel().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<ImpactLevelHeader> rows = MasterTableService.GetImpactLevel().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2438,27 +2437,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetCollection()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<CollectionHeader> GetSideBarMenuList = MasterTableService.GetCollection().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<CollectionHeader> rows = MasterTableService.GetCollection().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 
@@ -2515,27 +2514,27 @@ namespace ZaltaNia
         /// </summary>
         public static Dictionary<int, string> GetCategory()
         {
-            Dictionary<int, string> DAction = new Dictionary<int, string>();
-            IEnumerable<CategoryHeader> GetSideBarMenuList = MasterTableService.GetCategory().Result;
+            Dictionary<int, string> options = new Dictionary<int, string>();
+            IEnumerable<CategoryHeader> rows = MasterTableService.GetCategory().Result;
 
-            if (GetSideBarMenuList != null && GetSideBarMenuList.Count() > 0)
+            if (rows != null && rows.Count() > 0)
             {
 
                 if (LocalizationsManager.GetCurrentLanguage() == "ar")
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
+                    return rows.Select(a => new { Value = (int)a.Id, ArabicName = a.ArabicName })
                                              .ToDictionary(key => key.Value, value => value.ArabicName);
 
                 }
                 else
                 {
-                    return GetSideBarMenuList.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
+                    return rows.Select(a => new { Value = (int)a.Id, EnglishName = a.EnglishName })
                                              .ToDictionary(key => key.Value, value => value.EnglishName);
                 }
             }
             else
             {
-                return DAction;
+                return options;
             }
 
 

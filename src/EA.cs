@@ -111,7 +111,7 @@ namespace ZaltaNia
         /// the message table is therefore emitted as markup, and so is the key when it is the
         /// fallback.
         /// </summary>
-        public static HtmlString GSText(this HtmlHelper HtmlString, string messageKey)
+        public static HtmlString GSText(this HtmlHelper html, string messageKey)
         {
 
             string messageValue = messageKey;

@@ -892,8 +892,8 @@ namespace ZaltaNia.Controllers
 
         #region ClosureReason
         /// <summary>
-        /// Only the dashboard view is served for closure reasons. No list, create, edit or delete
-        /// actions exist for it in this controller.
+        /// Only the dashboard of closure reasons is here. Its list, create, edit and delete actions
+        /// are in MasterTableController.ClosureReasonToVulnerabilityType.cs.
         /// </summary>
         [HttpGet]
         public ActionResult ClosureReasonDashboard()

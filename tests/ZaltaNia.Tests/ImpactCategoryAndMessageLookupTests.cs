@@ -10,7 +10,8 @@ using ZaltaNia.Models;
 namespace ZaltaNia.Tests
 {
     /// <summary>
-    /// The lookup lists of MasterTableController.4-.7 through the controller, one list of each reply family.
+    /// The lookup lists of MasterTableController.ImpactTypeSeverityToImpactIncident.cs to .IvantiMessages.cs
+    /// through the controller, one list of each reply family.
     /// </summary>
     public class ImpactCategoryAndMessageLookupTests
     {

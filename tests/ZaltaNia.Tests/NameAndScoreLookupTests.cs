@@ -11,8 +11,9 @@ using ZaltaNia.Models;
 namespace ZaltaNia.Tests
 {
     /// <summary>
-    /// The lookup lists of MasterTableController.cs, .2.cs and .3.cs (one list of each file's reply
-    /// shape) through their actions, on the SQLite file made from App_Data/ZaltaNia.sql.
+    /// The lookup lists of MasterTableController.cs, .ClosureReasonToVulnerabilityType.cs and
+    /// .VulnerabilityTypeToImpactTypeSeverity.cs (one list of each file's reply shape) through their
+    /// actions, on the SQLite file made from App_Data/ZaltaNia.sql.
     /// </summary>
     public class NameAndScoreLookupTests
     {

@@ -9,6 +9,8 @@ using System.Web.Mvc;
 
 namespace ZaltaNia.Controllers
 {
+    // The lists ImpactTypeSeverity (from its edit), ImpactAsset, PublishedExternally, RootCause,
+    // AttackStatus and ImpactIncident (up to its create form).
     public partial class MasterTableController : BaseController
     {
         #region ImpactTypeSeverity

@@ -9,6 +9,8 @@ using System.Collections.Generic;
 
 namespace ZaltaNia.Controllers
 {
+    // The lists ImpactIncident (from its create), ImpactType, IRType, SeverityLevel, ASDescription and
+    // SupportType (up to its print).
     public partial class MasterTableController : BaseController
     {
         #region ImpactIncident

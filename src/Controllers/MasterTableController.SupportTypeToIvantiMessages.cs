@@ -11,6 +11,8 @@ using System.Web.Mvc;
 
 namespace ZaltaNia.Controllers
 {
+    // The lists SupportType (from its create form), AssignedTeam, ImpactLevel, Collection, Category and
+    // IvantiMessages (up to its create form).
     public partial class MasterTableController : BaseController
     {
         #region Support_Type

@@ -50,14 +50,14 @@ namespace ZaltaNia.Controllers
             // The service returns the whole list with no filter or paging applied. PageSize and
             // PageIndex are only passed through, so any slicing, such as rows 21 to 40 for page 2
             // of 20, happens in the view.
-            var _ret = await _masterTableService.GetConfidence();
-            var p = new ConfidenceModel
+            var list = await _masterTableService.GetConfidence();
+            var result = new ConfidenceModel
             {
-                ConfidenceList = _ret,
+                ConfidenceList = list,
                 PageSize = Modal.PageSize,
                 PageIndex = Modal.PageIndex
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         /// <summary>
         /// The print variant has the same input as ConfidenceReqIndex but produces an unpaged model
@@ -71,12 +71,12 @@ namespace ZaltaNia.Controllers
             }
             // No paging values are copied into the print model, so the print view receives every
             // entry with PageSize and PageIndex left at their defaults.
-            var _ret = _masterTableService.GetConfidence().Result;
-            var p = new ConfidenceModel
+            var list = _masterTableService.GetConfidence().Result;
+            var result = new ConfidenceModel
             {
-                ConfidenceList = _ret
+                ConfidenceList = list
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         [HttpGet]
         public ActionResult CreateConfidence()
@@ -94,14 +94,14 @@ namespace ZaltaNia.Controllers
         {
             // Only the two localized names are sent to the service. Any other field bound on the
             // form is dropped here.
-            var _con = new CreateConfidenceReq()
+            var req = new CreateConfidenceReq()
             {
                 ArabicName = Modal.Confidence.ArabicName,
                 EnglishName = Modal.Confidence.EnglishName
 
             };
-            var _ret = _masterTableService.CreateConfidence(_con).Result;
-            if (_ret)
+            var result = _masterTableService.CreateConfidence(req).Result;
+            if (result)
             {
                 // Client script reads this JSON shape. Status carries the SaveStatus name as a
                 // string, and Response is true in both branches, so only Status tells success from
@@ -128,22 +128,22 @@ namespace ZaltaNia.Controllers
             }
 
             // The service call is waited on synchronously inside a synchronous action.
-            var _ret = _masterTableService.GetConfidence(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetConfidence(Id.Value).Result;
+            if (result != null)
             {
                 // The edit form is built from a fresh ZaltaNia.Models.Confidence that carries the
                 // Id and the Arabic and English names taken from the stored entry.
-                var _con = new ZaltaNia.Models.Confidence()
+                var confidence = new ZaltaNia.Models.Confidence()
                 {
-                    Id = _ret.Id,
-                    ArabicName = _ret.ArabicName,
-                    EnglishName = _ret.EnglishName
+                    Id = result.Id,
+                    ArabicName = result.ArabicName,
+                    EnglishName = result.EnglishName
                 };
-                var _reqCon = new ConfidenceModelReq
+                var model = new ConfidenceModelReq
                 {
-                    Confidence = _con
+                    Confidence = confidence
                 };
-                return PartialView(_reqCon);
+                return PartialView(model);
             }
             else
             {
@@ -157,14 +157,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditConfidence(ConfidenceModelReq Modal)
         {
             // The update request is built from the Id and the two names posted by the edit form.
-            var _Confidence = new UpdateConfidenceReq()
+            var req = new UpdateConfidenceReq()
             {
                 Id = Modal.Confidence.Id,
                 ArabicName = Modal.Confidence.ArabicName,
                 EnglishName = Modal.Confidence.EnglishName
             };
-            var _ret = _masterTableService.UpdateConfidence(_Confidence).Result;
-            if (_ret)
+            var result = _masterTableService.UpdateConfidence(req).Result;
+            if (result)
             {
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Confidence")) });
             }
@@ -179,8 +179,8 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteConfidence(int Id)
         {
 
-            var _ret = _masterTableService.DeleteConfidence(Id).Result;
-            if (_ret)
+            var result = _masterTableService.DeleteConfidence(Id).Result;
+            if (result)
             {
 
                 // DeleteSuccessMsg takes the localized entity name in its {0} placeholder, in the
@@ -201,12 +201,12 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("Id is Required ");
             }
-            var _ret = _masterTableService.GetConfidence(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetConfidence(Id.Value).Result;
+            if (result != null)
             {
                 // The details view receives the service entity itself, not a ZaltaNia model, so it
                 // binds to whatever properties that type exposes.
-                return PartialView(_ret);
+                return PartialView(result);
             }
             else
             {
@@ -245,14 +245,14 @@ namespace ZaltaNia.Controllers
 
             // The full importance list is fetched, and the paging values are only carried to the
             // view.
-            var _ret = await _masterTableService.GetImportance();
-            var p = new ImportanceModel
+            var list = await _masterTableService.GetImportance();
+            var result = new ImportanceModel
             {
-                ImportanceList = _ret,
+                ImportanceList = list,
                 PageSize = Modal.PageSize,
                 PageIndex = Modal.PageIndex
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         public async Task<ActionResult> PrintImportanceReqIndex(ImportanceSearchModel Modal)
         {
@@ -261,12 +261,12 @@ namespace ZaltaNia.Controllers
                 Modal.Importance = new ImportanceHeader();
             }
             // The print model carries no paging values, so every entry is printed.
-            var _ret = _masterTableService.GetImportance().Result;
-            var p = new ImportanceModel
+            var list = _masterTableService.GetImportance().Result;
+            var result = new ImportanceModel
             {
-                ImportanceList = _ret
+                ImportanceList = list
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         [HttpGet]
         public ActionResult CreateImportance()
@@ -279,14 +279,14 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateImportance(ImportanceModelReq Modal)
         {
             // Only the Arabic and English names reach the service.
-            var _con = new CreateImportanceReq()
+            var req = new CreateImportanceReq()
             {
                 ArabicName = Modal.Importance.ArabicName,
                 EnglishName = Modal.Importance.EnglishName
 
             };
-            var _ret = _masterTableService.CreateImportance(_con).Result;
-            if (_ret)
+            var result = _masterTableService.CreateImportance(req).Result;
+            if (result)
             {
                 // Success replies format the localized "Importance" label into SaveSuccessMsg.
                 // Clients tell the outcome apart by Status, because Response is true either way.
@@ -307,21 +307,21 @@ namespace ZaltaNia.Controllers
                 throw new ArgumentNullException("Id is Required ");
             }
 
-            var _ret = _masterTableService.GetImportance(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetImportance(Id.Value).Result;
+            if (result != null)
             {
                 // The edit model copies the Id and the two names from the stored entry.
-                var _con = new ZaltaNia.Models.Importance()
+                var importance = new ZaltaNia.Models.Importance()
                 {
-                    Id = _ret.Id,
-                    ArabicName = _ret.ArabicName,
-                    EnglishName = _ret.EnglishName
+                    Id = result.Id,
+                    ArabicName = result.ArabicName,
+                    EnglishName = result.EnglishName
                 };
-                var _reqCon = new ImportanceModelReq
+                var model = new ImportanceModelReq
                 {
-                    Importance = _con
+                    Importance = importance
                 };
-                return PartialView(_reqCon);
+                return PartialView(model);
             }
             else
             {
@@ -333,14 +333,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditImportance(ImportanceModelReq Modal)
         {
             // The update request carries the posted Id and names.
-            var _Importance = new UpdateImportanceReq()
+            var req = new UpdateImportanceReq()
             {
                 Id = Modal.Importance.Id,
                 ArabicName = Modal.Importance.ArabicName,
                 EnglishName = Modal.Importance.EnglishName
             };
-            var _ret = _masterTableService.UpdateImportance(_Importance).Result;
-            if (_ret)
+            var result = _masterTableService.UpdateImportance(req).Result;
+            if (result)
             {
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Importance")) });
             }
@@ -355,8 +355,8 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteImportance(int Id)
         {
 
-            var _ret = _masterTableService.DeleteImportance(Id).Result;
-            if (_ret)
+            var result = _masterTableService.DeleteImportance(Id).Result;
+            if (result)
             {
 
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("DeleteSuccess"), Message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Importance")) });
@@ -374,11 +374,11 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("Id is Required ");
             }
-            var _ret = _masterTableService.GetImportance(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetImportance(Id.Value).Result;
+            if (result != null)
             {
                 // The details partial binds directly to the service entity.
-                return PartialView(_ret);
+                return PartialView(result);
             }
             else
             {
@@ -414,14 +414,14 @@ namespace ZaltaNia.Controllers
             }
 
             // The TLP list comes back whole. Paging is left to the view.
-            var _ret = await _masterTableService.GetTLP();
-            var p = new TLPModel
+            var list = await _masterTableService.GetTLP();
+            var result = new TLPModel
             {
-                TLPList = _ret,
+                TLPList = list,
                 PageSize = Modal.PageSize,
                 PageIndex = Modal.PageIndex
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         public async Task<ActionResult> PrintTLPReqIndex(TLPSearchModel Modal)
         {
@@ -430,12 +430,12 @@ namespace ZaltaNia.Controllers
                 Modal.TLP = new TLPHeader();
             }
             // The print model has no paging, so every TLP entry is printed.
-            var _ret = _masterTableService.GetTLP().Result;
-            var p = new TLPModel
+            var list = _masterTableService.GetTLP().Result;
+            var result = new TLPModel
             {
-                TLPList = _ret
+                TLPList = list
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         [HttpGet]
         public ActionResult CreateTLP()
@@ -448,14 +448,14 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateTLP(TLPModelReq Modal)
         {
             // Only the two names are forwarded when a TLP entry is created.
-            var _con = new CreateTLPReq()
+            var req = new CreateTLPReq()
             {
                 ArabicName = Modal.TLP.ArabicName,
                 EnglishName = Modal.TLP.EnglishName
 
             };
-            var _ret = _masterTableService.CreateTLP(_con).Result;
-            if (_ret)
+            var result = _masterTableService.CreateTLP(req).Result;
+            if (result)
             {
                 // The localized "TLP" label fills the {0} placeholder of SaveSuccessMsg.
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("TLP")) });
@@ -474,21 +474,21 @@ namespace ZaltaNia.Controllers
                 throw new ArgumentNullException("Id is Required ");
             }
 
-            var _ret = _masterTableService.GetTLP(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetTLP(Id.Value).Result;
+            if (result != null)
             {
                 // The edit model holds the Id and names of the stored TLP entry.
-                var _con = new ZaltaNia.Models.TLP()
+                var tlp = new ZaltaNia.Models.TLP()
                 {
-                    Id = _ret.Id,
-                    ArabicName = _ret.ArabicName,
-                    EnglishName = _ret.EnglishName
+                    Id = result.Id,
+                    ArabicName = result.ArabicName,
+                    EnglishName = result.EnglishName
                 };
-                var _reqCon = new TLPModelReq
+                var model = new TLPModelReq
                 {
-                    TLP = _con
+                    TLP = tlp
                 };
-                return PartialView(_reqCon);
+                return PartialView(model);
             }
             else
             {
@@ -500,14 +500,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditTLP(TLPModelReq Modal)
         {
             // The update request is built from the posted Id and names.
-            var _TLP = new UpdateTLPReq()
+            var req = new UpdateTLPReq()
             {
                 Id = Modal.TLP.Id,
                 ArabicName = Modal.TLP.ArabicName,
                 EnglishName = Modal.TLP.EnglishName
             };
-            var _ret = _masterTableService.UpdateTLP(_TLP).Result;
-            if (_ret)
+            var result = _masterTableService.UpdateTLP(req).Result;
+            if (result)
             {
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("TLP")) });
             }
@@ -522,8 +522,8 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteTLP(int Id)
         {
 
-            var _ret = _masterTableService.DeleteTLP(Id).Result;
-            if (_ret)
+            var result = _masterTableService.DeleteTLP(Id).Result;
+            if (result)
             {
 
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("DeleteSuccess"), Message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("TLP")) });
@@ -541,11 +541,11 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("Id is Required ");
             }
-            var _ret = _masterTableService.GetTLP(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetTLP(Id.Value).Result;
+            if (result != null)
             {
                 // The details partial receives the service entity unchanged.
-                return PartialView(_ret);
+                return PartialView(result);
             }
             else
             {
@@ -581,14 +581,14 @@ namespace ZaltaNia.Controllers
             }
 
             // All answers are fetched, and the view handles paging.
-            var _ret = await _masterTableService.GetYesNoAnswer();
-            var p = new YesNoAnswerModel
+            var list = await _masterTableService.GetYesNoAnswer();
+            var result = new YesNoAnswerModel
             {
-                YesNoAnswerList = _ret,
+                YesNoAnswerList = list,
                 PageSize = Modal.PageSize,
                 PageIndex = Modal.PageIndex
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         public async Task<ActionResult> PrintYesNoAnswerReqIndex(YesNoAnswerSearchModel Modal)
         {
@@ -597,12 +597,12 @@ namespace ZaltaNia.Controllers
                 Modal.YesNoAnswer = new YesNoAnswerHeader();
             }
             // The print model carries no paging values.
-            var _ret = _masterTableService.GetYesNoAnswer().Result;
-            var p = new YesNoAnswerModel
+            var list = _masterTableService.GetYesNoAnswer().Result;
+            var result = new YesNoAnswerModel
             {
-                YesNoAnswerList = _ret
+                YesNoAnswerList = list
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         [HttpGet]
         public ActionResult CreateYesNoAnswer()
@@ -615,14 +615,14 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateYesNoAnswer(YesNoAnswerModelReq Modal)
         {
             // Only the Arabic and English names reach the create call.
-            var _con = new CreateYesNoAnswerReq()
+            var req = new CreateYesNoAnswerReq()
             {
                 ArabicName = Modal.YesNoAnswer.ArabicName,
                 EnglishName = Modal.YesNoAnswer.EnglishName
 
             };
-            var _ret = _masterTableService.CreateYesNoAnswer(_con).Result;
-            if (_ret)
+            var result = _masterTableService.CreateYesNoAnswer(req).Result;
+            if (result)
             {
                 // The localized "YesNoAnswer" label fills the message placeholder. Status is the
                 // field that differs between outcomes.
@@ -642,21 +642,21 @@ namespace ZaltaNia.Controllers
                 throw new ArgumentNullException("Id is Required ");
             }
 
-            var _ret = _masterTableService.GetYesNoAnswer(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetYesNoAnswer(Id.Value).Result;
+            if (result != null)
             {
                 // The edit model copies the Id and the two names.
-                var _con = new ZaltaNia.Models.YesNoAnswer()
+                var yesNoAnswer = new ZaltaNia.Models.YesNoAnswer()
                 {
-                    Id = _ret.Id,
-                    ArabicName = _ret.ArabicName,
-                    EnglishName = _ret.EnglishName
+                    Id = result.Id,
+                    ArabicName = result.ArabicName,
+                    EnglishName = result.EnglishName
                 };
-                var _reqCon = new YesNoAnswerModelReq
+                var model = new YesNoAnswerModelReq
                 {
-                    YesNoAnswer = _con
+                    YesNoAnswer = yesNoAnswer
                 };
-                return PartialView(_reqCon);
+                return PartialView(model);
             }
             else
             {
@@ -668,14 +668,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditYesNoAnswer(YesNoAnswerModelReq Modal)
         {
             // The update request holds the posted Id and names.
-            var _YesNoAnswer = new UpdateYesNoAnswerReq()
+            var req = new UpdateYesNoAnswerReq()
             {
                 Id = Modal.YesNoAnswer.Id,
                 ArabicName = Modal.YesNoAnswer.ArabicName,
                 EnglishName = Modal.YesNoAnswer.EnglishName
             };
-            var _ret = _masterTableService.UpdateYesNoAnswer(_YesNoAnswer).Result;
-            if (_ret)
+            var result = _masterTableService.UpdateYesNoAnswer(req).Result;
+            if (result)
             {
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
             }
@@ -690,8 +690,8 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteYesNoAnswer(int Id)
         {
 
-            var _ret = _masterTableService.DeleteYesNoAnswer(Id).Result;
-            if (_ret)
+            var result = _masterTableService.DeleteYesNoAnswer(Id).Result;
+            if (result)
             {
 
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("DeleteSuccess"), Message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("YesNoAnswer")) });
@@ -709,11 +709,11 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("Id is Required ");
             }
-            var _ret = _masterTableService.GetYesNoAnswer(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetYesNoAnswer(Id.Value).Result;
+            if (result != null)
             {
                 // The details partial binds to the service entity.
-                return PartialView(_ret);
+                return PartialView(result);
             }
             else
             {
@@ -749,14 +749,14 @@ namespace ZaltaNia.Controllers
             }
 
             // The service returns every classification, and paging is left to the view.
-            var _ret = await _masterTableService.GetThreatClassification();
-            var p = new ThreatClassificationModel
+            var list = await _masterTableService.GetThreatClassification();
+            var result = new ThreatClassificationModel
             {
-                ThreatClassificationList = _ret,
+                ThreatClassificationList = list,
                 PageSize = Modal.PageSize,
                 PageIndex = Modal.PageIndex
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         public async Task<ActionResult> PrintThreatClassificationReqIndex(ThreatClassificationSearchModel Modal)
         {
@@ -765,12 +765,12 @@ namespace ZaltaNia.Controllers
                 Modal.ThreatClassification = new ThreatClassificationHeader();
             }
             // The print model carries no paging values, so the whole list is printed.
-            var _ret = _masterTableService.GetThreatClassification().Result;
-            var p = new ThreatClassificationModel
+            var list = _masterTableService.GetThreatClassification().Result;
+            var result = new ThreatClassificationModel
             {
-                ThreatClassificationList = _ret
+                ThreatClassificationList = list
             };
-            return PartialView(p);
+            return PartialView(result);
         }
         [HttpGet]
         public ActionResult CreateThreatClassification()
@@ -783,14 +783,14 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateThreatClassification(ThreatClassificationModelReq Modal)
         {
             // Only the two names are forwarded on create.
-            var _con = new CreateThreatClassificationReq()
+            var req = new CreateThreatClassificationReq()
             {
                 ArabicName = Modal.ThreatClassification.ArabicName,
                 EnglishName = Modal.ThreatClassification.EnglishName
 
             };
-            var _ret = _masterTableService.CreateThreatClassification(_con).Result;
-            if (_ret)
+            var result = _masterTableService.CreateThreatClassification(req).Result;
+            if (result)
             {
                 // The localized "ThreatClassification" label fills the {0} placeholder of
                 // SaveSuccessMsg.
@@ -810,21 +810,21 @@ namespace ZaltaNia.Controllers
                 throw new ArgumentNullException("Id is Required ");
             }
 
-            var _ret = _masterTableService.GetThreatClassification(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetThreatClassification(Id.Value).Result;
+            if (result != null)
             {
                 // The edit model takes the Id and names of the stored classification.
-                var _con = new ZaltaNia.Models.ThreatClassification()
+                var threatClassification = new ZaltaNia.Models.ThreatClassification()
                 {
-                    Id = _ret.Id,
-                    ArabicName = _ret.ArabicName,
-                    EnglishName = _ret.EnglishName
+                    Id = result.Id,
+                    ArabicName = result.ArabicName,
+                    EnglishName = result.EnglishName
                 };
-                var _reqCon = new ThreatClassificationModelReq
+                var model = new ThreatClassificationModelReq
                 {
-                    ThreatClassification = _con
+                    ThreatClassification = threatClassification
                 };
-                return PartialView(_reqCon);
+                return PartialView(model);
             }
             else
             {
@@ -836,14 +836,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditThreatClassification(ThreatClassificationModelReq Modal)
         {
             // The update request carries the posted Id and names.
-            var _ThreatClassification = new UpdateThreatClassificationReq()
+            var req = new UpdateThreatClassificationReq()
             {
                 Id = Modal.ThreatClassification.Id,
                 ArabicName = Modal.ThreatClassification.ArabicName,
                 EnglishName = Modal.ThreatClassification.EnglishName
             };
-            var _ret = _masterTableService.UpdateThreatClassification(_ThreatClassification).Result;
-            if (_ret)
+            var result = _masterTableService.UpdateThreatClassification(req).Result;
+            if (result)
             {
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ThreatClassification")) });
             }
@@ -858,8 +858,8 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteThreatClassification(int Id)
         {
 
-            var _ret = _masterTableService.DeleteThreatClassification(Id).Result;
-            if (_ret)
+            var result = _masterTableService.DeleteThreatClassification(Id).Result;
+            if (result)
             {
 
                 return Json(new { Status = SaveStatus.Success.ToString(), Response = true, Title = EA.GetMessage("DeleteSuccess"), Message = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ThreatClassification")) });
@@ -877,11 +877,11 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("Id is Required ");
             }
-            var _ret = _masterTableService.GetThreatClassification(Id.Value).Result;
-            if (_ret != null)
+            var result = _masterTableService.GetThreatClassification(Id.Value).Result;
+            if (result != null)
             {
                 // The details partial receives the service entity directly.
-                return PartialView(_ret);
+                return PartialView(result);
             }
             else
             {

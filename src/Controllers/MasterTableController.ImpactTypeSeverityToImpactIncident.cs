@@ -660,11 +660,10 @@ namespace ZaltaNia.Controllers
                 Modal.AttackStatus = new AttackStatusHeader();
             }
 
-            // The local name differs from the list type, but the value is the attack status list.
-            IEnumerable<AttackStatusHeader> CheckListStatus = await _masterTableService.GetAttackStatus();
+            IEnumerable<AttackStatusHeader> AttackStatusList = await _masterTableService.GetAttackStatus();
             var Result = new AttackStatusModel()
             {
-                AttackStatusList = CheckListStatus,
+                AttackStatusList = AttackStatusList,
                 PageSize = Modal.PageSize,
                 PageIndex = Modal.PageIndex
             };

@@ -35,7 +35,7 @@ namespace ZaltaNia.Controllers
         {
             // Only Code and the two names are copied into the request. Id and Active are not sent
             // on create, so whatever the service does by default applies.
-            var IvantiMessages = new CreateIvantiMessagesReq
+            var req = new CreateIvantiMessagesReq
             {
                 Code = Modal.IvantiMessages.Code,
                 ArabicName = Modal.IvantiMessages.ArabicName,
@@ -44,11 +44,11 @@ namespace ZaltaNia.Controllers
 
             // .Result blocks this request thread until the service task finishes. If the task
             // faults, the exception is rethrown here wrapped in an AggregateException.
-            var Create = _masterTableService.CreateIvantiMessages(IvantiMessages).Result;
+            var result = _masterTableService.CreateIvantiMessages(req).Result;
             // The client reads the first ResponseModel argument (the ValidationMasages code as a
             // string) together with Heading and Message. A true result picks the Success code, and
             // anything else picks the Error code.
-            if (Create == true)
+            if (result)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IvantiMessages"))));
             else
@@ -72,9 +72,7 @@ namespace ZaltaNia.Controllers
                 // its message.
                 throw new ArgumentNullException("Id is Required ");
             }
-            // The check above ensures Id has a value, so this conversion cannot turn a null into
-            // 0.
-            var IvantiMessages = _masterTableService.GetIvantiMessages(Convert.ToInt32(Id)).Result;
+            var IvantiMessages = _masterTableService.GetIvantiMessages(Id.Value).Result;
             // A null from the service means no row matches the Id. That case throws below instead
             // of rendering an empty edit form.
             if (IvantiMessages != null)
@@ -115,7 +113,7 @@ namespace ZaltaNia.Controllers
         {
             // Id comes from the posted form. The row that gets updated is the one whose Id is in
             // the form, not one looked up again here.
-            var IvantiMessages = new UpdateIvantiMessagesReq
+            var req = new UpdateIvantiMessagesReq
             {
                 Id = Modal.IvantiMessages.Id,
                 Code = Modal.IvantiMessages.Code,
@@ -124,8 +122,8 @@ namespace ZaltaNia.Controllers
             };
             // This waits synchronously on the update. A false result falls through to the
             // SaveFailed response.
-            var Edit = _masterTableService.UpdateIvantiMessages(IvantiMessages).Result;
-            if (Edit == true)
+            var result = _masterTableService.UpdateIvantiMessages(req).Result;
+            if (result)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IvantiMessages"))));
             else
@@ -144,10 +142,10 @@ namespace ZaltaNia.Controllers
         {
             // This POST action takes a non-nullable Int32 Id. A request without a usable Id fails
             // model binding before this line runs.
-            var IvantiMessages = _masterTableService.DeleteIvantiMessages(Id).Result;
+            var result = _masterTableService.DeleteIvantiMessages(Id).Result;
             // The success message is formatted with the "IvantiMessages" resource key, as create
             // and edit are.
-            if (IvantiMessages == true)
+            if (result)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("DeleteSuccess"), Message: String.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IvantiMessages"))));
             else
@@ -170,7 +168,7 @@ namespace ZaltaNia.Controllers
             }
             // The entity is passed straight to the view without mapping, so the Details view is
             // typed to the service's entity and not to Models.IvantiMessages.
-            var IvantiMessages = _masterTableService.GetIvantiMessages(Convert.ToInt32(Id)).Result;
+            var IvantiMessages = _masterTableService.GetIvantiMessages(Id.Value).Result;
             if (IvantiMessages != null)
             {
                 // The service result is the model of the partial view.

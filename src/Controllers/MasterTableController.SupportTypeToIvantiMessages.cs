@@ -42,9 +42,7 @@ namespace ZaltaNia.Controllers
             // Blocks on the service task; a fault inside it surfaces here as an AggregateException
             // rather than the inner exception.
             var ret = _masterTableService.CreateSupportType(supportTypeHeader).Result;
-            // Only an exact true counts as saved. Any other value falls through to the error
-            // response.
-            if (ret == true)
+            if (ret)
             {
                 // Both responses set Result to true, so the client tells success from failure by
                 // StatusCode alone, sent as the numeric MessageCode in string form.
@@ -107,7 +105,7 @@ namespace ZaltaNia.Controllers
 
             // Blocks on the update. The outcome is read from the boolean alone.
             var ret = _masterTableService.UpdateSupportType(supportTypeHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SupportType"))) });
             }
@@ -125,7 +123,7 @@ namespace ZaltaNia.Controllers
             // Id is a non-nullable int. If it is absent from the post, model binding fails before
             // this line runs.
             var ret = _masterTableService.DeleteSupportType(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 // The body is formatted with the entity name, as the save messages are.
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SupportType"))) });
@@ -242,7 +240,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.CreateAssignedTeam(assignedTeamHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 // The "AssignedTeam" text fills the placeholder in the success message.
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
@@ -294,7 +292,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.UpdateAssignedTeam(assignedTeamHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
             }
@@ -310,7 +308,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteAssignedTeam(int Id)
         {
             var ret = _masterTableService.DeleteAssignedTeam(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
             }
@@ -419,7 +417,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.CreateImpactLevel(impactLevelHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
@@ -468,7 +466,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.UpdateImpactLevel(impactLevelHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
@@ -484,7 +482,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteImpactLevel(int Id)
         {
             var ret = _masterTableService.DeleteImpactLevel(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
@@ -590,7 +588,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.CreateCollection(collectionHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Collection"))) });
             }
@@ -639,7 +637,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.UpdateCollection(collectionHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Collection"))) });
             }
@@ -655,7 +653,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteCollection(int Id)
         {
             var ret = _masterTableService.DeleteCollection(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Collection"))) });
             }
@@ -761,7 +759,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.CreateCategory(categoryHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Category"))) });
             }
@@ -810,7 +808,7 @@ namespace ZaltaNia.Controllers
             };
 
             var ret = _masterTableService.UpdateCategory(categoryHeader).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Category"))) });
             }
@@ -826,7 +824,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteCategory(int Id)
         {
             var ret = _masterTableService.DeleteCategory(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Category"))) });
             }

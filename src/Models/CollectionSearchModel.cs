@@ -1,7 +1,7 @@
 using Quamenia.BusinessEntites;
 using Ivanti.BusinessEntites;
 using System.Collections.Generic;
-using GSFunction.Models; // Add this namespace for GSCustomTable
+using GSFunction.Models;
 using System.ComponentModel.DataAnnotations;
 using ZaltaNia.Comon;
 

@@ -1,6 +1,6 @@
 using Quamenia.BusinessEntites;
 using System.Collections.Generic;
-using GSFunction.Models; // Add this namespace for GSCustomTable
+using GSFunction.Models;
 using System.ComponentModel.DataAnnotations;
 using ZaltaNia.Comon;
 

@@ -33,7 +33,7 @@ namespace ZaltaNia.Controllers
         {
             // Only the two names are copied from the posted form. Any other posted field never
             // reaches the service.
-            var supportTypeHeader = new CreateSupportTypeReq
+            var req = new CreateSupportTypeReq
             {
                 ArabicName = Modal.SupportType.ArabicName,
                 EnglishName = Modal.SupportType.EnglishName
@@ -41,7 +41,7 @@ namespace ZaltaNia.Controllers
 
             // Blocks on the service task; a fault inside it surfaces here as an AggregateException
             // rather than the inner exception.
-            var ret = _masterTableService.CreateSupportType(supportTypeHeader).Result;
+            var ret = _masterTableService.CreateSupportType(req).Result;
             if (ret)
             {
                 // Both responses set Result to true, so the client tells success from failure by
@@ -96,7 +96,7 @@ namespace ZaltaNia.Controllers
         public ActionResult EditSupportType(SupportTypeModelReq Modal)
         {
             // The Id and the two names are passed to the update request.
-            var supportTypeHeader = new UpdateSupportTypeReq
+            var req = new UpdateSupportTypeReq
             {
                 Id = Modal.SupportType.Id,
                 ArabicName = Modal.SupportType.ArabicName,
@@ -104,7 +104,7 @@ namespace ZaltaNia.Controllers
             };
 
             // Blocks on the update. The outcome is read from the boolean alone.
-            var ret = _masterTableService.UpdateSupportType(supportTypeHeader).Result;
+            var ret = _masterTableService.UpdateSupportType(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SupportType"))) });
@@ -233,13 +233,13 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateAssignedTeam(AssignedTeamModelReq Modal)
         {
-            var assignedTeamHeader = new CreateAssignedTeamReq
+            var req = new CreateAssignedTeamReq
             {
                 ArabicName = Modal.AssignedTeam.ArabicName,
                 EnglishName = Modal.AssignedTeam.EnglishName
             };
 
-            var ret = _masterTableService.CreateAssignedTeam(assignedTeamHeader).Result;
+            var ret = _masterTableService.CreateAssignedTeam(req).Result;
             if (ret)
             {
                 // The "AssignedTeam" text fills the placeholder in the success message.
@@ -284,14 +284,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditAssignedTeam(AssignedTeamModelReq Modal)
         {
             // The update request is built from the posted Id and names only.
-            var assignedTeamHeader = new UpdateAssignedTeamReq
+            var req = new UpdateAssignedTeamReq
             {
                 Id = Modal.AssignedTeam.Id,
                 ArabicName = Modal.AssignedTeam.ArabicName,
                 EnglishName = Modal.AssignedTeam.EnglishName
             };
 
-            var ret = _masterTableService.UpdateAssignedTeam(assignedTeamHeader).Result;
+            var ret = _masterTableService.UpdateAssignedTeam(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
@@ -410,13 +410,13 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateImpactLevel(ImpactLevelModelReq Modal)
         {
-            var impactLevelHeader = new CreateImpactLevelReq
+            var req = new CreateImpactLevelReq
             {
                 ArabicName = Modal.ImpactLevel.ArabicName,
                 EnglishName = Modal.ImpactLevel.EnglishName
             };
 
-            var ret = _masterTableService.CreateImpactLevel(impactLevelHeader).Result;
+            var ret = _masterTableService.CreateImpactLevel(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
@@ -458,14 +458,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditImpactLevel(ImpactLevelModelReq Modal)
         {
             // Only the Id and the names are sent to the update.
-            var impactLevelHeader = new UpdateImpactLevelReq
+            var req = new UpdateImpactLevelReq
             {
                 Id = Modal.ImpactLevel.Id,
                 ArabicName = Modal.ImpactLevel.ArabicName,
                 EnglishName = Modal.ImpactLevel.EnglishName
             };
 
-            var ret = _masterTableService.UpdateImpactLevel(impactLevelHeader).Result;
+            var ret = _masterTableService.UpdateImpactLevel(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
@@ -581,13 +581,13 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateCollection(CollectionModelReq Modal)
         {
-            var collectionHeader = new CreateCollectionReq
+            var req = new CreateCollectionReq
             {
                 ArabicName = Modal.Collection.ArabicName,
                 EnglishName = Modal.Collection.EnglishName
             };
 
-            var ret = _masterTableService.CreateCollection(collectionHeader).Result;
+            var ret = _masterTableService.CreateCollection(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Collection"))) });
@@ -629,14 +629,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditCollection(CollectionModelReq Modal)
         {
             // The update request carries the Id and the names only.
-            var collectionHeader = new UpdateCollectionReq
+            var req = new UpdateCollectionReq
             {
                 Id = Modal.Collection.Id,
                 ArabicName = Modal.Collection.ArabicName,
                 EnglishName = Modal.Collection.EnglishName
             };
 
-            var ret = _masterTableService.UpdateCollection(collectionHeader).Result;
+            var ret = _masterTableService.UpdateCollection(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Collection"))) });
@@ -752,13 +752,13 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateCategory(CategoryModelReq Modal)
         {
-            var categoryHeader = new CreateCategoryReq
+            var req = new CreateCategoryReq
             {
                 ArabicName = Modal.Category.ArabicName,
                 EnglishName = Modal.Category.EnglishName
             };
 
-            var ret = _masterTableService.CreateCategory(categoryHeader).Result;
+            var ret = _masterTableService.CreateCategory(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Category"))) });
@@ -800,14 +800,14 @@ namespace ZaltaNia.Controllers
         public ActionResult EditCategory(CategoryModelReq Modal)
         {
             // The Id and the names only go into the update request.
-            var categoryHeader = new UpdateCategoryReq
+            var req = new UpdateCategoryReq
             {
                 Id = Modal.Category.Id,
                 ArabicName = Modal.Category.ArabicName,
                 EnglishName = Modal.Category.EnglishName
             };
 
-            var ret = _masterTableService.UpdateCategory(categoryHeader).Result;
+            var ret = _masterTableService.UpdateCategory(req).Result;
             if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Category"))) });

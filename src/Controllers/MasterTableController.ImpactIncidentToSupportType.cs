@@ -40,11 +40,11 @@ namespace ZaltaNia.Controllers
             {
                 // "SaveSuccessMsg" is a format string, and the localized entity name fills its {0}
                 // placeholder.
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
             // "success" is true in this branch as well, so callers must branch on "status" and not
             // on "success".
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         /// <summary>
@@ -108,9 +108,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateImpactIncident(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         /// <summary>
@@ -125,11 +125,11 @@ namespace ZaltaNia.Controllers
             if (result)
             {
                 // The delete message is formatted with the "ImpactIncident" resource.
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactIncident")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
             // The failure reply reuses the save-failure texts, and its shape is identical to the
             // create and edit replies.
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         /// <summary>
@@ -255,9 +255,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateImpactType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -303,9 +303,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateImpactType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -315,9 +315,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteImpactType(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -429,9 +429,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateIRType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -476,9 +476,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateIRType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -488,9 +488,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteIRType(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IRType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IRType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -601,9 +601,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateSeverityLevel(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -648,9 +648,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateSeverityLevel(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -660,9 +660,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteSeverityLevel(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SeverityLevel")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -772,9 +772,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateASDescription(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -819,9 +819,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateASDescription(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -831,9 +831,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteASDescription(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ASDescription")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]

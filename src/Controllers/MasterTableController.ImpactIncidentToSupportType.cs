@@ -17,7 +17,7 @@ namespace ZaltaNia.Controllers
 
 
         /// <summary>
-        /// Creates an impact level from the posted form. LowScore and HighScore are passed to the
+        /// Creates an incident impact from the posted form. LowScore and HighScore are passed to the
         /// service exactly as entered, with no range check here. The client reads the JSON "status"
         /// field ("1" saved, "2" failed) to tell the outcome.
         /// </summary>
@@ -48,7 +48,7 @@ namespace ZaltaNia.Controllers
         }
 
         /// <summary>
-        /// Loads one impact level into the edit partial. Both a missing Id and an unknown Id end in
+        /// Loads one incident impact into the edit partial. Both a missing Id and an unknown Id end in
         /// an exception rather than an empty form.
         /// </summary>
         [HttpGet]

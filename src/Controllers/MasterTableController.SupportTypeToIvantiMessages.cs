@@ -11,6 +11,8 @@ using System.Web.Mvc;
 
 namespace ZaltaNia.Controllers
 {
+    // The lists SupportType (from its create form), AssignedTeam, ImpactLevel, Collection, Category and
+    // IvantiMessages (up to its create form).
     public partial class MasterTableController : BaseController
     {
         #region Support_Type
@@ -31,7 +33,7 @@ namespace ZaltaNia.Controllers
         {
             // Only the two names are copied from the posted form. Any other posted field never
             // reaches the service.
-            var supportTypeHeader = new CreateSupportTypeReq
+            var req = new CreateSupportTypeReq
             {
                 ArabicName = Modal.SupportType.ArabicName,
                 EnglishName = Modal.SupportType.EnglishName
@@ -39,10 +41,8 @@ namespace ZaltaNia.Controllers
 
             // Blocks on the service task; a fault inside it surfaces here as an AggregateException
             // rather than the inner exception.
-            var ret = _masterTableService.CreateSupportType(supportTypeHeader).Result;
-            // Only an exact true counts as saved. Any other value falls through to the error
-            // response.
-            if (ret == true)
+            var ret = _masterTableService.CreateSupportType(req).Result;
+            if (ret)
             {
                 // Both responses set Result to true, so the client tells success from failure by
                 // StatusCode alone, sent as the numeric MessageCode in string form.
@@ -96,7 +96,7 @@ namespace ZaltaNia.Controllers
         public ActionResult EditSupportType(SupportTypeModelReq Modal)
         {
             // The Id and the two names are passed to the update request.
-            var supportTypeHeader = new UpdateSupportTypeReq
+            var req = new UpdateSupportTypeReq
             {
                 Id = Modal.SupportType.Id,
                 ArabicName = Modal.SupportType.ArabicName,
@@ -104,8 +104,8 @@ namespace ZaltaNia.Controllers
             };
 
             // Blocks on the update. The outcome is read from the boolean alone.
-            var ret = _masterTableService.UpdateSupportType(supportTypeHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.UpdateSupportType(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SupportType"))) });
             }
@@ -123,7 +123,7 @@ namespace ZaltaNia.Controllers
             // Id is a non-nullable int. If it is absent from the post, model binding fails before
             // this line runs.
             var ret = _masterTableService.DeleteSupportType(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 // The body is formatted with the entity name, as the save messages are.
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SupportType"))) });
@@ -233,14 +233,14 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateAssignedTeam(AssignedTeamModelReq Modal)
         {
-            var assignedTeamHeader = new CreateAssignedTeamReq
+            var req = new CreateAssignedTeamReq
             {
                 ArabicName = Modal.AssignedTeam.ArabicName,
                 EnglishName = Modal.AssignedTeam.EnglishName
             };
 
-            var ret = _masterTableService.CreateAssignedTeam(assignedTeamHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.CreateAssignedTeam(req).Result;
+            if (ret)
             {
                 // The "AssignedTeam" text fills the placeholder in the success message.
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
@@ -284,15 +284,15 @@ namespace ZaltaNia.Controllers
         public ActionResult EditAssignedTeam(AssignedTeamModelReq Modal)
         {
             // The update request is built from the posted Id and names only.
-            var assignedTeamHeader = new UpdateAssignedTeamReq
+            var req = new UpdateAssignedTeamReq
             {
                 Id = Modal.AssignedTeam.Id,
                 ArabicName = Modal.AssignedTeam.ArabicName,
                 EnglishName = Modal.AssignedTeam.EnglishName
             };
 
-            var ret = _masterTableService.UpdateAssignedTeam(assignedTeamHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.UpdateAssignedTeam(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
             }
@@ -308,7 +308,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteAssignedTeam(int Id)
         {
             var ret = _masterTableService.DeleteAssignedTeam(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("AssignedTeam"))) });
             }
@@ -410,14 +410,14 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateImpactLevel(ImpactLevelModelReq Modal)
         {
-            var impactLevelHeader = new CreateImpactLevelReq
+            var req = new CreateImpactLevelReq
             {
                 ArabicName = Modal.ImpactLevel.ArabicName,
                 EnglishName = Modal.ImpactLevel.EnglishName
             };
 
-            var ret = _masterTableService.CreateImpactLevel(impactLevelHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.CreateImpactLevel(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
@@ -458,15 +458,15 @@ namespace ZaltaNia.Controllers
         public ActionResult EditImpactLevel(ImpactLevelModelReq Modal)
         {
             // Only the Id and the names are sent to the update.
-            var impactLevelHeader = new UpdateImpactLevelReq
+            var req = new UpdateImpactLevelReq
             {
                 Id = Modal.ImpactLevel.Id,
                 ArabicName = Modal.ImpactLevel.ArabicName,
                 EnglishName = Modal.ImpactLevel.EnglishName
             };
 
-            var ret = _masterTableService.UpdateImpactLevel(impactLevelHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.UpdateImpactLevel(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
@@ -482,7 +482,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteImpactLevel(int Id)
         {
             var ret = _masterTableService.DeleteImpactLevel(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactLevel"))) });
             }
@@ -581,14 +581,14 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateCollection(CollectionModelReq Modal)
         {
-            var collectionHeader = new CreateCollectionReq
+            var req = new CreateCollectionReq
             {
                 ArabicName = Modal.Collection.ArabicName,
                 EnglishName = Modal.Collection.EnglishName
             };
 
-            var ret = _masterTableService.CreateCollection(collectionHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.CreateCollection(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Collection"))) });
             }
@@ -629,15 +629,15 @@ namespace ZaltaNia.Controllers
         public ActionResult EditCollection(CollectionModelReq Modal)
         {
             // The update request carries the Id and the names only.
-            var collectionHeader = new UpdateCollectionReq
+            var req = new UpdateCollectionReq
             {
                 Id = Modal.Collection.Id,
                 ArabicName = Modal.Collection.ArabicName,
                 EnglishName = Modal.Collection.EnglishName
             };
 
-            var ret = _masterTableService.UpdateCollection(collectionHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.UpdateCollection(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Collection"))) });
             }
@@ -653,7 +653,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteCollection(int Id)
         {
             var ret = _masterTableService.DeleteCollection(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Collection"))) });
             }
@@ -752,14 +752,14 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateCategory(CategoryModelReq Modal)
         {
-            var categoryHeader = new CreateCategoryReq
+            var req = new CreateCategoryReq
             {
                 ArabicName = Modal.Category.ArabicName,
                 EnglishName = Modal.Category.EnglishName
             };
 
-            var ret = _masterTableService.CreateCategory(categoryHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.CreateCategory(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Category"))) });
             }
@@ -800,15 +800,15 @@ namespace ZaltaNia.Controllers
         public ActionResult EditCategory(CategoryModelReq Modal)
         {
             // The Id and the names only go into the update request.
-            var categoryHeader = new UpdateCategoryReq
+            var req = new UpdateCategoryReq
             {
                 Id = Modal.Category.Id,
                 ArabicName = Modal.Category.ArabicName,
                 EnglishName = Modal.Category.EnglishName
             };
 
-            var ret = _masterTableService.UpdateCategory(categoryHeader).Result;
-            if (ret == true)
+            var ret = _masterTableService.UpdateCategory(req).Result;
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("SaveSuccess"), MsgBody = (string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Category"))) });
             }
@@ -824,7 +824,7 @@ namespace ZaltaNia.Controllers
         public ActionResult DeleteCategory(int Id)
         {
             var ret = _masterTableService.DeleteCategory(Id).Result;
-            if (ret == true)
+            if (ret)
             {
                 return Json(new { StatusCode = ((int)MessageCode.SUCCESS).ToString(), Result = true, MsgTitle = EA.GetMessage("DeleteSuccess"), MsgBody = (string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("Category"))) });
             }

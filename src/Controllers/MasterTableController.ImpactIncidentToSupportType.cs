@@ -9,13 +9,15 @@ using System.Collections.Generic;
 
 namespace ZaltaNia.Controllers
 {
+    // The lists ImpactIncident (from its create), ImpactType, IRType, SeverityLevel, ASDescription and
+    // SupportType (up to its print).
     public partial class MasterTableController : BaseController
     {
         #region ImpactIncident
 
 
         /// <summary>
-        /// Creates an impact level from the posted form. LowScore and HighScore are passed to the
+        /// Creates an incident impact from the posted form. LowScore and HighScore are passed to the
         /// service exactly as entered, with no range check here. The client reads the JSON "status"
         /// field ("1" saved, "2" failed) to tell the outcome.
         /// </summary>
@@ -38,15 +40,15 @@ namespace ZaltaNia.Controllers
             {
                 // "SaveSuccessMsg" is a format string, and the localized entity name fills its {0}
                 // placeholder.
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
             // "success" is true in this branch as well, so callers must branch on "status" and not
             // on "success".
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         /// <summary>
-        /// Loads one impact level into the edit partial. Both a missing Id and an unknown Id end in
+        /// Loads one incident impact into the edit partial. Both a missing Id and an unknown Id end in
         /// an exception rather than an empty form.
         /// </summary>
         [HttpGet]
@@ -106,9 +108,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateImpactIncident(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         /// <summary>
@@ -123,11 +125,11 @@ namespace ZaltaNia.Controllers
             if (result)
             {
                 // The delete message is formatted with the "ImpactIncident" resource.
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactIncident")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactIncident")) });
             }
             // The failure reply reuses the save-failure texts, and its shape is identical to the
             // create and edit replies.
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         /// <summary>
@@ -253,9 +255,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateImpactType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -301,9 +303,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateImpactType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -313,9 +315,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteImpactType(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ImpactType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -427,9 +429,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateIRType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -474,9 +476,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateIRType(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IRType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -486,9 +488,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteIRType(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IRType")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("IRType")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -599,9 +601,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateSeverityLevel(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -646,9 +648,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateSeverityLevel(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -658,9 +660,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteSeverityLevel(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SeverityLevel")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("SeverityLevel")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -770,9 +772,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.CreateASDescription(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]
@@ -817,9 +819,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.UpdateASDescription(Req).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("SaveSuccess"), content = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpPost]
@@ -829,9 +831,9 @@ namespace ZaltaNia.Controllers
             var result = _masterTableService.DeleteASDescription(Id).Result;
             if (result)
             {
-                return Json(new { status = 1.ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ASDescription")) });
+                return Json(new { status = ((int)enAjaxRequestStatus.Success).ToString(), success = true, msg = EA.GetMessage("DeleteSuccess"), content = string.Format(EA.GetMessage("DeleteSuccessMsg"), EA.GetMessage("ASDescription")) });
             }
-            return Json(new { status = 2.ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
+            return Json(new { status = ((int)enAjaxRequestStatus.Error).ToString(), success = true, msg = EA.GetMessage("SaveFailed"), content = EA.GetMessage("TryAgainMsg") });
         }
 
         [HttpGet]

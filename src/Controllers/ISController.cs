@@ -53,8 +53,8 @@ namespace ZaltaNia.Controllers
             }
             // A null header is replaced with an empty one before this call, so the search always
             // receives a header object.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq<IS01Header>(Modal, Modal.IS01, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq<IS01Header>(Modal, Modal.IS01, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
         public ActionResult PrintIS01ReqIndex(IS01SearchModel Modal)
         {
@@ -63,8 +63,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS01 = new IS01Header();
             }
             // Same query as IS01ReqIndex. Only the view differs, for printing.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq<IS01Header>(Modal, Modal.IS01, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq<IS01Header>(Modal, Modal.IS01, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         [HttpGet]
@@ -79,12 +79,12 @@ namespace ZaltaNia.Controllers
         {
             // The request is created first so that its ID can be passed to the attachment step.
             // The returned status reflects only whether attaching succeeded.
-            string ID = IvantiFnc.CreateServicerReq("Information sharing on ongoing incidents", Modal.IS01);
+            string recId = IvantiFnc.CreateServicerReq("Information sharing on ongoing incidents", Modal.IS01);
             // Files are referenced by the IDs produced by the earlier upload. Only the result of
             // this call decides between the Green and Red response.
-            bool bln = IvantiFnc.AttachServicerReq(ID, Modal.FileID);
+            bool success = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
 
-            if (bln)
+            if (success)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS01")) });
             }
@@ -103,8 +103,8 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("ID is Required ");
             }
-            ServiceModel ss = IvantiFnc.GetDetailsService(ID);
-            return PartialView(ss);
+            ServiceModel details = IvantiFnc.GetDetailsService(ID);
+            return PartialView(details);
         }
 
         [HttpGet]
@@ -133,8 +133,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS02 = new IS02Header();
             }
             // The list is fetched by service name, a page at a time as the IS02 search model asks.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS02, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.IS02, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         public ActionResult PrintIS02ReqIndex(IS02SearchModel Modal)
@@ -144,8 +144,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS02 = new IS02Header();
             }
             // Same query as IS02ReqIndex, rendered through the print view.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS02, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.IS02, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         [HttpGet]
@@ -174,29 +174,29 @@ namespace ZaltaNia.Controllers
             // The service header is matched on its exact ServiceName text. It supplies the
             // template link, the subscription link, the subject and the ServiceParameters mapping
             // used below.
-            var test = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
+            var serviceHeader = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
             // The creator and the employee profile links are fixed values, so every request is
             // filed under the same profile.
             ServiceRequestHeader serviceRequestHeader = new ServiceRequestHeader()
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = test.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = test.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = test.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
             // This blocks on the task's Result, so the action waits for the request record to be
             // created before sending any parameters.
-            ServiceResponse ss = commonService.Servicereqs(serviceRequestHeader).Result;
+            ServiceResponse response = commonService.Servicereqs(serviceRequestHeader).Result;
             // Parameters are posted only once a RecId has come back, because each one is tied to
             // that record through ParentLink_RecID. If the RecId is empty, nothing further is
             // sent.
-            if (!String.IsNullOrEmpty(ss.RecId))
+            if (!String.IsNullOrEmpty(response.RecId))
             {
                 // The property names come from the IS02 type, but the values are read by name from
                 // Modal.IS02. Each name must exist on both for GetValObjDy to find a value.
@@ -206,16 +206,16 @@ namespace ZaltaNia.Controllers
                     ServiceRequesParamstHeader reqParams = new ServiceRequesParamstHeader()
                     {
                         ParentLink_Category = "ServiceReq",
-                        ParentLink_RecID = ss.RecId,
+                        ParentLink_RecID = response.RecId,
                         ParentLink = ""
                     };
                     // Only properties that have a ModelParameter entry in the service header are
                     // sent. All other properties are skipped without notice.
-                    if (test.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         // If several mappings share a ModelParameter, only the first one's
                         // IvantiParameter is used.
-                        reqParams.ParameterName = test.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.IS02.GetValObjDy(p.Name).ToString();
 
                         // One call per mapped property, in reflection order, each waited on in
@@ -225,8 +225,8 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = IvantiFnc.AttachServicerReq(ss.RecId, Modal.FileID);
-            if (isBool)
+            bool success = IvantiFnc.AttachServicerReq(response.RecId, Modal.FileID);
+            if (success)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS02")) });
             }
@@ -261,8 +261,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS03 = new IS03Header();
             }
             // The list is fetched by service name, a page at a time as the search model asks.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS03, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.IS03, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
         public ActionResult PrintIS03ReqIndex(IS03SearchModel Modal)
         {
@@ -271,8 +271,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS03 = new IS03Header();
             }
             // Same query as IS03ReqIndex, rendered through the print view.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS03, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.IS03, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         [HttpGet]
@@ -298,23 +298,23 @@ namespace ZaltaNia.Controllers
                 }
             }
             var lstServiceReqHeaders = commonService.GetServiceHeaders().Result;
-            var test = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
+            var serviceHeader = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
             // The creator and the employee profile links are fixed values, as in CreateIS02.
             ServiceRequestHeader serviceRequestHeader = new ServiceRequestHeader()
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = test.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = test.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = test.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
-            ServiceResponse ss = commonService.Servicereqs(serviceRequestHeader).Result;
-            if (!String.IsNullOrEmpty(ss.RecId))
+            ServiceResponse response = commonService.Servicereqs(serviceRequestHeader).Result;
+            if (!String.IsNullOrEmpty(response.RecId))
             {
                 // Same mapping as CreateIS02: names come from IS03, values from Modal.IS03, and
                 // only mapped properties are sent.
@@ -324,12 +324,12 @@ namespace ZaltaNia.Controllers
                     ServiceRequesParamstHeader reqParams = new ServiceRequesParamstHeader()
                     {
                         ParentLink_Category = "ServiceReq",
-                        ParentLink_RecID = ss.RecId,
+                        ParentLink_RecID = response.RecId,
                         ParentLink = ""
                     };
-                    if (test.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        reqParams.ParameterName = test.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.IS03.GetValObjDy(p.Name).ToString();
 
                         ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
@@ -337,8 +337,8 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = IvantiFnc.AttachServicerReq(ss.RecId, Modal.FileID);
-            if (isBool)
+            bool success = IvantiFnc.AttachServicerReq(response.RecId, Modal.FileID);
+            if (success)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS03")) });
             }
@@ -373,8 +373,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS04 = new IS04Header();
             }
             // The list is fetched by service name, a page at a time as the search model asks.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS04, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.IS04, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         public ActionResult PrintIS04ReqIndex(IS04SearchModel Modal)
@@ -384,8 +384,8 @@ namespace ZaltaNia.Controllers
                 Modal.IS04 = new IS04Header();
             }
             // Same query as IS04ReqIndex, rendered through the print view.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.IS04, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.IS04, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         [HttpGet]
@@ -401,23 +401,23 @@ namespace ZaltaNia.Controllers
         {
             // Unlike IS02 and IS03, this form does not read any uploaded files.
             var lstServiceReqHeaders = commonService.GetServiceHeaders().Result;
-            var test = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
+            var serviceHeader = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
             // The creator and the employee profile links are fixed values, as in CreateIS02.
             ServiceRequestHeader serviceRequestHeader = new ServiceRequestHeader()
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = test.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = test.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = test.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
-            ServiceResponse ss = commonService.Servicereqs(serviceRequestHeader).Result;
-            if (!String.IsNullOrEmpty(ss.RecId))
+            ServiceResponse response = commonService.Servicereqs(serviceRequestHeader).Result;
+            if (!String.IsNullOrEmpty(response.RecId))
             {
                 // Same mapping as CreateIS02: names come from IS04, values from Modal.IS04, and
                 // only mapped properties are sent.
@@ -427,12 +427,12 @@ namespace ZaltaNia.Controllers
                     ServiceRequesParamstHeader reqParams = new ServiceRequesParamstHeader()
                     {
                         ParentLink_Category = "ServiceReq",
-                        ParentLink_RecID = ss.RecId,
+                        ParentLink_RecID = response.RecId,
                         ParentLink = ""
                     };
-                    if (test.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        reqParams.ParameterName = test.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.IS04.GetValObjDy(p.Name).ToString();
 
                         ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
@@ -440,8 +440,8 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = !String.IsNullOrEmpty(ss.RecId);
-            if (isBool)
+            bool success = !String.IsNullOrEmpty(response.RecId);
+            if (success)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("IS04")) });
             }
@@ -476,8 +476,8 @@ namespace ZaltaNia.Controllers
                 Modal.Is05 = new Is05Header();
             }
             // The list is fetched by service name, a page at a time as the search model asks.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.Is05, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.Is05, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         public ActionResult PrintIs05ReqIndex(Is05SearchModel Modal)
@@ -487,8 +487,8 @@ namespace ZaltaNia.Controllers
                 Modal.Is05 = new Is05Header();
             }
             // Same query as Is05ReqIndex, rendered through the print view.
-            ServiceReqModel ss = IvantiFnc.GetServiceReq(Modal, Modal.Is05, "Information sharing on ongoing incidents");
-            return PartialView(ss);
+            ServiceReqModel serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.Is05, "Information sharing on ongoing incidents");
+            return PartialView(serviceReqs);
         }
 
         [HttpGet]
@@ -503,23 +503,23 @@ namespace ZaltaNia.Controllers
         {
             // Unlike IS02 and IS03, this form does not read any uploaded files.
             var lstServiceReqHeaders = commonService.GetServiceHeaders().Result;
-            var test = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
+            var serviceHeader = lstServiceReqHeaders.FirstOrDefault(x => x.ServiceName == "Information sharing on ongoing incidents");
             // The creator and the employee profile links are fixed values, as in CreateIS02.
             ServiceRequestHeader serviceRequestHeader = new ServiceRequestHeader()
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = test.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = test.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = test.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
-            ServiceResponse ss = commonService.Servicereqs(serviceRequestHeader).Result;
-            if (!String.IsNullOrEmpty(ss.RecId))
+            ServiceResponse response = commonService.Servicereqs(serviceRequestHeader).Result;
+            if (!String.IsNullOrEmpty(response.RecId))
             {
                 // Same mapping as CreateIS02: names come from Is05, values from Modal.Is05, and
                 // only mapped properties are sent.
@@ -529,12 +529,12 @@ namespace ZaltaNia.Controllers
                     ServiceRequesParamstHeader reqParams = new ServiceRequesParamstHeader()
                     {
                         ParentLink_Category = "ServiceReq",
-                        ParentLink_RecID = ss.RecId,
+                        ParentLink_RecID = response.RecId,
                         ParentLink = ""
                     };
-                    if (test.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        reqParams.ParameterName = test.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.Is05.GetValObjDy(p.Name).ToString();
 
                         ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
@@ -542,8 +542,8 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            bool isBool = !String.IsNullOrEmpty(ss.RecId);
-            if (isBool)
+            bool success = !String.IsNullOrEmpty(response.RecId);
+            if (success)
             {
                 return Json(new { Status = EA.StatusCode.Green.ToString(), IsStatus = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Is05")) });
             }

@@ -52,9 +52,9 @@ namespace ZaltaNia.Controllers
             }
             // The service name string must match the name the external system uses for the
             // template; the same literal appears in every action in this controller.
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR01, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.FCR01, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         /// <summary>
@@ -67,9 +67,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR01 = new FCR01Header();
             }
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR01, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.FCR01, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         [HttpGet]
@@ -81,10 +81,10 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateFCR01(FCR01ModelReq Modal)
         {
-            // The request is created first so its response can be given to the attach step; files
+            // The request is created first so its RecId can be given to the attach step; files
             // are linked to that new request.
-            var response = IvantiFnc.CreateServicerReq("Follow up on critical recommendations", Modal.FCR01);
-            var attachRes = IvantiFnc.AttachServicerReq(response, Modal.FileID);
+            var recId = IvantiFnc.CreateServicerReq("Follow up on critical recommendations", Modal.FCR01);
+            var attachRes = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
             // Success is decided only by the attach result, so the user sees "save failed" when
             // creation succeeded but attaching did not.
             if (attachRes)
@@ -104,11 +104,11 @@ namespace ZaltaNia.Controllers
             {
                 throw new ArgumentNullException("ID is Required ");
             }
-            var requeStages = IvantiFnc.GetDetailsService(ID);
+            var details = IvantiFnc.GetDetailsService(ID);
 
 
 
-            return PartialView(requeStages);
+            return PartialView(details);
         }
         [HttpGet]
         public ActionResult SendingCorrectiveActionsDashboard()
@@ -133,9 +133,9 @@ namespace ZaltaNia.Controllers
                 Modal.SendingCorrectiveActions = new SendingCorrectiveActionsHeader();
             }
             // The search model is normalised and passed on, so the list is the page it asks for.
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.SendingCorrectiveActions, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.SendingCorrectiveActions, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         public ActionResult PrintSendingCorrectiveActionsReqIndex(SendingCorrectiveActionsSearchModel Modal)
@@ -145,9 +145,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SendingCorrectiveActions = new SendingCorrectiveActionsHeader();
             }
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.SendingCorrectiveActions, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.SendingCorrectiveActions, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         [HttpGet]
@@ -215,8 +215,8 @@ namespace ZaltaNia.Controllers
 
                 }
             }
-            bool res = !string.IsNullOrEmpty(respone.RecId);
-            if (res)
+            bool success = !string.IsNullOrEmpty(respone.RecId);
+            if (success)
             {
                 return Json(new { data = 1.ToString(), success = true, Heading = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("SendingCorrectiveActions")) });
 
@@ -246,9 +246,9 @@ namespace ZaltaNia.Controllers
                 Modal.FCR02 = new FCR02Header();
             }
             // As with the other list actions, the search model picks the page returned.
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR02, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.FCR02, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         public ActionResult PrintFCR02ReqIndex(FCR02SearchModel Modal)
@@ -258,9 +258,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR02 = new FCR02Header();
             }
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR02, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.FCR02, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         [HttpGet]
@@ -274,8 +274,8 @@ namespace ZaltaNia.Controllers
         {
             // Same create-then-attach flow as CreateFCR01; success depends only on the attach
             // result.
-            var response = IvantiFnc.CreateServicerReq("Follow up on critical recommendations", Modal.FCR02);
-            var attachRes = IvantiFnc.AttachServicerReq(response, Modal.FileID);
+            var recId = IvantiFnc.CreateServicerReq("Follow up on critical recommendations", Modal.FCR02);
+            var attachRes = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
             if (attachRes)
             {
                 return Json(new { data = 1.ToString(), success = true, Heading = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FCR02")) });
@@ -305,9 +305,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR03 = new FCR03Header();
             }
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR03, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.FCR03, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         public ActionResult PrintFCR03ReqIndex(FCR03SearchModel Modal)
@@ -317,9 +317,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.FCR03 = new FCR03Header();
             }
-            var requeStages = IvantiFnc.GetServiceReq(Modal, Modal.FCR03, "Follow up on critical recommendations");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.FCR03, "Follow up on critical recommendations");
 
-            return PartialView(requeStages);
+            return PartialView(serviceReqs);
 
         }
         [HttpGet]
@@ -373,8 +373,8 @@ namespace ZaltaNia.Controllers
 
                 }
             }
-            bool res = !string.IsNullOrEmpty(respone.RecId);
-            if (res)
+            bool success = !string.IsNullOrEmpty(respone.RecId);
+            if (success)
             {
                 return Json(new { data = 1.ToString(), success = true, Heading = EA.GetMessage("SaveSuccess"), Message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FCR03")) });
 

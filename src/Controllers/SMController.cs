@@ -46,9 +46,9 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SM01 = new SM01Header();
             }
-            var modal = IvantiFnc.GetServiceReq(Modal, Modal.SM01, "Sector-Wide Incident Triage & Investigation");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.SM01, "Sector-Wide Incident Triage & Investigation");
 
-            return PartialView(modal);
+            return PartialView(serviceReqs);
         }
 
         public ActionResult PrintSM01ReqIndex(SM01SearchModel Modal)
@@ -58,8 +58,8 @@ namespace ZaltaNia.Controllers
                 Modal.SM01 = new SM01Header();
             }
             // Same query as SM01ReqIndex so the printed list matches the on-screen list.
-            var modal = IvantiFnc.GetServiceReq(Modal, Modal.SM01, "Sector-Wide Incident Triage & Investigation");
-            return PartialView(modal);
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.SM01, "Sector-Wide Incident Triage & Investigation");
+            return PartialView(serviceReqs);
         }
 
 
@@ -77,11 +77,11 @@ namespace ZaltaNia.Controllers
 
             // The returned id links the uploaded files to the new request, so creation must come
             // before attaching.
-            string cppid = IvantiFnc.CreateServicerReq("Sector-Wide Incident Triage & Investigation", Modal.SM01);
-            bool fl = IvantiFnc.AttachServicerReq(cppid, Modal.FileID);
+            string recId = IvantiFnc.CreateServicerReq("Sector-Wide Incident Triage & Investigation", Modal.SM01);
+            bool success = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
             // Success is reported only when attaching succeeds; any other outcome returns the
             // SaveFailed message.
-            if (fl)
+            if (success)
             {
                 {
                     return Json(new Response<string, bool, string, string>(((int)EMessageType.Success).ToString(), true, EA.GetMessage(EApplicationMessages.SaveSuccess.ToString()), string.Format(EA.GetMessage(EApplicationMessages.SaveSuccessMsg.ToString()),EA.GetMessage(EFormNames.SM01.ToString()))));
@@ -100,8 +100,8 @@ namespace ZaltaNia.Controllers
             if (string.IsNullOrEmpty(ID))
                 throw new ArgumentNullException("ID is Required ");
 
-            var _modal = IvantiFnc.GetDetailsServiceFiles(ID);
-            return PartialView(_modal);
+            var details = IvantiFnc.GetDetailsServiceFiles(ID);
+            return PartialView(details);
         }
 
         #endregion
@@ -131,9 +131,9 @@ namespace ZaltaNia.Controllers
                 Modal.SM02 = new SM02Header();
             }
             // The search model is normalised and passed on with the request-type string.
-            var _servicereqs =IvantiFnc.GetServiceReq(Modal, Modal.SM02, "Sector-Wide Incident Triage & Investigation");
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.SM02, "Sector-Wide Incident Triage & Investigation");
 
-            return PartialView(_servicereqs);
+            return PartialView(serviceReqs);
         }
 
 
@@ -144,8 +144,8 @@ namespace ZaltaNia.Controllers
             {
                 Modal.SM02 = new SM02Header();
             }
-            var _servicereqs = IvantiFnc.GetServiceReq(Modal, Modal.SM02, "Sector-Wide Incident Triage & Investigation");
-            return PartialView(_servicereqs);
+            var serviceReqs = IvantiFnc.GetServiceReq(Modal, Modal.SM02, "Sector-Wide Incident Triage & Investigation");
+            return PartialView(serviceReqs);
         }
 
 
@@ -161,11 +161,11 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateSM02(SM02ModelReq Modal)
         {
 
-            string cppid = IvantiFnc.CreateServicerReq("Sector-Wide Incident Triage & Investigation", Modal.SM02);
+            string recId = IvantiFnc.CreateServicerReq("Sector-Wide Incident Triage & Investigation", Modal.SM02);
             // SM-02 creation has no attachment step, so the success response follows from the
             // returned id alone.
-            bool fl = !string.IsNullOrEmpty(cppid);
-            if (fl)
+            bool success = !string.IsNullOrEmpty(recId);
+            if (success)
             {
                 {
                     return Json(new Response<string, bool, string, string>(((int)EMessageType.Success).ToString(), true, EA.GetMessage(EApplicationMessages.SaveSuccess.ToString()), string.Format(EA.GetMessage(EApplicationMessages.SaveSuccessMsg.ToString()), EA.GetMessage(EFormNames.SM02.ToString()))));
@@ -183,8 +183,8 @@ namespace ZaltaNia.Controllers
                 throw new ArgumentNullException("ID is Required ");
 
             // Unlike DetailsSM01, this loads the request without its files.
-            var _modal = IvantiFnc.GetDetailsService(ID);
-            return PartialView(_modal);
+            var details = IvantiFnc.GetDetailsService(ID);
+            return PartialView(details);
         }
 
         #endregion

@@ -261,28 +261,28 @@ namespace ZaltaNia.Controllers
                     });
                 }
             }
-            // Finds the service template by its exact name. If no entry matches, Temp is null and
-            // the header initializer throws.
-            var list = commonService.GetServiceHeaders().Result;
-            var Temp = list.FirstOrDefault(x => x.ServiceName == "Run sector-wide vulnerability scans");
+            // Finds the service template by its exact name. If no entry matches, serviceHeader is
+            // null and the header initializer throws.
+            var serviceHeaders = commonService.GetServiceHeaders().Result;
+            var serviceHeader = serviceHeaders.FirstOrDefault(x => x.ServiceName == "Run sector-wide vulnerability scans");
             // The creator and the employee profile link are fixed values, not taken from the
             // signed-in user.
             ServiceRequestHeader servicerequest = new ServiceRequestHeader()
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = Temp.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = Temp.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = Temp.ServiceName,
+                Subject = serviceHeader.ServiceName,
             };
-            var Result = commonService.Servicereqs(servicerequest).Result;
+            var response = commonService.Servicereqs(servicerequest).Result;
             // Parameters are posted only when the request was created, which is signalled by a
             // non-empty RecId.
-            if (!string.IsNullOrEmpty(Result.RecId))
+            if (!string.IsNullOrEmpty(response.RecId))
             {
                 // Each Scan03 property is sent only if the template maps it to a parameter.
                 // Unmapped properties are skipped.
@@ -291,12 +291,12 @@ namespace ZaltaNia.Controllers
                     ServiceRequesParamstHeader servicerequestparams = new ServiceRequesParamstHeader
                     {
                         ParentLink_Category = "ServiceReq",
-                        ParentLink_RecID = Result.RecId,
+                        ParentLink_RecID = response.RecId,
                         ParentLink = "",
                     };
-                    if (Temp.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        servicerequestparams.ParameterName = Temp.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        servicerequestparams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
                         servicerequestparams.ParameterValue = EA.GetValObjDy(Modal.Scan03, p.Name).ToString();
@@ -305,7 +305,7 @@ namespace ZaltaNia.Controllers
                 }
             }
 
-            var result = IvantiFnc.AttachServicerReq(Result.RecId, Modal.FileID);
+            var result = IvantiFnc.AttachServicerReq(response.RecId, Modal.FileID);
             if (result)
             {
                 return Json(new { @success = 1.ToString(), @flag = true, @Title = "نجاح الحفظ", @Description = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("Scan03")) });

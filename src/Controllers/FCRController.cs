@@ -210,7 +210,7 @@ namespace ZaltaNia.Controllers
                         ServiceParams.ParameterValue = EA.GetValObjDy(Modal.SendingCorrectiveActions, p.Name).ToString();
                         // Parameters are posted one call per field, and the responses are not
                         // checked.
-                        var respone1 = commonService.ServiceReqsParams(ServiceParams).Result;
+                        commonService.ServiceReqsParams(ServiceParams).Wait();
                     }
 
                 }
@@ -368,7 +368,7 @@ namespace ZaltaNia.Controllers
                     {
                         ServiceParams.ParameterName = Service.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         ServiceParams.ParameterValue = EA.GetValObjDy(Modal.FCR03, p.Name).ToString();
-                        var respone1 = commonService.ServiceReqsParams(ServiceParams).Result;
+                        commonService.ServiceReqsParams(ServiceParams).Wait();
                     }
 
                 }

@@ -220,7 +220,7 @@ namespace ZaltaNia.Controllers
 
                         // One call per mapped property, in reflection order, each waited on in
                         // turn. The response is not inspected.
-                        ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
+                        commonService.ServiceReqsParams(reqParams).Wait();
                     }
                 }
             }
@@ -332,7 +332,7 @@ namespace ZaltaNia.Controllers
                         reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.IS03.GetValObjDy(p.Name).ToString();
 
-                        ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
+                        commonService.ServiceReqsParams(reqParams).Wait();
                     }
                 }
             }
@@ -435,7 +435,7 @@ namespace ZaltaNia.Controllers
                         reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.IS04.GetValObjDy(p.Name).ToString();
 
-                        ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
+                        commonService.ServiceReqsParams(reqParams).Wait();
                     }
                 }
             }
@@ -537,7 +537,7 @@ namespace ZaltaNia.Controllers
                         reqParams.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         reqParams.ParameterValue = Modal.Is05.GetValObjDy(p.Name).ToString();
 
-                        ServiceResponseParams ServiceresqParams = commonService.ServiceReqsParams(reqParams).Result;
+                        commonService.ServiceReqsParams(reqParams).Wait();
                     }
                 }
             }

@@ -300,7 +300,7 @@ namespace ZaltaNia.Controllers
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
                         servicerequestparams.ParameterValue = EA.GetValObjDy(Modal.Scan03, p.Name).ToString();
-                        var abc = commonService.ServiceReqsParams(servicerequestparams).Result;
+                        commonService.ServiceReqsParams(servicerequestparams).Wait();
                     }
                 }
             }

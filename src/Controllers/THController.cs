@@ -213,7 +213,7 @@ namespace ZaltaNia.Controllers
                         // The value is sent as its string form, read by property name from the
                         // posted TH02.
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH02, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -329,7 +329,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH03, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -445,7 +445,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH04, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -561,7 +561,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH05, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -662,7 +662,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH06, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }

@@ -47,8 +47,8 @@ namespace ZaltaNia.Controllers
                 Modal.TH01 = new TH01Header();
             // The TH01 list goes through IvantiFnc with the search model and its TH01 filter, as
             // the TH02 to TH06 lists do.
-            var dList1 = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
+            return PartialView(servicereq);
         }
         public ActionResult PrintTH01ReqIndex(TH01SearchModel Modal)
         {
@@ -56,8 +56,8 @@ namespace ZaltaNia.Controllers
                 Modal.TH01 = new TH01Header();
             // The print view uses the same query as TH01ReqIndex, so the printed rows match what
             // is shown on screen.
-            var dList1 = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
+            return PartialView(servicereq);
         }
         [HttpGet]
         public ActionResult CreateTH01()
@@ -608,15 +608,15 @@ namespace ZaltaNia.Controllers
             if (Modal.TH06 == null)
                 Modal.TH06 = new TH06Header();
             // The TH06 filter is defaulted and passed, so this returns the page asked for.
-            var dList1 = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
+            return PartialView(servicereq);
         }
         public ActionResult PrintTH06ReqIndex(TH06SearchModel Modal)
         {
             if (Modal.TH06 == null)
                 Modal.TH06 = new TH06Header();
-            var dList1 = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
+            return PartialView(servicereq);
         }
         [HttpGet]
         public ActionResult CreateTH06()

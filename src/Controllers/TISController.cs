@@ -203,11 +203,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS02 = new TIS02Header();
             }
             System.Collections.Generic.IEnumerable<TIS02Header> TIS2Headers = _tISService.GetTIS02().Result;
-            TIS02Model TIX02Model = new TIS02Model();
-            TIX02Model.TIS02List = TIS2Headers;
-            TIX02Model.PageSize = Modal.PageSize;
-            TIX02Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX02Model);
+            TIS02Model TIS02Model = new TIS02Model();
+            TIS02Model.TIS02List = TIS2Headers;
+            TIS02Model.PageSize = Modal.PageSize;
+            TIS02Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS02Model);
         }
         
         public ActionResult PrintTIS02ReqIndex(TIS02SearchModel Modal)
@@ -217,9 +217,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS02 = new TIS02Header();
             }
             System.Collections.Generic.IEnumerable<TIS02Header> TIS2Headers = _tISService.GetTIS02().Result;
-            TIS02Model TIX02Model = new TIS02Model();
-            TIX02Model.TIS02List = TIS2Headers;
-            return PartialView(TIX02Model);
+            TIS02Model TIS02Model = new TIS02Model();
+            TIS02Model.TIS02List = TIS2Headers;
+            return PartialView(TIS02Model);
         }
         
         [HttpGet()]
@@ -386,11 +386,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS03 = new TIS03Header();
             }
             System.Collections.Generic.IEnumerable<TIS03Header> TIS3Headers = _tISService.GetTIS03().Result;
-            TIS03Model TIX03Model = new TIS03Model();
-            TIX03Model.TIS03List = TIS3Headers;
-            TIX03Model.PageSize = Modal.PageSize;
-            TIX03Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX03Model);
+            TIS03Model TIS03Model = new TIS03Model();
+            TIS03Model.TIS03List = TIS3Headers;
+            TIS03Model.PageSize = Modal.PageSize;
+            TIS03Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS03Model);
         }
         
         public ActionResult PrintTIS03ReqIndex(TIS03SearchModel Modal)
@@ -400,9 +400,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS03 = new TIS03Header();
             }
             System.Collections.Generic.IEnumerable<TIS03Header> TIS3Headers = _tISService.GetTIS03().Result;
-            TIS03Model TIX03Model = new TIS03Model();
-            TIX03Model.TIS03List = TIS3Headers;
-            return PartialView(TIX03Model);
+            TIS03Model TIS03Model = new TIS03Model();
+            TIS03Model.TIS03List = TIS3Headers;
+            return PartialView(TIS03Model);
         }
         
         [HttpGet()]
@@ -569,11 +569,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS04 = new TIS04Header();
             }
             System.Collections.Generic.IEnumerable<TIS04Header> TIS4Headers = _tISService.GetTIS04().Result;
-            TIS04Model TIX04Model = new TIS04Model();
-            TIX04Model.TIS04List = TIS4Headers;
-            TIX04Model.PageSize = Modal.PageSize;
-            TIX04Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX04Model);
+            TIS04Model TIS04Model = new TIS04Model();
+            TIS04Model.TIS04List = TIS4Headers;
+            TIS04Model.PageSize = Modal.PageSize;
+            TIS04Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS04Model);
         }
         
         public ActionResult PrintTIS04ReqIndex(TIS04SearchModel Modal)
@@ -583,9 +583,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS04 = new TIS04Header();
             }
             System.Collections.Generic.IEnumerable<TIS04Header> TIS4Headers = _tISService.GetTIS04().Result;
-            TIS04Model TIX04Model = new TIS04Model();
-            TIX04Model.TIS04List = TIS4Headers;
-            return PartialView(TIX04Model);
+            TIS04Model TIS04Model = new TIS04Model();
+            TIS04Model.TIS04List = TIS4Headers;
+            return PartialView(TIS04Model);
         }
         
         [HttpGet()]
@@ -698,11 +698,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS05 = new TIS05Header();
             }
             System.Collections.Generic.IEnumerable<TIS05Header> TIS5Headers = _tISService.GetTIS05().Result;
-            TIS05Model TIX05Model = new TIS05Model();
-            TIX05Model.TIS05List = TIS5Headers;
-            TIX05Model.PageSize = Modal.PageSize;
-            TIX05Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX05Model);
+            TIS05Model TIS05Model = new TIS05Model();
+            TIS05Model.TIS05List = TIS5Headers;
+            TIS05Model.PageSize = Modal.PageSize;
+            TIS05Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS05Model);
         }
         
         public ActionResult PrintTIS05ReqIndex(TIS05SearchModel Modal)
@@ -712,9 +712,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS05 = new TIS05Header();
             }
             System.Collections.Generic.IEnumerable<TIS05Header> TIS5Headers = _tISService.GetTIS05().Result;
-            TIS05Model TIX05Model = new TIS05Model();
-            TIX05Model.TIS05List = TIS5Headers;
-            return PartialView(TIX05Model);
+            TIS05Model TIS05Model = new TIS05Model();
+            TIS05Model.TIS05List = TIS5Headers;
+            return PartialView(TIS05Model);
         }
         
         [HttpGet()]
@@ -884,11 +884,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS06 = new TIS06Header();
             }
             System.Collections.Generic.IEnumerable<TIS06Header> TIS6Headers = _tISService.GetTIS06().Result;
-            TIS06Model TIX06Model = new TIS06Model();
-            TIX06Model.TIS06List = TIS6Headers;
-            TIX06Model.PageSize = Modal.PageSize;
-            TIX06Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX06Model);
+            TIS06Model TIS06Model = new TIS06Model();
+            TIS06Model.TIS06List = TIS6Headers;
+            TIS06Model.PageSize = Modal.PageSize;
+            TIS06Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS06Model);
         }
         
         public ActionResult PrintTIS06ReqIndex(TIS06SearchModel Modal)
@@ -898,9 +898,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS06 = new TIS06Header();
             }
             System.Collections.Generic.IEnumerable<TIS06Header> TIS6Headers = _tISService.GetTIS06().Result;
-            TIS06Model TIX06Model = new TIS06Model();
-            TIX06Model.TIS06List = TIS6Headers;
-            return PartialView(TIX06Model);
+            TIS06Model TIS06Model = new TIS06Model();
+            TIS06Model.TIS06List = TIS6Headers;
+            return PartialView(TIS06Model);
         }
         
         [HttpGet()]
@@ -1067,11 +1067,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS07 = new TIS07Header();
             }
             System.Collections.Generic.IEnumerable<TIS07Header> TIS7Headers = _tISService.GetTIS07().Result;
-            TIS07Model TIX07Model = new TIS07Model();
-            TIX07Model.TIS07List = TIS7Headers;
-            TIX07Model.PageSize = Modal.PageSize;
-            TIX07Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX07Model);
+            TIS07Model TIS07Model = new TIS07Model();
+            TIS07Model.TIS07List = TIS7Headers;
+            TIS07Model.PageSize = Modal.PageSize;
+            TIS07Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS07Model);
         }
         
         public ActionResult PrintTIS07ReqIndex(TIS07SearchModel Modal)
@@ -1081,9 +1081,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS07 = new TIS07Header();
             }
             System.Collections.Generic.IEnumerable<TIS07Header> TIS7Headers = _tISService.GetTIS07().Result;
-            TIS07Model TIX07Model = new TIS07Model();
-            TIX07Model.TIS07List = TIS7Headers;
-            return PartialView(TIX07Model);
+            TIS07Model TIS07Model = new TIS07Model();
+            TIS07Model.TIS07List = TIS7Headers;
+            return PartialView(TIS07Model);
         }
         
         [HttpGet()]
@@ -1208,11 +1208,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS08 = new TIS08Header();
             }
             System.Collections.Generic.IEnumerable<TIS08Header> TIS8Headers = _tISService.GetTIS08().Result;
-            TIS08Model TIX08Model = new TIS08Model();
-            TIX08Model.TIS08List = TIS8Headers;
-            TIX08Model.PageSize = Modal.PageSize;
-            TIX08Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX08Model);
+            TIS08Model TIS08Model = new TIS08Model();
+            TIS08Model.TIS08List = TIS8Headers;
+            TIS08Model.PageSize = Modal.PageSize;
+            TIS08Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS08Model);
         }
         
         public ActionResult PrintTIS08ReqIndex(TIS08SearchModel Modal)
@@ -1222,9 +1222,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS08 = new TIS08Header();
             }
             System.Collections.Generic.IEnumerable<TIS08Header> TIS8Headers = _tISService.GetTIS08().Result;
-            TIS08Model TIX08Model = new TIS08Model();
-            TIX08Model.TIS08List = TIS8Headers;
-            return PartialView(TIX08Model);
+            TIS08Model TIS08Model = new TIS08Model();
+            TIS08Model.TIS08List = TIS8Headers;
+            return PartialView(TIS08Model);
         }
         
         [HttpGet()]
@@ -1382,11 +1382,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS09 = new TIS09Header();
             }
             System.Collections.Generic.IEnumerable<TIS09Header> TIS9Headers = _tISService.GetTIS09().Result;
-            TIS09Model TIX09Model = new TIS09Model();
-            TIX09Model.TIS09List = TIS9Headers;
-            TIX09Model.PageSize = Modal.PageSize;
-            TIX09Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX09Model);
+            TIS09Model TIS09Model = new TIS09Model();
+            TIS09Model.TIS09List = TIS9Headers;
+            TIS09Model.PageSize = Modal.PageSize;
+            TIS09Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS09Model);
         }
         
         public ActionResult PrintTIS09ReqIndex(TIS09SearchModel Modal)
@@ -1396,9 +1396,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS09 = new TIS09Header();
             }
             System.Collections.Generic.IEnumerable<TIS09Header> TIS9Headers = _tISService.GetTIS09().Result;
-            TIS09Model TIX09Model = new TIS09Model();
-            TIX09Model.TIS09List = TIS9Headers;
-            return PartialView(TIX09Model);
+            TIS09Model TIS09Model = new TIS09Model();
+            TIS09Model.TIS09List = TIS9Headers;
+            return PartialView(TIS09Model);
         }
         
         [HttpGet()]
@@ -1547,11 +1547,11 @@ namespace ZaltaNia.Controllers
                 Modal.TIS10 = new TIS10Header();
             }
             System.Collections.Generic.IEnumerable<TIS10Header> TIS10Headers = _tISService.GetTIS10().Result;
-            TIS10Model TIX10Model = new TIS10Model();
-            TIX10Model.TIS10List = TIS10Headers;
-            TIX10Model.PageSize = Modal.PageSize;
-            TIX10Model.PageIndex = Modal.PageIndex;
-            return PartialView(TIX10Model);
+            TIS10Model TIS10Model = new TIS10Model();
+            TIS10Model.TIS10List = TIS10Headers;
+            TIS10Model.PageSize = Modal.PageSize;
+            TIS10Model.PageIndex = Modal.PageIndex;
+            return PartialView(TIS10Model);
         }
         
         public ActionResult PrintTIS10ReqIndex(TIS10SearchModel Modal)
@@ -1561,9 +1561,9 @@ namespace ZaltaNia.Controllers
                 Modal.TIS10 = new TIS10Header();
             }
             System.Collections.Generic.IEnumerable<TIS10Header> TIS10Headers = _tISService.GetTIS10().Result;
-            TIS10Model TIX10Model = new TIS10Model();
-            TIX10Model.TIS10List = TIS10Headers;
-            return PartialView(TIX10Model);
+            TIS10Model TIS10Model = new TIS10Model();
+            TIS10Model.TIS10List = TIS10Headers;
+            return PartialView(TIS10Model);
         }
         
         [HttpGet()]

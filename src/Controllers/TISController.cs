@@ -7,7 +7,6 @@ namespace ZaltaNia.Controllers
     using Ivanti.Services;
     using Ivanti.Service;
     using Ivanti.Service.BusinessEntites;
-    using Ivanti.Service.BusinessEntites;
     using ZaltaNia;
     using ZaltaNia.Models;
     using GSFunction;
@@ -65,9 +64,9 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken()]
         public ActionResult CreateTIS01(TIS01ModelReq Modal)
         {
-            string ReqNumber = IvantiFnc.CreateServicerReq("Threat Intelligence Sharing", Modal.TIS01);
-            bool chk = IvantiFnc.AttachServicerReq(ReqNumber, Modal.FileID);
-            if ((chk == true))
+            string recId = IvantiFnc.CreateServicerReq("Threat Intelligence Sharing", Modal.TIS01);
+            bool success = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
+            if ((success == true))
             {
                 return Json(new ReturnMsg(1.ToString(), true, EA.GetMessage("SaveSuccess"), string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("TIS01"))));
             }

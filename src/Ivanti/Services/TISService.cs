@@ -70,7 +70,7 @@ namespace Ivanti.Services
     /// </summary>
     public class TISService : ITISService
     {
-        private const string TIS01 = "Threat Intelligence Sharing";
+        private const string TIS01Service = "Threat Intelligence Sharing";
         private readonly CommonService commonService = new CommonService();
 
         private List<JObject> Find(string subject, int? number = null)
@@ -120,22 +120,22 @@ namespace Ivanti.Services
         /// </summary>
         public Task<TIS01Header> GetTIS01(int id)
         {
-            var record = Find(TIS01, id).FirstOrDefault();
+            var record = Find(TIS01Service, id).FirstOrDefault();
             if (record == null)
                 return Task.FromResult<TIS01Header>(null);
-            var service = commonService.GetServiceHeaders().Result.First(x => x.ServiceName == TIS01);
+            var service = commonService.GetServiceHeaders().Result.First(x => x.ServiceName == TIS01Service);
             var fields = new JObject();
-            foreach (var p in commonService.Query<JObject>("ServiceReqParams", CommonService.Filter("ParentLink_RecID", (string)record["RecId"])).Result["value"])
+            foreach (var param in commonService.Query<JObject>("ServiceReqParams", CommonService.Filter("ParentLink_RecID", (string)record["RecId"])).Result["value"])
             {
-                var map = service.ServiceParameters.FirstOrDefault(x => x.IvantiParameter == (string)p["ParameterName"]);
-                if (map != null && (string)p["ParameterValue"] != "")
-                    fields[map.ModelParameter] = p["ParameterValue"];
+                var map = service.ServiceParameters.FirstOrDefault(x => x.IvantiParameter == (string)param["ParameterName"]);
+                if (map != null && (string)param["ParameterValue"] != "")
+                    fields[map.ModelParameter] = param["ParameterValue"];
             }
             fields.Merge(record, new JsonMergeSettings { MergeNullValueHandling = MergeNullValueHandling.Merge });
             return Task.FromResult(Header<TIS01Header>(fields));
         }
-        public Task<bool> UpdateTIS01(UpdateTIS01Req req) => Task.FromResult(Update(TIS01, req.ID, req, req.TIS01FileList));
-        public Task<bool> DeleteTIS01(int id) => Task.FromResult(Delete(TIS01, id));
+        public Task<bool> UpdateTIS01(UpdateTIS01Req req) => Task.FromResult(Update(TIS01Service, req.ID, req, req.TIS01FileList));
+        public Task<bool> DeleteTIS01(int id) => Task.FromResult(Delete(TIS01Service, id));
         public Task<IEnumerable<TIS02Header>> GetTIS02() => Task.FromResult(List<TIS02Header>("TIS02"));
         public Task<TIS02Header> GetTIS02(int id) => Task.FromResult(Get<TIS02Header>("TIS02", id));
         public Task<bool> CreateTIS02(CreateTIS02Req req) => Task.FromResult(Create("TIS02", req, req.TIS02FileList));

@@ -69,7 +69,7 @@ namespace ZaltaNia.Controllers
 
             // The service name must match the template name in the service-management system
             // exactly, or no requests are found.
-            ServiceReqModel scan01 = IvantiFnc.GetServiceReq(Modal: Modal, scanHeader: Modal.Scan01, ServiceReq: "Run sector-wide vulnerability scans");
+            ServiceReqModel scan01 = IvantiFnc.GetServiceReq(Modal, Modal.Scan01, "Run sector-wide vulnerability scans");
 
             return PartialView(scan01);
         }
@@ -82,7 +82,7 @@ namespace ZaltaNia.Controllers
 
             // Uses the same query as Scan01ReqIndex, so the printed list matches the on-screen
             // list.
-            ServiceReqModel scan01 = IvantiFnc.GetServiceReq(Modal: Modal, scanHeader: Modal.Scan01, ServiceReq: "Run sector-wide vulnerability scans");
+            ServiceReqModel scan01 = IvantiFnc.GetServiceReq(Modal, Modal.Scan01, "Run sector-wide vulnerability scans");
 
             return PartialView(scan01);
         }

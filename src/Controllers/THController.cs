@@ -47,8 +47,8 @@ namespace ZaltaNia.Controllers
                 Modal.TH01 = new TH01Header();
             // The TH01 list goes through IvantiFnc with the search model and its TH01 filter, as
             // the TH02 to TH06 lists do.
-            var dList1 = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
+            return PartialView(servicereq);
         }
         public ActionResult PrintTH01ReqIndex(TH01SearchModel Modal)
         {
@@ -56,8 +56,8 @@ namespace ZaltaNia.Controllers
                 Modal.TH01 = new TH01Header();
             // The print view uses the same query as TH01ReqIndex, so the printed rows match what
             // is shown on screen.
-            var dList1 = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq<TH01Header>(Modal, Modal.TH01, "Threat Hunting");
+            return PartialView(servicereq);
         }
         [HttpGet]
         public ActionResult CreateTH01()
@@ -213,7 +213,7 @@ namespace ZaltaNia.Controllers
                         // The value is sent as its string form, read by property name from the
                         // posted TH02.
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH02, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -329,7 +329,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH03, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -445,7 +445,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH04, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -561,7 +561,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH05, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }
@@ -608,15 +608,15 @@ namespace ZaltaNia.Controllers
             if (Modal.TH06 == null)
                 Modal.TH06 = new TH06Header();
             // The TH06 filter is defaulted and passed, so this returns the page asked for.
-            var dList1 = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
+            return PartialView(servicereq);
         }
         public ActionResult PrintTH06ReqIndex(TH06SearchModel Modal)
         {
             if (Modal.TH06 == null)
                 Modal.TH06 = new TH06Header();
-            var dList1 = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
-            return PartialView(dList1);
+            var servicereq = IvantiFnc.GetServiceReq(Modal, Modal.TH06, "Threat Hunting");
+            return PartialView(servicereq);
         }
         [HttpGet]
         public ActionResult CreateTH06()
@@ -662,7 +662,7 @@ namespace ZaltaNia.Controllers
                     {
                         paramReq.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         paramReq.ParameterValue = EA.GetValObjDy(Modal.TH06, p.Name).ToString();
-                        var paramResult = commonService.ServiceReqsParams(paramReq).Result;
+                        commonService.ServiceReqsParams(paramReq).Wait();
                     }
                 }
             }

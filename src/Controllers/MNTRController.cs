@@ -114,12 +114,12 @@ namespace ZaltaNia.Controllers
         {
             // The value returned for the new request is the key that the attachment step below
             // links files to, so this call has to run first.
-            var RignCode = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR01);
+            var recId = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR01);
 
             // Success is decided by the attachment step alone. The response depends on whether the
             // files in Modal.FileID were linked to the request created above.
-            var AttachServicerReq = IvantiFnc.AttachServicerReq(RignCode, Modal.FileID);
-            if (AttachServicerReq == true)
+            var attached = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
+            if (attached)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("MNTR01"))));
             else
@@ -234,12 +234,12 @@ namespace ZaltaNia.Controllers
         {
             // MNTR02 uses the same service-type text as MNTR01, so requests from both forms show
             // up under the same type.
-            var RignCode = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR02);
+            var recId = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR02);
 
             // As with MNTR01, the response is decided by the attachment step that uses the new
             // request's value.
-            var AttachServicerReq = IvantiFnc.AttachServicerReq(RignCode, Modal.FileID);
-            if (AttachServicerReq == true)
+            var attached = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
+            if (attached)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("MNTR02"))));
             else
@@ -333,10 +333,10 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateMNTR03(MNTR03ModelReq Modal)
         {
             // MNTR03 creates the request without an attachment step.
-            var RignCode = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR03);
+            var recId = IvantiFnc.CreateServicerReq("Monitor Remediation of  Top Vulnerabilities", Modal.MNTR03);
             // The response below tells whether the call above gave the new request's RecId.
-            var Create = !string.IsNullOrEmpty(RignCode);
-            if (Create == true)
+            var created = !string.IsNullOrEmpty(recId);
+            if (created)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("MNTR03"))));
             else

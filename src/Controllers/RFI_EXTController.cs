@@ -114,10 +114,10 @@ namespace ZaltaNia.Controllers
         {
             // The request is created under the same type text that the RFI list actions search
             // for. No attachment step follows.
-            var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT01);
+            var recId = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT01);
             // The response below tells whether a RecId came back.
-            var Create = !string.IsNullOrEmpty(RignCode);
-            if (Create == true)
+            var created = !string.IsNullOrEmpty(recId);
+            if (created)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT01"))));
             else
@@ -229,10 +229,10 @@ namespace ZaltaNia.Controllers
         {
             // All five RFI modules create requests under the same type text, so they share one
             // pool of requests.
-            var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT02);
+            var recId = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT02);
             // The response below tells whether a RecId came back.
-            var Create = !string.IsNullOrEmpty(RignCode);
-            if (Create == true)
+            var created = !string.IsNullOrEmpty(recId);
+            if (created)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT02"))));
             else
@@ -326,10 +326,10 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateRFI_EXT03(RFI_EXT03ModelReq Modal)
         {
             // The request is created under the shared RFI type text, without attachments.
-            var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT03);
+            var recId = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT03);
             // The response below tells whether a RecId came back.
-            var Create = !string.IsNullOrEmpty(RignCode);
-            if (Create == true)
+            var created = !string.IsNullOrEmpty(recId);
+            if (created)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT03"))));
             else
@@ -422,10 +422,10 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateRFI_EXT04(RFI_EXT04ModelReq Modal)
         {
             // The request is created under the shared RFI type text, without attachments.
-            var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT04);
+            var recId = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT04);
             // The response below tells whether a RecId came back.
-            var Create = !string.IsNullOrEmpty(RignCode);
-            if (Create == true)
+            var created = !string.IsNullOrEmpty(recId);
+            if (created)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT04"))));
             else
@@ -519,10 +519,10 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateRFI_EXT05(RFI_EXT05ModelReq Modal)
         {
             // The request is created under the shared RFI type text, without attachments.
-            var RignCode = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT05);
+            var recId = IvantiFnc.CreateServicerReq("Request for Information", Modal.RFI_EXT05);
             // The response below tells whether a RecId came back.
-            var Create = !string.IsNullOrEmpty(RignCode);
-            if (Create == true)
+            var created = !string.IsNullOrEmpty(recId);
+            if (created)
                 return Json(new ResponseModel<String, Boolean, String, String>(((int)ValidationMasages.Success).ToString(), Success: true,
                     Heading: EA.GetMessage("SaveSuccess"), Message: String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("RFI_EXT05"))));
             else

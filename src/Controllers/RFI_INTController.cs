@@ -16,13 +16,9 @@ namespace ZaltaNia.Controllers
     {
         /// <summary>
         /// This service is created for each controller instance. No action shown here uses it; the
-        /// actions call IvantiFnc or commonService.
+        /// actions call IvantiFnc.
         /// </summary>
         private IRFI_INTService _rFI_INTService = new RFI_INTService();
-        /// <summary>
-        /// Only the list actions for RFI_INT02 to RFI_INT05 use this service.
-        /// </summary>
-        private ICommonService commonService = new CommonService();
         /// <summary>
         /// Main page
         /// </summary>
@@ -167,10 +163,8 @@ namespace ZaltaNia.Controllers
             }
 
             // This list is fetched by request type name, a page at a time as Modal asks.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT02, "Request for Information");
-            // The view for this action takes a ServiceReqResponse. The RFI_INT01 list view takes a
-            // ServiceReqModel, so these list views are not interchangeable.
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT02, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RFI_INT02
@@ -183,8 +177,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT02 = new RFI_INT02Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT02, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT02, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         ///  RFI_INT02 form
@@ -246,8 +240,8 @@ namespace ZaltaNia.Controllers
             }
 
             // Same lookup as RFI_INT02.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT03, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT03, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RFI_INT03
@@ -260,8 +254,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT03 = new RFI_INT03Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT03, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT03, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         ///  RFI_INT03 form
@@ -323,8 +317,8 @@ namespace ZaltaNia.Controllers
             }
 
             // Same lookup as RFI_INT02.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT04, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT04, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RFI_INT04
@@ -337,8 +331,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT04 = new RFI_INT04Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT04, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT04, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         ///  RFI_INT04 form
@@ -400,8 +394,8 @@ namespace ZaltaNia.Controllers
             }
 
             // Same lookup as RFI_INT02.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT05, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT05, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RFI_INT05
@@ -414,8 +408,8 @@ namespace ZaltaNia.Controllers
                 Modal.RFI_INT05 = new RFI_INT05Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT05, "Request for Information");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RFI_INT05, "Request for Information");
+            return PartialView(model);
         }
         /// <summary>
         ///  RFI_INT05 form

@@ -16,11 +16,9 @@ namespace ZaltaNia.Controllers
     public class RVController : BaseController
     {
         /// <summary>
-        /// No action shown here uses this service. The requests go through IvantiFnc and
-        /// commonService.
+        /// No action shown here uses this service. The requests go through IvantiFnc.
         /// </summary>
         private IRVService _rVService = new RVService();
-        private ICommonService commonService = new CommonService();
         /// <summary>
         /// Main page
         /// </summary>
@@ -157,8 +155,8 @@ namespace ZaltaNia.Controllers
             }
 
             // This list is fetched by the vulnerability type name, a page at a time as Modal asks.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV02, "Reporting Critical/High Vulnerability");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RV02, "Reporting Critical/High Vulnerability");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RV02
@@ -171,8 +169,8 @@ namespace ZaltaNia.Controllers
                 Modal.RV02 = new RV02Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV02, "Reporting Critical/High Vulnerability");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RV02, "Reporting Critical/High Vulnerability");
+            return PartialView(model);
         }
         /// <summary>
         ///  RV02 form
@@ -235,8 +233,8 @@ namespace ZaltaNia.Controllers
             }
 
             // Same lookup as RV02.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV03, "Reporting Critical/High Vulnerability");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RV03, "Reporting Critical/High Vulnerability");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RV03
@@ -249,8 +247,8 @@ namespace ZaltaNia.Controllers
                 Modal.RV03 = new RV03Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV03, "Reporting Critical/High Vulnerability");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RV03, "Reporting Critical/High Vulnerability");
+            return PartialView(model);
         }
         /// <summary>
         ///  RV03 form
@@ -312,8 +310,8 @@ namespace ZaltaNia.Controllers
             }
 
             // Same lookup as RV02.
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV04, "Reporting Critical/High Vulnerability");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RV04, "Reporting Critical/High Vulnerability");
+            return PartialView(model);
         }
         /// <summary>
         /// Print list of RV04
@@ -326,8 +324,8 @@ namespace ZaltaNia.Controllers
                 Modal.RV04 = new RV04Header();
             }
 
-            ServiceReqModel dataResm = IvantiFnc.GetServiceReq(Modal, Modal.RV04, "Reporting Critical/High Vulnerability");
-            return PartialView(dataResm);
+            ServiceReqModel model = IvantiFnc.GetServiceReq(Modal, Modal.RV04, "Reporting Critical/High Vulnerability");
+            return PartialView(model);
         }
         /// <summary>
         ///  RV04 form

@@ -60,10 +60,9 @@ namespace ZaltaNia.Controllers
             // The record is created first so that its RecId can be used as the parent for the
             // attachment step. The success message depends only on whether the attachment step
             // reports true.
-            var RecIdHeader = IvantiFnc.CreateServicerReq("For Your Action", Modal.FYA_INT01);
-            var att = IvantiFnc.AttachServicerReq(RecIdHeader, Modal.FileID);
-            #region TestComplete
-            if (att)
+            var recId = IvantiFnc.CreateServicerReq("For Your Action", Modal.FYA_INT01);
+            var attached = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
+            if (attached)
             {
                 // Both branches send true as the second value. AjaxOperationType, Add or Failed,
                 // is what tells the client which case happened.
@@ -73,7 +72,6 @@ namespace ZaltaNia.Controllers
             {
                 return Json(new KeyValuePair<string, bool, string, string>(((int)AjaxOperationType.Failed).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
             }
-            #endregion
         }
         [HttpGet]
         public ActionResult DetailsFYA_INT01(string ID)
@@ -125,20 +123,20 @@ namespace ZaltaNia.Controllers
         {
             IEnumerable<ServiceHeader> headers = commonService.GetServiceHeaders().Result;
             // This looks up the header for "For Your Action" by exact name. If the service list
-            // has no such entry, Servi1ce is null and the initialiser below throws on its first
-            // member access.
-            ServiceHeader Servi1ce = headers.FirstOrDefault(x => x.ServiceName == "For Your Action");
+            // has no such entry, serviceHeader is null and the initialiser below throws on its
+            // first member access.
+            ServiceHeader serviceHeader = headers.FirstOrDefault(x => x.ServiceName == "For Your Action");
             var request = new ServiceRequestHeader
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = Servi1ce.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = Servi1ce.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = Servi1ce.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
             // The header record must exist before any parameter is sent, because every parameter
@@ -156,25 +154,25 @@ namespace ZaltaNia.Controllers
                 PropertyInfo[] properties = typeof(FYA_INT02).GetProperties();
                 foreach (PropertyInfo p in properties)
                 {
-                    var reqVer = new ServiceRequesParamstHeader
+                    var parameter = new ServiceRequesParamstHeader
                     {
                         ParentLink_Category = "ServiceReq",
                         ParentLink_RecID = reqResponse.RecId,
                         ParentLink = "",
                     };
-                    if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         // The first mapping wins when several ServiceParameters share a
                         // ModelParameter. For example, two entries for "Subject" send only the
                         // first entry's IvantiParameter.
-                        reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
-                        reqVer.ParameterValue = Modal.FYA_INT02.GetValObjDy(p.Name).ToString();
+                        parameter.ParameterValue = Modal.FYA_INT02.GetValObjDy(p.Name).ToString();
                         // Each mapped property is sent as its own call and waited on before the
                         // next one starts. A single request may therefore make as many round trips
                         // as it has mapped properties, plus the two earlier calls.
-                        var ver = commonService.ServiceReqsParams(reqVer).Result;
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
                 }
             }
@@ -230,18 +228,18 @@ namespace ZaltaNia.Controllers
             IEnumerable<ServiceHeader> headers = commonService.GetServiceHeaders().Result;
             // The INT03 form is filed under the same "For Your Action" service as the others. A
             // null header lookup throws here as well.
-            ServiceHeader Servi1ce = headers.FirstOrDefault(x => x.ServiceName == "For Your Action");
+            ServiceHeader serviceHeader = headers.FirstOrDefault(x => x.ServiceName == "For Your Action");
             var request = new ServiceRequestHeader
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = Servi1ce.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = Servi1ce.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = Servi1ce.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
             var reqResponse = commonService.Servicereqs(request).Result;
@@ -253,19 +251,19 @@ namespace ZaltaNia.Controllers
                 PropertyInfo[] properties = typeof(FYA_INT03).GetProperties();
                 foreach (PropertyInfo p in properties)
                 {
-                    var reqVer = new ServiceRequesParamstHeader
+                    var parameter = new ServiceRequesParamstHeader
                     {
                         ParentLink_Category = "ServiceReq",
                         ParentLink_RecID = reqResponse.RecId,
                         ParentLink = "",
                     };
-                    if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
-                        reqVer.ParameterValue = Modal.FYA_INT03.GetValObjDy(p.Name).ToString();
-                        var ver = commonService.ServiceReqsParams(reqVer).Result;
+                        parameter.ParameterValue = Modal.FYA_INT03.GetValObjDy(p.Name).ToString();
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
                 }
             }
@@ -321,18 +319,18 @@ namespace ZaltaNia.Controllers
             IEnumerable<ServiceHeader> headers = commonService.GetServiceHeaders().Result;
             // The INT04 form is also filed under "For Your Action". A null header lookup throws
             // here too.
-            ServiceHeader Servi1ce = headers.FirstOrDefault(x => x.ServiceName == "For Your Action");
+            ServiceHeader serviceHeader = headers.FirstOrDefault(x => x.ServiceName == "For Your Action");
             var request = new ServiceRequestHeader
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = Servi1ce.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = Servi1ce.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = Servi1ce.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
             var reqResponse = commonService.Servicereqs(request).Result;
@@ -344,19 +342,19 @@ namespace ZaltaNia.Controllers
                 PropertyInfo[] properties = typeof(FYA_INT04).GetProperties();
                 foreach (PropertyInfo p in properties)
                 {
-                    var reqVer = new ServiceRequesParamstHeader
+                    var parameter = new ServiceRequesParamstHeader
                     {
                         ParentLink_Category = "ServiceReq",
                         ParentLink_RecID = reqResponse.RecId,
                         ParentLink = "",
                     };
-                    if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
-                        reqVer.ParameterValue = Modal.FYA_INT04.GetValObjDy(p.Name).ToString();
-                        var ver = commonService.ServiceReqsParams(reqVer).Result;
+                        parameter.ParameterValue = Modal.FYA_INT04.GetValObjDy(p.Name).ToString();
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
                 }
             }

@@ -55,10 +55,9 @@ namespace ZaltaNia.Controllers
         {
             // The header is created before the attachment step because the attachment needs its
             // RecId. The reply depends only on what the attachment step returns.
-            var RecIdHeader = IvantiFnc.CreateServicerReq("For Your Information", Modal.FYI_EXT01);
-            var att = IvantiFnc.AttachServicerReq(RecIdHeader, Modal.FileID);
-            #region TestComplete
-            if (att)
+            var recId = IvantiFnc.CreateServicerReq("For Your Information", Modal.FYI_EXT01);
+            var attached = IvantiFnc.AttachServicerReq(recId, Modal.FileID);
+            if (attached)
             {
                 // The second value is true in both branches, so the client tells success from
                 // failure by the AjaxOperationType code.
@@ -68,7 +67,6 @@ namespace ZaltaNia.Controllers
             {
                 return Json(new KeyValuePair<string, bool, string, string>(((int)AjaxOperationType.Failed).ToString(), true, EA.GetMessage("SaveFailed"), EA.GetMessage("TryAgainMsg")));
             }
-            #endregion
         }
         [HttpGet]
         public ActionResult DetailsFYI_EXT01(string ID)
@@ -120,19 +118,19 @@ namespace ZaltaNia.Controllers
         {
             IEnumerable<ServiceHeader> headers = commonService.GetServiceHeaders().Result;
             // This uses an exact-name lookup. If no "For Your Information" service exists,
-            // Servi1ce is null and the next statement throws.
-            ServiceHeader Servi1ce = headers.FirstOrDefault(x => x.ServiceName == "For Your Information");
+            // serviceHeader is null and the next statement throws.
+            ServiceHeader serviceHeader = headers.FirstOrDefault(x => x.ServiceName == "For Your Information");
             var request = new ServiceRequestHeader
             {
                 CreatedBy = "HEATAdmin",
                 SvcReqTmplLink_Category = "ServiceReqTemplate",
-                SvcReqTmplLink = Servi1ce.SvcReqTmplLink,
+                SvcReqTmplLink = serviceHeader.SvcReqTmplLink,
                 SvcReqSubscLink_Category = "ServiceReqSubscription",
-                SvcReqSubscLink = Servi1ce.SvcReqSubscLink,
+                SvcReqSubscLink = serviceHeader.SvcReqSubscLink,
                 ProfileLink_Category = "Employee",
                 ProfileLink_RecID = "94295B08873245CC8D81C52008C690BD",
                 ProfileLink = "94295B08873245CC8D81C52008C690BD",
-                Subject = Servi1ce.ServiceName
+                Subject = serviceHeader.ServiceName
             };
 
             var reqResponse = commonService.Servicereqs(request).Result;
@@ -146,22 +144,22 @@ namespace ZaltaNia.Controllers
                 PropertyInfo[] properties = typeof(FYI_EXT02).GetProperties();
                 foreach (PropertyInfo p in properties)
                 {
-                    var reqVer = new ServiceRequesParamstHeader
+                    var parameter = new ServiceRequesParamstHeader
                     {
                         ParentLink_Category = "ServiceReq",
                         ParentLink_RecID = reqResponse.RecId,
                         ParentLink = "",
                     };
-                    if (Servi1ce.ServiceParameters.Any(x => x.ModelParameter == p.Name))
+                    if (serviceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
                         // When a ModelParameter is duplicated, the first mapping's IvantiParameter
                         // is the one used.
-                        reqVer.ParameterName = Servi1ce.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // A mapped property posted as null is sent as "".
-                        reqVer.ParameterValue = Modal.FYI_EXT02.GetValObjDy(p.Name).ToString();
+                        parameter.ParameterValue = Modal.FYI_EXT02.GetValObjDy(p.Name).ToString();
                         // Each parameter is sent and waited on one at a time, with its parent
                         // linked through the RecId returned above.
-                        var ver = commonService.ServiceReqsParams(reqVer).Result;
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
                 }
             }

@@ -36,7 +36,7 @@ namespace ZaltaNia.Controllers
             FYA_EXT01SearchModel FYA_EXT01SearchModel = new FYA_EXT01SearchModel
             {
                 FYA_EXT01 = new FYA_EXT01Header(),
-                PageSize = Convert.ToInt32(20),
+                PageSize = 20,
                 PageIndex = 1,
             };
             return PartialView(FYA_EXT01SearchModel);
@@ -126,7 +126,7 @@ namespace ZaltaNia.Controllers
             FYA_EXT02SearchModel FYA_EXT02SearchModel = new FYA_EXT02SearchModel
             {
                 FYA_EXT02 = new FYA_EXT02Header(),
-                PageSize = Convert.ToInt32(20),
+                PageSize = 20,
                 PageIndex = 1,
             };
             return PartialView(FYA_EXT02SearchModel);
@@ -189,43 +189,42 @@ namespace ZaltaNia.Controllers
 
             // Blocking on Result inside an MVC action waits on the service call synchronously; the
             // returned record's RecId is the parent link for every parameter written below.
-            var servicereqs = commonService.Servicereqs(serviceRequest).Result;
+            var response = commonService.Servicereqs(serviceRequest).Result;
 
             // Parameters are attached only when the create call returned a record id; with an
-            // empty id the loop is skipped but the method still falls through to the success
-            // response below.
-            if (!string.IsNullOrEmpty(servicereqs.RecId))
+            // empty id the loop is skipped and the method falls through to the response below.
+            if (!string.IsNullOrEmpty(response.RecId))
             {
-                var filterModelObj = typeof(FYA_EXT02).GetProperties();
-                foreach (PropertyInfo p in filterModelObj)
+                var properties = typeof(FYA_EXT02).GetProperties();
+                foreach (PropertyInfo p in properties)
                 {
                     // One parameter record per property of FYA_EXT02 that has a matching
                     // ModelParameter in the service header; properties with no mapping are skipped
                     // and nothing is sent for them.
-                    ServiceRequesParamstHeader serviceRequesParamsts = new ServiceRequesParamstHeader();
-                    serviceRequesParamsts.ParentLink_Category = "ServiceReq";
-                    serviceRequesParamsts.ParentLink_RecID = servicereqs.RecId;
-                    serviceRequesParamsts.ParentLink = "";
+                    ServiceRequesParamstHeader parameter = new ServiceRequesParamstHeader();
+                    parameter.ParentLink_Category = "ServiceReq";
+                    parameter.ParentLink_RecID = response.RecId;
+                    parameter.ParentLink = "";
                     // Any followed by FirstOrDefault means a mapping is always found inside the
                     // branch; if several entries share a ModelParameter, only the first one's
                     // IvantiParameter is used.
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
-                        serviceRequesParamsts.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT02, p.Name).ToString();
+                        parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT02, p.Name).ToString();
                         // Each parameter is posted separately and blocks on Result, so a request
                         // with many mapped fields makes that many sequential calls; the response
                         // is not inspected.
-                        var servicereqsParams = commonService.ServiceReqsParams(serviceRequesParamsts).Result;
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
 
                 }
             }
 
-            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
-            if (attachResult)
+            var created = !string.IsNullOrEmpty(response.RecId);
+            if (created)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT02")) });
             }
@@ -247,7 +246,7 @@ namespace ZaltaNia.Controllers
             FYA_EXT03SearchModel FYA_EXT03SearchModel = new FYA_EXT03SearchModel
             {
                 FYA_EXT03 = new FYA_EXT03Header(),
-                PageSize = Convert.ToInt32(20),
+                PageSize = 20,
                 PageIndex = 1,
             };
             return PartialView(FYA_EXT03SearchModel);
@@ -284,7 +283,7 @@ namespace ZaltaNia.Controllers
         public ActionResult CreateFYA_EXT03(FYA_EXT03ModelReq Modal)
         {
             // Same flow as CreateFYA_EXT02: look up the header, create the request, write mapped
-            // FYA_EXT03 properties as parameters, then always report success.
+            // FYA_EXT03 properties as parameters, then report whether a RecId came back.
             var lstServiceHeader = commonService.GetServiceHeaders().Result;
 
             var objServiceHeader = lstServiceHeader.FirstOrDefault(x => x.ServiceName == "For Your Action");
@@ -302,31 +301,31 @@ namespace ZaltaNia.Controllers
                 Subject = objServiceHeader.ServiceName
             };
 
-            var servicereqs = commonService.Servicereqs(serviceRequest).Result;
+            var response = commonService.Servicereqs(serviceRequest).Result;
 
-            if (!string.IsNullOrEmpty(servicereqs.RecId))
+            if (!string.IsNullOrEmpty(response.RecId))
             {
-                var filterModelObj = typeof(FYA_EXT03).GetProperties();
-                foreach (PropertyInfo p in filterModelObj)
+                var properties = typeof(FYA_EXT03).GetProperties();
+                foreach (PropertyInfo p in properties)
                 {
-                    ServiceRequesParamstHeader serviceRequesParamsts = new ServiceRequesParamstHeader();
-                    serviceRequesParamsts.ParentLink_Category = "ServiceReq";
-                    serviceRequesParamsts.ParentLink_RecID = servicereqs.RecId;
-                    serviceRequesParamsts.ParentLink = "";
+                    ServiceRequesParamstHeader parameter = new ServiceRequesParamstHeader();
+                    parameter.ParentLink_Category = "ServiceReq";
+                    parameter.ParentLink_RecID = response.RecId;
+                    parameter.ParentLink = "";
                     // Only properties whose name matches a configured ModelParameter are sent; a
                     // null property value is sent as "".
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        serviceRequesParamsts.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT03, p.Name).ToString();
-                        var servicereqsParams = commonService.ServiceReqsParams(serviceRequesParamsts).Result;
+                        parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT03, p.Name).ToString();
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
 
                 }
             }
 
-            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
-            if (attachResult)
+            var created = !string.IsNullOrEmpty(response.RecId);
+            if (created)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT03")) });
             }
@@ -348,7 +347,7 @@ namespace ZaltaNia.Controllers
             FYA_EXT04SearchModel FYA_EXT04SearchModel = new FYA_EXT04SearchModel
             {
                 FYA_EXT04 = new FYA_EXT04Header(),
-                PageSize = Convert.ToInt32(20),
+                PageSize = 20,
                 PageIndex = 1,
             };
             return PartialView(FYA_EXT04SearchModel);
@@ -405,28 +404,28 @@ namespace ZaltaNia.Controllers
                 Subject = objServiceHeader.ServiceName
             };
 
-            var servicereqs = commonService.Servicereqs(serviceRequest).Result;
+            var response = commonService.Servicereqs(serviceRequest).Result;
 
-            if (!string.IsNullOrEmpty(servicereqs.RecId))
+            if (!string.IsNullOrEmpty(response.RecId))
             {
-                var filterModelObj = typeof(FYA_EXT04).GetProperties();
-                foreach (PropertyInfo p in filterModelObj)
+                var properties = typeof(FYA_EXT04).GetProperties();
+                foreach (PropertyInfo p in properties)
                 {
-                    ServiceRequesParamstHeader serviceRequesParamsts = new ServiceRequesParamstHeader();
-                    serviceRequesParamsts.ParentLink_Category = "ServiceReq";
-                    serviceRequesParamsts.ParentLink_RecID = servicereqs.RecId;
-                    serviceRequesParamsts.ParentLink = "";
+                    ServiceRequesParamstHeader parameter = new ServiceRequesParamstHeader();
+                    parameter.ParentLink_Category = "ServiceReq";
+                    parameter.ParentLink_RecID = response.RecId;
+                    parameter.ParentLink = "";
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        serviceRequesParamsts.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT04, p.Name).ToString();
-                        var servicereqsParams = commonService.ServiceReqsParams(serviceRequesParamsts).Result;
+                        parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT04, p.Name).ToString();
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
 
                 }
             }
-            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
-            if (attachResult)
+            var created = !string.IsNullOrEmpty(response.RecId);
+            if (created)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT04")) });
             }
@@ -448,7 +447,7 @@ namespace ZaltaNia.Controllers
             FYA_EXT05SearchModel FYA_EXT05SearchModel = new FYA_EXT05SearchModel
             {
                 FYA_EXT05 = new FYA_EXT05Header(),
-                PageSize = Convert.ToInt32(20),
+                PageSize = 20,
                 PageIndex = 1,
             };
             return PartialView(FYA_EXT05SearchModel);
@@ -505,29 +504,29 @@ namespace ZaltaNia.Controllers
                 Subject = objServiceHeader.ServiceName
             };
 
-            var servicereqs = commonService.Servicereqs(serviceRequest).Result;
+            var response = commonService.Servicereqs(serviceRequest).Result;
 
-            if (!string.IsNullOrEmpty(servicereqs.RecId))
+            if (!string.IsNullOrEmpty(response.RecId))
             {
-                var filterModelObj = typeof(FYA_EXT05).GetProperties();
-                foreach (PropertyInfo p in filterModelObj)
+                var properties = typeof(FYA_EXT05).GetProperties();
+                foreach (PropertyInfo p in properties)
                 {
-                    ServiceRequesParamstHeader serviceRequesParamsts = new ServiceRequesParamstHeader();
-                    serviceRequesParamsts.ParentLink_Category = "ServiceReq";
-                    serviceRequesParamsts.ParentLink_RecID = servicereqs.RecId;
-                    serviceRequesParamsts.ParentLink = "";
+                    ServiceRequesParamstHeader parameter = new ServiceRequesParamstHeader();
+                    parameter.ParentLink_Category = "ServiceReq";
+                    parameter.ParentLink_RecID = response.RecId;
+                    parameter.ParentLink = "";
                     if (objServiceHeader.ServiceParameters.Any(x => x.ModelParameter == p.Name))
                     {
-                        serviceRequesParamsts.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
-                        serviceRequesParamsts.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT05, p.Name).ToString();
-                        var servicereqsParams = commonService.ServiceReqsParams(serviceRequesParamsts).Result;
+                        parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT05, p.Name).ToString();
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
 
                 }
             }
 
-            var attachResult = !string.IsNullOrEmpty(servicereqs.RecId);
-            if (attachResult)
+            var created = !string.IsNullOrEmpty(response.RecId);
+            if (created)
             {
                 return Json(new { isValid = "1", status = true, title = EA.GetMessage("SaveSuccess"), message = string.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYA_EXT05")) });
             }

@@ -18,7 +18,7 @@ namespace ZaltaNia.Controllers
 {
     public class FYI_INTController : BaseController
     {
-        #region Service Request Dashboard
+        #region FYI_INT01
 
         [HttpGet]
         public ActionResult FYI_INT01Dashboard()
@@ -77,7 +77,7 @@ namespace ZaltaNia.Controllers
             {
                 var ResponseMsg = new
                 {
-                    Error = 1.ToString(),
+                    Error = "1",
                     stats=true,
                     STitle = EA.GetMessage("SaveSuccess"),
                     Msg = String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYI_INT01"))
@@ -111,7 +111,7 @@ namespace ZaltaNia.Controllers
         #endregion
 
 
-        #region Service Request Dashboard
+        #region FYI_INT02
 
         [HttpGet]
         public ActionResult FYI_INT02Dashboard()
@@ -183,15 +183,15 @@ namespace ZaltaNia.Controllers
                 PropertyInfo[] pInfo = typeof(FYI_INT02).GetProperties();
                 foreach (PropertyInfo p in pInfo)
                 {
-                    ServiceRequesParamstHeader Provider_ParameterHeader = new ServiceRequesParamstHeader();
-                    Provider_ParameterHeader.ParentLink_Category = "ServiceReq";
-                    Provider_ParameterHeader.ParentLink_RecID = ServiceResponse.RecId;
-                    Provider_ParameterHeader.ParentLink = "";
+                    ServiceRequesParamstHeader parameter = new ServiceRequesParamstHeader();
+                    parameter.ParentLink_Category = "ServiceReq";
+                    parameter.ParentLink_RecID = ServiceResponse.RecId;
+                    parameter.ParentLink = "";
                     if (ServiceHeader.ServiceParameters.Any(x => (x.ModelParameter == p.Name)))
                     {
-                        Provider_ParameterHeader.ParameterName = ServiceHeader.ServiceParameters.Where(x => (x.ModelParameter == p.Name)).FirstOrDefault().IvantiParameter;
-                        Provider_ParameterHeader.ParameterValue = EA.GetValObjDy(Modal.FYI_INT02, p.Name).ToString();
-                        ServiceResponseParams Provider_ParameterResponse = commonService.ServiceReqsParams(Provider_ParameterHeader).Result;
+                        parameter.ParameterName = ServiceHeader.ServiceParameters.Where(x => (x.ModelParameter == p.Name)).FirstOrDefault().IvantiParameter;
+                        parameter.ParameterValue = EA.GetValObjDy(Modal.FYI_INT02, p.Name).ToString();
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
 
                 };
@@ -201,7 +201,7 @@ namespace ZaltaNia.Controllers
             {
                 var ResponseMsg = new
                 {
-                    Error = 1.ToString(),
+                    Error = "1",
                     stats = true,
                     STitle = EA.GetMessage("SaveSuccess"),
                     Msg = String.Format(EA.GetMessage("SaveSuccessMsg"), EA.GetMessage("FYI_INT02"))

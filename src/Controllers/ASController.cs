@@ -236,8 +236,8 @@ namespace ZaltaNia.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult CreateAS03(AS03ModelReq Modal)
         {
-            var Service = commonService.GetServiceHeaders().Result;
-            var serviceheader = Service.FirstOrDefault(x => x.ServiceName == "Advance Service Support");
+            var headers = commonService.GetServiceHeaders().Result;
+            var serviceheader = headers.FirstOrDefault(x => x.ServiceName == "Advance Service Support");
             var Servicereq = new ServiceRequestHeader()
             {
                 CreatedBy = "HEATAdmin",
@@ -266,7 +266,7 @@ namespace ZaltaNia.Controllers
                     {
                         ParamRequest.ParameterName = serviceheader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         ParamRequest.ParameterValue = EA.GetValObjDy(Modal.AS03, p.Name).ToString();
-                        var ParamRequestResponse = commonService.ServiceReqsParams(ParamRequest).Result;
+                        _ = commonService.ServiceReqsParams(ParamRequest).Result;
                     }
                 }
             }

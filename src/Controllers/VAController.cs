@@ -166,7 +166,7 @@ namespace ZaltaNia.Controllers
                 // field to VA02 sends nothing until a mapping exists.
                 foreach (var p in typeof(VA02).GetProperties())
                 {
-                    var SR_QstnsPrm = new ServiceRequesParamstHeader()
+                    var parameter = new ServiceRequesParamstHeader()
                     {
                         ParentLink_Category = "ServiceReq",
                         ParentLink_RecID = response.RecId,
@@ -177,14 +177,14 @@ namespace ZaltaNia.Controllers
                         // This maps the model property name to the parameter name expected by the
                         // service management system. If several mappings match, the first one is
                         // used.
-                        SR_QstnsPrm.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
+                        parameter.ParameterName = serviceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         // This takes the value of the matching VA02 property by name. A null
                         // property value comes back from GetValObjDy as "".
-                        SR_QstnsPrm.ParameterValue = Modal.VA02.GetValObjDy(p.Name).ToString();
+                        parameter.ParameterValue = Modal.VA02.GetValObjDy(p.Name).ToString();
 
                         // Each call blocks on .Result, so parameters are posted one at a time in
                         // property order.
-                        var ServReqRes = commonService.ServiceReqsParams(SR_QstnsPrm).Result;
+                        _ = commonService.ServiceReqsParams(parameter).Result;
                     }
                 }
             }

@@ -266,7 +266,7 @@ namespace ZaltaNia.Controllers
                     {
                         ParamRequest.ParameterName = serviceheader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         ParamRequest.ParameterValue = EA.GetValObjDy(Modal.AS03, p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(ParamRequest).Result;
+                        commonService.ServiceReqsParams(ParamRequest).Wait();
                     }
                 }
             }

@@ -217,7 +217,7 @@ namespace ZaltaNia.Controllers
                         // Each parameter is posted separately and blocks on Result, so a request
                         // with many mapped fields makes that many sequential calls; the response
                         // is not inspected.
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
 
                 }
@@ -318,7 +318,7 @@ namespace ZaltaNia.Controllers
                     {
                         parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT03, p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
 
                 }
@@ -419,7 +419,7 @@ namespace ZaltaNia.Controllers
                     {
                         parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT04, p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
 
                 }
@@ -519,7 +519,7 @@ namespace ZaltaNia.Controllers
                     {
                         parameter.ParameterName = objServiceHeader.ServiceParameters.FirstOrDefault(x => x.ModelParameter == p.Name).IvantiParameter;
                         parameter.ParameterValue = EA.GetValObjDy(Modal.FYA_EXT05, p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
 
                 }

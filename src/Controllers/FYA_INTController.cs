@@ -172,7 +172,7 @@ namespace ZaltaNia.Controllers
                         // Each mapped property is sent as its own call and waited on before the
                         // next one starts. A single request may therefore make as many round trips
                         // as it has mapped properties, plus the two earlier calls.
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
                 }
             }
@@ -263,7 +263,7 @@ namespace ZaltaNia.Controllers
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
                         parameter.ParameterValue = Modal.FYA_INT03.GetValObjDy(p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
                 }
             }
@@ -354,7 +354,7 @@ namespace ZaltaNia.Controllers
                         // GetValObjDy gives "" for a null property value, so an empty field is sent
                         // as an empty parameter.
                         parameter.ParameterValue = Modal.FYA_INT04.GetValObjDy(p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
                 }
             }

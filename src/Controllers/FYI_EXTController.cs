@@ -159,7 +159,7 @@ namespace ZaltaNia.Controllers
                         parameter.ParameterValue = Modal.FYI_EXT02.GetValObjDy(p.Name).ToString();
                         // Each parameter is sent and waited on one at a time, with its parent
                         // linked through the RecId returned above.
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
                 }
             }

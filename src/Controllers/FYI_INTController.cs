@@ -191,7 +191,7 @@ namespace ZaltaNia.Controllers
                     {
                         parameter.ParameterName = ServiceHeader.ServiceParameters.Where(x => (x.ModelParameter == p.Name)).FirstOrDefault().IvantiParameter;
                         parameter.ParameterValue = EA.GetValObjDy(Modal.FYI_INT02, p.Name).ToString();
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
 
                 };

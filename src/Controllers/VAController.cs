@@ -184,7 +184,7 @@ namespace ZaltaNia.Controllers
 
                         // Each call blocks on .Result, so parameters are posted one at a time in
                         // property order.
-                        _ = commonService.ServiceReqsParams(parameter).Result;
+                        commonService.ServiceReqsParams(parameter).Wait();
                     }
                 }
             }

@@ -264,7 +264,7 @@ namespace ZaltaNia
         #region Side Bar Items 
 
         /// <summary>
-        /// Same ID-list rules as rows: no trimming, service order, unknown IDs
+        /// Same ID-list rules as GetSideBarMenuList: no trimming, service order, unknown IDs
         /// dropped, duplicates collapsed, and null input throws.
         /// </summary>
         public static string GetSideBarItemsList(string SideBarItemsIDList)
